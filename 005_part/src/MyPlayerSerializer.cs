@@ -14,12 +14,12 @@ public sealed partial class MyPlayerSerializer : TypeModel {
 		if (field11val != 0) {
 			// Tag byte (1 << 3) | 0 = 0x08. Field numbers, not member order, are the stored
 			// contract, so renumbering breaks existing saves.
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(field11val, dest);
 		}
 		bool field12val = instance.isRomantic;
 		if (field12val != false) {
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			// Only true reaches this point and is written as varint 1; false never appears in the
 			// output.
 			ProtoWriter.WriteBoolean(field12val, dest);
@@ -28,27 +28,27 @@ public sealed partial class MyPlayerSerializer : TypeModel {
 		// ten bytes, 1 is one.
 		int field13val = instance.relationshipValue;
 		if (field13val != 0) {
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(field13val, dest);
 		}
 		bool field14val = instance.broken;
 		if (field14val != false) {
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(field14val, dest);
 		}
 		uint field15val = instance.lastInvite;
 		if (field15val != (uint)0) {
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(field15val, dest);
 		}
 		uint field16val = instance.availableTime;
 		if (field16val != (uint)0) {
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(field16val, dest);
 		}
 		uint field17val = instance.numSexyTimes;
 		if (field17val != (uint)0) {
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(field17val, dest);
 		}
 		// Unknown fields captured on read are written after all known fields. They survive a round
@@ -136,12 +136,12 @@ public sealed partial class MyPlayerSerializer : TypeModel {
 		if(instance.GetType() != typeof(PlayerSave.ContactsLists)) TypeModel.ThrowUnexpectedSubtype(typeof(PlayerSave.ContactsLists), instance.GetType());
 		int field18val = instance.contactsListSize;
 		if (field18val != 0) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(field18val, dest);
 		}
 		int field19val = instance.contactCount;
 		if (field19val != 0) {
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(field19val, dest);
 		}
 		List<PlayerSave.ContactDefinition> field20val = instance.currentContacts;
@@ -171,7 +171,7 @@ public sealed partial class MyPlayerSerializer : TypeModel {
 		}
 		int field22val = instance.boughtContactSlots;
 		if (field22val != 0) {
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(field22val, dest);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -260,7 +260,7 @@ public sealed partial class MyPlayerSerializer : TypeModel {
 		if(instance.GetType() != typeof(PlayerSave.Customization)) TypeModel.ThrowUnexpectedSubtype(typeof(PlayerSave.Customization), instance.GetType());
 		int field23val = instance.customizationIndex;
 		if (field23val != 0) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(field23val, dest);
 		}
 		string field24val = instance.customizationName;
@@ -284,7 +284,7 @@ public sealed partial class MyPlayerSerializer : TypeModel {
 		// such as 0xFF000000, takes five.
 		uint field27val = instance.color;
 		if (field27val != (uint)0) {
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(field27val, dest);
 		}
 		List<PlayerSave.Vector2> field28val = instance.pivotOverrides;
@@ -478,12 +478,12 @@ public sealed partial class MyPlayerSerializer : TypeModel {
 		}
 		int field37val = instance.currentProjectIndex;
 		if (field37val != 0) {
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(field37val, dest);
 		}
 		int field38val = instance.currentTypeIndex;
 		if (field38val != 0) {
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(field38val, dest);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -608,7 +608,7 @@ public sealed partial class MyPlayerSerializer : TypeModel {
 		// one never set.
 		int field42val = instance.lastProjectID;
 		if (field42val != 0) {
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(field42val, dest);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -690,7 +690,7 @@ public sealed partial class MyPlayerSerializer : TypeModel {
 		}
 		int field48val = instance.stylePoints;
 		if (field48val != 0) {
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(field48val, dest);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
