@@ -1,0 +1,111 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+using System.Collections.Generic;
+
+namespace AppProtos
+{
+  [Serializable, ProtoContract(Name=@"NotificationServerSpecificGems")]
+  public class NotificationServerSpecificGems : IExtensible
+  {
+    private string _id = string.Empty;
+    [ProtoMember(1, IsRequired = false, Name=@"id", DataFormat = DataFormat.Default), DefaultValue("")]
+    public string id
+    {
+      get { return _id; }
+      set { _id = value; }
+    }
+    private string _senderId = string.Empty;
+    [ProtoMember(2, IsRequired = false, Name=@"senderId", DataFormat = DataFormat.Default), DefaultValue("")]
+    public string senderId
+    {
+      get { return _senderId; }
+      set { _senderId = value; }
+    }
+    private readonly List<string> _receiverIds = new List<string>();
+    [ProtoMember(3, Name=@"receiverIds", DataFormat = DataFormat.Default)]
+    public List<string> receiverIds
+    {
+      get { return _receiverIds; }
+    }
+    private string _message = string.Empty;
+    [ProtoMember(4, IsRequired = false, Name=@"message", DataFormat = DataFormat.Default), DefaultValue("")]
+    public string message
+    {
+      get { return _message; }
+      set { _message = value; }
+    }
+    private SourceType _source = SourceType.ORIGINAL;
+    [ProtoMember(5, IsRequired = false, Name=@"source", DataFormat = DataFormat.TwosComplement), DefaultValue(SourceType.ORIGINAL)]
+    public SourceType source
+    {
+      get { return _source; }
+      set { _source = value; }
+    }
+    private string _senderName = string.Empty;
+    [ProtoMember(6, IsRequired = false, Name=@"senderName", DataFormat = DataFormat.Default), DefaultValue("")]
+    public string senderName
+    {
+      get { return _senderName; }
+      set { _senderName = value; }
+    }
+    private long _dateCreated = default(long);
+    [ProtoMember(7, IsRequired = false, Name=@"dateCreated", DataFormat = DataFormat.TwosComplement), DefaultValue(default(long))]
+    public long dateCreated
+    {
+      get { return _dateCreated; }
+      set { _dateCreated = value; }
+    }
+    private long _timeToLive = default(long);
+    [ProtoMember(8, IsRequired = false, Name=@"timeToLive", DataFormat = DataFormat.TwosComplement), DefaultValue(default(long))]
+    public long timeToLive
+    {
+      get { return _timeToLive; }
+      set { _timeToLive = value; }
+    }
+    private string _currencyName = string.Empty;
+    [ProtoMember(9, IsRequired = false, Name=@"currencyName", DataFormat = DataFormat.Default), DefaultValue("")]
+    public string currencyName
+    {
+      get { return _currencyName; }
+      set { _currencyName = value; }
+    }
+    private long _currencyAmount = default(long);
+    [ProtoMember(10, IsRequired = false, Name=@"currencyAmount", DataFormat = DataFormat.TwosComplement), DefaultValue(default(long))]
+    public long currencyAmount
+    {
+      get { return _currencyAmount; }
+      set { _currencyAmount = value; }
+    }
+    private string _transactionId = string.Empty;
+    [ProtoMember(11, IsRequired = false, Name=@"transactionId", DataFormat = DataFormat.Default), DefaultValue("")]
+    public string transactionId
+    {
+      get { return _transactionId; }
+      set { _transactionId = value; }
+    }
+    private string _passthrough = string.Empty;
+    [ProtoMember(12, IsRequired = false, Name=@"passthrough", DataFormat = DataFormat.Default), DefaultValue("")]
+    public string passthrough
+    {
+      get { return _passthrough; }
+      set { _passthrough = value; }
+    }
+    private string _title = string.Empty;
+    [ProtoMember(13, IsRequired = false, Name=@"title", DataFormat = DataFormat.Default), DefaultValue("")]
+    public string title
+    {
+      get { return _title; }
+      set { _title = value; }
+    }
+    private readonly List<string> _parameters = new List<string>();
+    [ProtoMember(14, Name=@"parameters", DataFormat = DataFormat.Default)]
+    public List<string> parameters
+    {
+      get { return _parameters; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+using System.Collections.Generic;
+
+namespace AppProtos
+{
+  [Serializable, ProtoContract(Name=@"RankLeaderboardResponse")]
+  public class RankLeaderboardResponse : IExtensible
+  {
+    private PayloadSecurity _payloadSecurity = null;
+    [ProtoMember(1, IsRequired = false, Name=@"payloadSecurity", DataFormat = DataFormat.Default), DefaultValue(null)]
+    public PayloadSecurity payloadSecurity
+    {
+      get { return _payloadSecurity; }
+      set { _payloadSecurity = value; }
+    }
+    private Error _error = null;
+    [ProtoMember(2, IsRequired = false, Name=@"error", DataFormat = DataFormat.Default), DefaultValue(null)]
+    public Error error
+    {
+      get { return _error; }
+      set { _error = value; }
+    }
+    private readonly List<RankLeaderboardList> _rankLeaderboardList = new List<RankLeaderboardList>();
+    [ProtoMember(3, Name=@"rankLeaderboardList", DataFormat = DataFormat.Default)]
+    public List<RankLeaderboardList> rankLeaderboardList
+    {
+      get { return _rankLeaderboardList; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+}

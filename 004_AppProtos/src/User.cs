@@ -1,0 +1,14 @@
+using System;
+using ProtoBuf;
+
+namespace AppProtos
+{
+  // No field of this message is known from the serializers or its callers.
+  [Serializable, ProtoContract(Name=@"User")]
+  public class User : IExtensible
+  {
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+}
