@@ -55,19 +55,19 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
                     int enumValue = source.ReadInt32();
                     switch (enumValue)
                     {
-                        case 1: x0 = AppProtos.ErrorCode.GVS_VALIDATION_SUCCESS; break;
-                        case 2: x0 = AppProtos.ErrorCode.PLAYER_NOT_CREATED; break;
-                        case 3: x0 = AppProtos.ErrorCode.USER_GVS_IS_INACTIVE; break;
-                        case 4: x0 = AppProtos.ErrorCode.INVALID_USER_FINGERPRINT_KEYS_OR_DUPLICATED_PLAYER; break;
-                        case 5: x0 = AppProtos.ErrorCode.GVS_GENERIC_ERROR; break;
-                        case 6: x0 = AppProtos.ErrorCode.GVS_TRANSPORT_ERROR; break;
-                        case 7: x0 = AppProtos.ErrorCode.GVS_A_HACKER_WILL_BE_PUNISHED; break;
-                        case 8: x0 = AppProtos.ErrorCode.INVALID_BODY; break;
-                        case 9: x0 = AppProtos.ErrorCode.JSON_WEBTOKEN_NULL_RESULT_ERROR; break;
-                        case 10: x0 = AppProtos.ErrorCode.JSON_WEBTOKEN_INVALID_ALGORITHM_ERROR; break;
-                        case 11: x0 = AppProtos.ErrorCode.JSON_WEBTOKEN_INVALID_SIGNATURE_ERROR; break;
-                        case 12: x0 = AppProtos.ErrorCode.UNSUPPORTED_GVS_HTTP_METHOD_ERROR; break;
-                        case 13: x0 = AppProtos.ErrorCode.GVS_BIND_ERROR; break;
+                        case 1: x0 = AppProtos.ErrorCode.OK; break;
+                        case 2: x0 = AppProtos.ErrorCode.UNKNOWN; break;
+                        case 3: x0 = AppProtos.ErrorCode.INVALID; break;
+                        case 4: x0 = AppProtos.ErrorCode.SYNC_FAIL; break;
+                        case 5: x0 = AppProtos.ErrorCode.BODY_POINTS_OUT_OF_VIEW; break;
+                        case 6: x0 = AppProtos.ErrorCode.NOT_BODY; break;
+                        case 7: x0 = AppProtos.ErrorCode.NOT_SEMAANTIC; break;
+                        case 8: x0 = AppProtos.ErrorCode.NOT_CLOTHING; break;
+                        case 9: x0 = AppProtos.ErrorCode.NO_BODY; break;
+                        case 10: x0 = AppProtos.ErrorCode.MORATORIUM; break;
+                        case 11: x0 = AppProtos.ErrorCode.OFF_LIMIT; break;
+                        case 12: x0 = AppProtos.ErrorCode.NOT_FOUND; break;
+                        case 13: x0 = AppProtos.ErrorCode.APP_FINISH; break;
                         default: source.ThrowEnumException(typeof(AppProtos.ErrorCode), enumValue); break;
                     }
                     obj.gvsErrorCode = x0;
@@ -239,20 +239,19 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
                 ProtoBuf.ProtoWriter.WriteString(val, dest);
             }
         }
-        // Windows is the value treated as unset, so it is never written. A reader that finds no
-        // field 2 leaves os as the object already had it, so a Windows value is only restored if
+        // iOS is the value treated as unset, so it is never written. A reader that finds no
+        // field 2 leaves os as the object already had it, so an iOS value is only restored if
         // that is what the object starts with.
-        if (obj.os != AppProtos.OsEnum.Windows) {
+        if (obj.os != AppProtos.OsEnum.iOS) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             AppProtos.OsEnum x2 = obj.os;
-            // Each member's underlying int is written directly. ReadInitRequest accepts only wire
-            // values 1 to 5, so those underlying values must stay in that range to round-trip.
+            // Each member is written as its wire value 1 to 5, the table ReadInitRequest maps back.
             switch (x2) {
-                case AppProtos.OsEnum.Windows: ProtoBuf.ProtoWriter.WriteInt32((int)AppProtos.OsEnum.Windows, dest); break;
-                case AppProtos.OsEnum.Mac: ProtoBuf.ProtoWriter.WriteInt32((int)AppProtos.OsEnum.Mac, dest); break;
-                case AppProtos.OsEnum.Android: ProtoBuf.ProtoWriter.WriteInt32((int)AppProtos.OsEnum.Android, dest); break;
-                case AppProtos.OsEnum.IOS: ProtoBuf.ProtoWriter.WriteInt32((int)AppProtos.OsEnum.IOS, dest); break;
-                case AppProtos.OsEnum.Unknown: ProtoBuf.ProtoWriter.WriteInt32((int)AppProtos.OsEnum.Unknown, dest); break;
+                case AppProtos.OsEnum.iOS: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                case AppProtos.OsEnum.Android: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                case AppProtos.OsEnum.Facebook: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+                case AppProtos.OsEnum.PC: ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
+                case AppProtos.OsEnum.Mac: ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
                 // A value that is not a named member throws here, after field header 2 has already
                 // been written to dest.
                 default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, x2); break;
@@ -286,15 +285,15 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
                 case 2: {
                     if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new AppProtos.InitRequest(), source);
                     int enumValue = source.ReadInt32();
-                    // Same mapping rule as the reader of gvsErrorCode: only 1 to 5 are accepted,
-                    // and anything else throws.
+                    // Only 1 to 5 are accepted, the table WriteInitRequest writes; anything else
+                    // throws.
                     switch (enumValue)
                     {
-                        case 1: x2 = AppProtos.OsEnum.Windows; break;
-                        case 2: x2 = AppProtos.OsEnum.Mac; break;
-                        case 3: x2 = AppProtos.OsEnum.Android; break;
-                        case 4: x2 = AppProtos.OsEnum.IOS; break;
-                        case 5: x2 = AppProtos.OsEnum.Unknown; break;
+                        case 1: x2 = AppProtos.OsEnum.iOS; break;
+                        case 2: x2 = AppProtos.OsEnum.Android; break;
+                        case 3: x2 = AppProtos.OsEnum.Facebook; break;
+                        case 4: x2 = AppProtos.OsEnum.PC; break;
+                        case 5: x2 = AppProtos.OsEnum.Mac; break;
                         default: source.ThrowEnumException(typeof(AppProtos.OsEnum), enumValue); break;
                     }
                     obj.os = x2;

@@ -324,168 +324,168 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 		}
 		AppProtos.GuildCode tmp_retVal = obj.retVal;
-		// GS_OK is the default and is never written. A response without field 3 leaves retVal as
+		// SUCCESS is the default and is never written. A response without field 3 leaves retVal as
 		// the reader's target instance already holds it.
-		if ((tmp_retVal != AppProtos.GuildCode.GS_OK)) {
+		if ((tmp_retVal != AppProtos.GuildCode.SUCCESS)) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			AppProtos.GuildCode tmp = tmp_retVal;
 			// The wire numbers 1 to 31 are part of the format. Reordering or renumbering GuildCode
 			// members must not change this mapping, or peers will misread the status. For example,
-			// GS_FULL always goes out as 12.
+			// TARGET_USER_NOT_IN_GUILD always goes out as 12.
 			switch (tmp)
 			{
 				
-				case AppProtos.GuildCode.GS_OK: {
+				case AppProtos.GuildCode.SUCCESS: {
 					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_INVALID_DATA: {
+				case AppProtos.GuildCode.UNKNOW_REQ: {
 					ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_INVALID_ID: {
+				case AppProtos.GuildCode.ILLEGAL: {
 					ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_WRONG_SIDE: {
+				case AppProtos.GuildCode.ALREADY_EXIST: {
 					ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_WRONG_LENGTH: {
+				case AppProtos.GuildCode.ALREADY_IN_GUILD: {
 					ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_TAKEN: {
+				case AppProtos.GuildCode.CAN_NOT_FIND_CUR_USER: {
 					ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_UNKNOWN: {
+				case AppProtos.GuildCode.GUILD_NOT_EXIST: {
 					ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_ENFORCED: {
+				case AppProtos.GuildCode.WAIT_FOR_APPROVED: {
 					ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_PERMISSION_NEEDED: {
+				case AppProtos.GuildCode.NOT_IN_GUILD: {
 					ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_NO_POINTS: {
+				case AppProtos.GuildCode.INVALID_GUILD_NAME: {
 					ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_TOO_LATE: {
+				case AppProtos.GuildCode.CAN_NOT_FIND_TARGET_USER: {
 					ProtoBuf.ProtoWriter.WriteInt32(11, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_FULL: {
+				case AppProtos.GuildCode.TARGET_USER_NOT_IN_GUILD: {
 					ProtoBuf.ProtoWriter.WriteInt32(12, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_ADMIN_EXPELLED: {
+				case AppProtos.GuildCode.NOT_IN_APPLICATION: {
 					ProtoBuf.ProtoWriter.WriteInt32(13, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_EXPELLED_ALREADY: {
+				case AppProtos.GuildCode.INVALID_APPLICATION: {
 					ProtoBuf.ProtoWriter.WriteInt32(14, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_WAIT: {
+				case AppProtos.GuildCode.ONLY_MEMBER_CAN_BE_KICKED_OUT: {
 					ProtoBuf.ProtoWriter.WriteInt32(15, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_DISTANCE_RESTRICT: {
+				case AppProtos.GuildCode.FOUNDER_CAN_NOT_BE_PROMOTED: {
 					ProtoBuf.ProtoWriter.WriteInt32(16, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_NOT_MEMBER: {
+				case AppProtos.GuildCode.FOUNDER_CAN_NOT_BE_DEMOTED: {
 					ProtoBuf.ProtoWriter.WriteInt32(17, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_MAX_GUILDS: {
+				case AppProtos.GuildCode.MEMBER_CAN_NOT_BE_DEMOTED: {
 					ProtoBuf.ProtoWriter.WriteInt32(18, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_GUILD_NOT_FOUND: {
+				case AppProtos.GuildCode.NEED_UPDATE: {
 					ProtoBuf.ProtoWriter.WriteInt32(19, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_NAME_TOO_LONG: {
+				case AppProtos.GuildCode.NO_UPDATE: {
 					ProtoBuf.ProtoWriter.WriteInt32(20, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_ANOTHER_OPERATION: {
+				case AppProtos.GuildCode.IS_BANNED: {
 					ProtoBuf.ProtoWriter.WriteInt32(21, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_RETRY_EXCEEDED: {
+				case AppProtos.GuildCode.TARGET_USER_ALREADY_IN_GUILD: {
 					ProtoBuf.ProtoWriter.WriteInt32(22, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_RANK_TAKEN: {
+				case AppProtos.GuildCode.GUILD_IS_FULL: {
 					ProtoBuf.ProtoWriter.WriteInt32(23, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_RANK_TOO_LONG: {
+				case AppProtos.GuildCode.SERVER_IS_BUSY: {
 					ProtoBuf.ProtoWriter.WriteInt32(24, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_INVALID_RANK: {
+				case AppProtos.GuildCode.PROJECT_ID_INVALID: {
 					ProtoBuf.ProtoWriter.WriteInt32(25, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_DEFAULT_RANK: {
+				case AppProtos.GuildCode.PROJECT_NOT_EXIST: {
 					ProtoBuf.ProtoWriter.WriteInt32(26, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_MAX_RANK: {
+				case AppProtos.GuildCode.PROJECT_IS_FULL: {
 					ProtoBuf.ProtoWriter.WriteInt32(27, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_MESSAGE_TOO_LONG: {
+				case AppProtos.GuildCode.CAN_NOT_JOIN_MORE_PROJECTS: {
 					ProtoBuf.ProtoWriter.WriteInt32(28, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_IN_RAID: {
+				case AppProtos.GuildCode.PROGRESS_INVALID: {
 					ProtoBuf.ProtoWriter.WriteInt32(29, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_TOO_MANY_ALLIES: {
+				case AppProtos.GuildCode.NOT_IN_PROJECT: {
 					ProtoBuf.ProtoWriter.WriteInt32(30, writer);
 					break;
 				}
 				
-				case AppProtos.GuildCode.GS_RECRUITING: {
+				case AppProtos.GuildCode.PROGRESS_OUT_OF_RANGE: {
 					ProtoBuf.ProtoWriter.WriteInt32(31, writer);
 					break;
 				}
@@ -557,157 +557,157 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
 					{
 						
 						case 1: {
-							tmp_retVal = AppProtos.GuildCode.GS_OK;
+							tmp_retVal = AppProtos.GuildCode.SUCCESS;
 							break;
 						}
 						
 						case 2: {
-							tmp_retVal = AppProtos.GuildCode.GS_INVALID_DATA;
+							tmp_retVal = AppProtos.GuildCode.UNKNOW_REQ;
 							break;
 						}
 						
 						case 3: {
-							tmp_retVal = AppProtos.GuildCode.GS_INVALID_ID;
+							tmp_retVal = AppProtos.GuildCode.ILLEGAL;
 							break;
 						}
 						
 						case 4: {
-							tmp_retVal = AppProtos.GuildCode.GS_WRONG_SIDE;
+							tmp_retVal = AppProtos.GuildCode.ALREADY_EXIST;
 							break;
 						}
 						
 						case 5: {
-							tmp_retVal = AppProtos.GuildCode.GS_WRONG_LENGTH;
+							tmp_retVal = AppProtos.GuildCode.ALREADY_IN_GUILD;
 							break;
 						}
 						
 						case 6: {
-							tmp_retVal = AppProtos.GuildCode.GS_TAKEN;
+							tmp_retVal = AppProtos.GuildCode.CAN_NOT_FIND_CUR_USER;
 							break;
 						}
 						
 						case 7: {
-							tmp_retVal = AppProtos.GuildCode.GS_UNKNOWN;
+							tmp_retVal = AppProtos.GuildCode.GUILD_NOT_EXIST;
 							break;
 						}
 						
 						case 8: {
-							tmp_retVal = AppProtos.GuildCode.GS_ENFORCED;
+							tmp_retVal = AppProtos.GuildCode.WAIT_FOR_APPROVED;
 							break;
 						}
 						
 						case 9: {
-							tmp_retVal = AppProtos.GuildCode.GS_PERMISSION_NEEDED;
+							tmp_retVal = AppProtos.GuildCode.NOT_IN_GUILD;
 							break;
 						}
 						
 						case 10: {
-							tmp_retVal = AppProtos.GuildCode.GS_NO_POINTS;
+							tmp_retVal = AppProtos.GuildCode.INVALID_GUILD_NAME;
 							break;
 						}
 						
 						case 11: {
-							tmp_retVal = AppProtos.GuildCode.GS_TOO_LATE;
+							tmp_retVal = AppProtos.GuildCode.CAN_NOT_FIND_TARGET_USER;
 							break;
 						}
 						
 						case 12: {
-							tmp_retVal = AppProtos.GuildCode.GS_FULL;
+							tmp_retVal = AppProtos.GuildCode.TARGET_USER_NOT_IN_GUILD;
 							break;
 						}
 						
 						case 13: {
-							tmp_retVal = AppProtos.GuildCode.GS_ADMIN_EXPELLED;
+							tmp_retVal = AppProtos.GuildCode.NOT_IN_APPLICATION;
 							break;
 						}
 						
 						case 14: {
-							tmp_retVal = AppProtos.GuildCode.GS_EXPELLED_ALREADY;
+							tmp_retVal = AppProtos.GuildCode.INVALID_APPLICATION;
 							break;
 						}
 						
 						case 15: {
-							tmp_retVal = AppProtos.GuildCode.GS_WAIT;
+							tmp_retVal = AppProtos.GuildCode.ONLY_MEMBER_CAN_BE_KICKED_OUT;
 							break;
 						}
 						
 						case 16: {
-							tmp_retVal = AppProtos.GuildCode.GS_DISTANCE_RESTRICT;
+							tmp_retVal = AppProtos.GuildCode.FOUNDER_CAN_NOT_BE_PROMOTED;
 							break;
 						}
 						
 						case 17: {
-							tmp_retVal = AppProtos.GuildCode.GS_NOT_MEMBER;
+							tmp_retVal = AppProtos.GuildCode.FOUNDER_CAN_NOT_BE_DEMOTED;
 							break;
 						}
 						
 						case 18: {
-							tmp_retVal = AppProtos.GuildCode.GS_MAX_GUILDS;
+							tmp_retVal = AppProtos.GuildCode.MEMBER_CAN_NOT_BE_DEMOTED;
 							break;
 						}
 						
 						case 19: {
-							tmp_retVal = AppProtos.GuildCode.GS_GUILD_NOT_FOUND;
+							tmp_retVal = AppProtos.GuildCode.NEED_UPDATE;
 							break;
 						}
 						
 						case 20: {
-							tmp_retVal = AppProtos.GuildCode.GS_NAME_TOO_LONG;
+							tmp_retVal = AppProtos.GuildCode.NO_UPDATE;
 							break;
 						}
 						
 						case 21: {
-							tmp_retVal = AppProtos.GuildCode.GS_ANOTHER_OPERATION;
+							tmp_retVal = AppProtos.GuildCode.IS_BANNED;
 							break;
 						}
 						
 						case 22: {
-							tmp_retVal = AppProtos.GuildCode.GS_RETRY_EXCEEDED;
+							tmp_retVal = AppProtos.GuildCode.TARGET_USER_ALREADY_IN_GUILD;
 							break;
 						}
 						
 						case 23: {
-							tmp_retVal = AppProtos.GuildCode.GS_RANK_TAKEN;
+							tmp_retVal = AppProtos.GuildCode.GUILD_IS_FULL;
 							break;
 						}
 						
 						case 24: {
-							tmp_retVal = AppProtos.GuildCode.GS_RANK_TOO_LONG;
+							tmp_retVal = AppProtos.GuildCode.SERVER_IS_BUSY;
 							break;
 						}
 						
 						case 25: {
-							tmp_retVal = AppProtos.GuildCode.GS_INVALID_RANK;
+							tmp_retVal = AppProtos.GuildCode.PROJECT_ID_INVALID;
 							break;
 						}
 						
 						case 26: {
-							tmp_retVal = AppProtos.GuildCode.GS_DEFAULT_RANK;
+							tmp_retVal = AppProtos.GuildCode.PROJECT_NOT_EXIST;
 							break;
 						}
 						
 						case 27: {
-							tmp_retVal = AppProtos.GuildCode.GS_MAX_RANK;
+							tmp_retVal = AppProtos.GuildCode.PROJECT_IS_FULL;
 							break;
 						}
 						
 						case 28: {
-							tmp_retVal = AppProtos.GuildCode.GS_MESSAGE_TOO_LONG;
+							tmp_retVal = AppProtos.GuildCode.CAN_NOT_JOIN_MORE_PROJECTS;
 							break;
 						}
 						
 						case 29: {
-							tmp_retVal = AppProtos.GuildCode.GS_IN_RAID;
+							tmp_retVal = AppProtos.GuildCode.PROGRESS_INVALID;
 							break;
 						}
 						
 						case 30: {
-							tmp_retVal = AppProtos.GuildCode.GS_TOO_MANY_ALLIES;
+							tmp_retVal = AppProtos.GuildCode.NOT_IN_PROJECT;
 							break;
 						}
 						
 						case 31: {
-							tmp_retVal = AppProtos.GuildCode.GS_RECRUITING;
+							tmp_retVal = AppProtos.GuildCode.PROGRESS_OUT_OF_RANGE;
 							break;
 						}
 						

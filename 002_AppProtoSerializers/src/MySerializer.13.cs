@@ -35,7 +35,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
         if (obj.timeout) {
             // Field 3 as a varint gives the header byte (3 << 3) | 0 = 0x18. A true value then
             // adds one byte, 0x01.
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(obj.timeout, dest);
         }
         List<NotificationServerGeneral> tmp6 = obj.notificationServerGenerals;
@@ -629,7 +629,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
         if (tmp51 != 0) {
             // The int64 is written as a plain varint, not zigzag. For example, 300 takes two bytes
             // (0xAC 0x02), but any negative value takes the full ten bytes.
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt64(tmp51, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);

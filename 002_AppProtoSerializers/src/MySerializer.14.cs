@@ -85,36 +85,36 @@ public sealed partial class MySerializer : TypeModel
             ProtoWriter.WriteInt64(__local1, dest);
         }
         NotificationEnum __local2 = obj.type;
-        // APPLY_FRIEND is never written, because it is treated as the default. A reader gets it
-        // back only if a newly built Notification already has type APPLY_FRIEND. Changing the skip
+        // NONE is never written, because it is treated as the default. A reader gets it
+        // back only if a newly built Notification already has type NONE. Changing the skip
         // value or the constructor default breaks the round trip for that type.
-        if(__local2!=NotificationEnum.APPLY_FRIEND) {
+        if(__local2!=NotificationEnum.NONE) {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 
             switch(__local2)
             {
-                case NotificationEnum.APPLY_FRIEND:
+                case NotificationEnum.NONE:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case NotificationEnum.APPLY_GUILD:
+                case NotificationEnum.APPLICATION:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
-                case NotificationEnum.INVITE_FRIEND:
+                case NotificationEnum.ADD:
                     ProtoWriter.WriteInt32(3, dest);
                     break;
-                case NotificationEnum.INVITE_GUILD:
+                case NotificationEnum.REMOVE:
                     ProtoWriter.WriteInt32(4, dest);
                     break;
-                case NotificationEnum.INVITE_PARTY:
+                case NotificationEnum.PROMOTE_TO_FOUNDER:
                     ProtoWriter.WriteInt32(5, dest);
                     break;
-                case NotificationEnum.PRIVATE_MSG:
+                case NotificationEnum.PROMOTE_TO_OFFICER:
                     ProtoWriter.WriteInt32(6, dest);
                     break;
-                case NotificationEnum.RECEIVER_GIFT:
+                case NotificationEnum.DEMOTE_TO_OFFICER:
                     ProtoWriter.WriteInt32(7, dest);
                     break;
-                case NotificationEnum.ALBUM_BROADCAST:
+                case NotificationEnum.DEMOTE_TO_MEMBER:
                     ProtoWriter.WriteInt32(8, dest);
                     break;
                 default:
@@ -145,28 +145,28 @@ public sealed partial class MySerializer : TypeModel
 
         switch(obj)
         {
-            case NotificationEnum.APPLY_FRIEND:
+            case NotificationEnum.NONE:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case NotificationEnum.APPLY_GUILD:
+            case NotificationEnum.APPLICATION:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case NotificationEnum.INVITE_FRIEND:
+            case NotificationEnum.ADD:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
-            case NotificationEnum.INVITE_GUILD:
+            case NotificationEnum.REMOVE:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
-            case NotificationEnum.INVITE_PARTY:
+            case NotificationEnum.PROMOTE_TO_FOUNDER:
                 ProtoWriter.WriteInt32(5, dest);
                 break;
-            case NotificationEnum.PRIVATE_MSG:
+            case NotificationEnum.PROMOTE_TO_OFFICER:
                 ProtoWriter.WriteInt32(6, dest);
                 break;
-            case NotificationEnum.RECEIVER_GIFT:
+            case NotificationEnum.DEMOTE_TO_OFFICER:
                 ProtoWriter.WriteInt32(7, dest);
                 break;
-            case NotificationEnum.ALBUM_BROADCAST:
+            case NotificationEnum.DEMOTE_TO_MEMBER:
                 ProtoWriter.WriteInt32(8, dest);
                 break;
             default:
@@ -422,28 +422,28 @@ public sealed partial class MySerializer : TypeModel
                     switch(__local2value)
                     {
                         case 1:
-                            localType = NotificationEnum.APPLY_FRIEND;
+                            localType = NotificationEnum.NONE;
                             break;
                         case 2:
-                            localType = NotificationEnum.APPLY_GUILD;
+                            localType = NotificationEnum.APPLICATION;
                             break;
                         case 3:
-                            localType = NotificationEnum.INVITE_FRIEND;
+                            localType = NotificationEnum.ADD;
                             break;
                         case 4:
-                            localType = NotificationEnum.INVITE_GUILD;
+                            localType = NotificationEnum.REMOVE;
                             break;
                         case 5:
-                            localType = NotificationEnum.INVITE_PARTY;
+                            localType = NotificationEnum.PROMOTE_TO_FOUNDER;
                             break;
                         case 6:
-                            localType = NotificationEnum.PRIVATE_MSG;
+                            localType = NotificationEnum.PROMOTE_TO_OFFICER;
                             break;
                         case 7:
-                            localType = NotificationEnum.RECEIVER_GIFT;
+                            localType = NotificationEnum.DEMOTE_TO_OFFICER;
                             break;
                         case 8:
-                            localType = NotificationEnum.ALBUM_BROADCAST;
+                            localType = NotificationEnum.DEMOTE_TO_MEMBER;
                             break;
                         default:
                             // An unknown wire number throws, so the assignment below is never
@@ -492,28 +492,28 @@ public sealed partial class MySerializer : TypeModel
         switch(value)
         {
             case 1:
-                localType = NotificationEnum.APPLY_FRIEND;
+                localType = NotificationEnum.NONE;
                 break;
             case 2:
-                localType = NotificationEnum.APPLY_GUILD;
+                localType = NotificationEnum.APPLICATION;
                 break;
             case 3:
-                localType = NotificationEnum.INVITE_FRIEND;
+                localType = NotificationEnum.ADD;
                 break;
             case 4:
-                localType = NotificationEnum.INVITE_GUILD;
+                localType = NotificationEnum.REMOVE;
                 break;
             case 5:
-                localType = NotificationEnum.INVITE_PARTY;
+                localType = NotificationEnum.PROMOTE_TO_FOUNDER;
                 break;
             case 6:
-                localType = NotificationEnum.PRIVATE_MSG;
+                localType = NotificationEnum.PROMOTE_TO_OFFICER;
                 break;
             case 7:
-                localType = NotificationEnum.RECEIVER_GIFT;
+                localType = NotificationEnum.DEMOTE_TO_OFFICER;
                 break;
             case 8:
-                localType = NotificationEnum.ALBUM_BROADCAST;
+                localType = NotificationEnum.DEMOTE_TO_MEMBER;
                 break;
             default:
                 source.ThrowEnumException(typeof(NotificationEnum), value);

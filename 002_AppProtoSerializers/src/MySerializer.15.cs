@@ -290,26 +290,26 @@ public sealed partial class MySerializer: TypeModel {
             ProtoWriter.WriteInt32(t1, dest);
         }
         AppProtos.Priority t2 = value.priority;
-        // ROUTINE is not written. A reader then sees no field 2 and keeps whatever priority the
+        // MEDIUM is not written. A reader then sees no field 2 and keeps whatever priority the
         // target already holds.
-        if(t2 != (AppProtos.Priority.ROUTINE)) {
+        if(t2 != (AppProtos.Priority.MEDIUM)) {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             AppProtos.Priority t3 = t2;
-            // This mapping fixes the wire numbers, not the enum's own values: ROUTINE 1, PRIORITY
-            // 2, URGENT 3, CRITICAL 4. CRITICAL goes out as header 0x10 followed by 0x04. Any
+            // This mapping fixes the wire numbers, not the enum's own values: MEDIUM 1, HIGH
+            // 2, URGENT 3, LOW 4. LOW goes out as header 0x10 followed by 0x04. Any
             // other value throws after the field header has already been written, which leaves the
             // output incomplete.
             switch(t3) {
-            case (AppProtos.Priority.ROUTINE):
+            case (AppProtos.Priority.MEDIUM):
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case (AppProtos.Priority.PRIORITY):
+            case (AppProtos.Priority.HIGH):
                 ProtoWriter.WriteInt32(2, dest);
                 break;
             case (AppProtos.Priority.URGENT):
                 ProtoWriter.WriteInt32(3, dest);
                 break;
-            case (AppProtos.Priority.CRITICAL):
+            case (AppProtos.Priority.LOW):
                 ProtoWriter.WriteInt32(4, dest);
                 break;
             default:
@@ -382,16 +382,16 @@ public sealed partial class MySerializer: TypeModel {
                 // instead of being stored as a raw number, so the two tables must change together.
                 switch(intValue) {
                 case 1:
-                    priority = AppProtos.Priority.ROUTINE;
+                    priority = AppProtos.Priority.MEDIUM;
                     break;
                 case 2:
-                    priority = AppProtos.Priority.PRIORITY;
+                    priority = AppProtos.Priority.HIGH;
                     break;
                 case 3:
                     priority = AppProtos.Priority.URGENT;
                     break;
                 case 4:
-                    priority = AppProtos.Priority.CRITICAL;
+                    priority = AppProtos.Priority.LOW;
                     break;
                 default:
                     source.ThrowEnumException(typeof(AppProtos.Priority), intValue);

@@ -32,18 +32,18 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel {
             global::ProtoBuf.ProtoWriter.WriteString(tmpStr, writer);
         }
         global::AppProtos.SourceType tmp;
-        // APP is never written, so a decoded message holds APP only because field 5 was absent. A
-        // round trip gives back APP only while a new instance starts with source APP.
-        if ((tmp = s.source) != global::AppProtos.SourceType.APP) { // .AppProtos.NotificationServerSpecific.source
+        // ORIGINAL is never written, so a decoded message holds ORIGINAL only because field 5 was absent. A
+        // round trip gives back ORIGINAL only while a new instance starts with source ORIGINAL.
+        if ((tmp = s.source) != global::AppProtos.SourceType.ORIGINAL) { // .AppProtos.NotificationServerSpecific.source
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
-            // The wire numbers are fixed here as APP=1 and GIFT=2, apart from the C# enum's own
+            // The wire numbers are fixed here as ORIGINAL=1 and FOLLOWUP=2, apart from the C# enum's own
             // values, so reordering the enum does not change the bytes. Any other value throws
             // instead of writing a number the read side would reject.
             switch (tmp) {
-                case global::AppProtos.SourceType.APP : // .AppProtos.NotificationServerSpecific.source
+                case global::AppProtos.SourceType.ORIGINAL : // .AppProtos.NotificationServerSpecific.source
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::AppProtos.SourceType.GIFT : // .AppProtos.NotificationServerSpecific.source
+                case global::AppProtos.SourceType.FOLLOWUP : // .AppProtos.NotificationServerSpecific.source
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -69,23 +69,23 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel {
             global::ProtoBuf.ProtoWriter.WriteInt64(tmpInt64, writer);
         }
         global::AppProtos.Priority tmpPriority;
-        // MIN is left out, like APP above, so an absent field 9 reads back as whatever a new
+        // MEDIUM is left out, like ORIGINAL above, so an absent field 9 reads back as whatever a new
         // instance holds.
-        if ((tmpPriority = s.priority) != global::AppProtos.Priority.MIN) { // .AppProtos.NotificationServerSpecific.priority
+        if ((tmpPriority = s.priority) != global::AppProtos.Priority.MEDIUM) { // .AppProtos.NotificationServerSpecific.priority
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
-            // The wire values run from MIN=1 to HIGH=4. The read switch maps the same numbers, so
+            // The wire values run from MEDIUM=1 to LOW=4. The read switch maps the same numbers, so
             // the two switches must change together.
             switch (tmpPriority) {
-                case global::AppProtos.Priority.MIN : // .AppProtos.NotificationServerSpecific.priority
+                case global::AppProtos.Priority.MEDIUM : // .AppProtos.NotificationServerSpecific.priority
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::AppProtos.Priority.LOW : // .AppProtos.NotificationServerSpecific.priority
+                case global::AppProtos.Priority.HIGH : // .AppProtos.NotificationServerSpecific.priority
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::AppProtos.Priority.MEDIUM : // .AppProtos.NotificationServerSpecific.priority
+                case global::AppProtos.Priority.URGENT : // .AppProtos.NotificationServerSpecific.priority
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case global::AppProtos.Priority.HIGH : // .AppProtos.NotificationServerSpecific.priority
+                case global::AppProtos.Priority.LOW : // .AppProtos.NotificationServerSpecific.priority
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
                 default:
@@ -153,11 +153,11 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel {
                     // schema later, throws instead of being kept as unknown data.
                     switch (tmpInt32 = reader.ReadInt32()) {
                         case 1 : {
-                            s.source = global::AppProtos.SourceType.APP;
+                            s.source = global::AppProtos.SourceType.ORIGINAL;
                             break;
                         }
                         case 2 : {
-                            s.source = global::AppProtos.SourceType.GIFT;
+                            s.source = global::AppProtos.SourceType.FOLLOWUP;
                             break;
                         }
                         default: reader.ThrowEnumException(typeof(global::AppProtos.SourceType), tmpInt32); break;
@@ -185,19 +185,19 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel {
                     // As with source, a value outside 1 to 4 throws.
                     switch (tmpInt32 = reader.ReadInt32()) {
                         case 1 : {
-                            s.priority = global::AppProtos.Priority.MIN;
-                            break;
-                        }
-                        case 2 : {
-                            s.priority = global::AppProtos.Priority.LOW;
-                            break;
-                        }
-                        case 3 : {
                             s.priority = global::AppProtos.Priority.MEDIUM;
                             break;
                         }
-                        case 4 : {
+                        case 2 : {
                             s.priority = global::AppProtos.Priority.HIGH;
+                            break;
+                        }
+                        case 3 : {
+                            s.priority = global::AppProtos.Priority.URGENT;
+                            break;
+                        }
+                        case 4 : {
+                            s.priority = global::AppProtos.Priority.LOW;
                             break;
                         }
                         default: reader.ThrowEnumException(typeof(global::AppProtos.Priority), tmpInt32); break;
@@ -265,13 +265,13 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel {
             global::ProtoBuf.ProtoWriter.WriteString(tmpStr, writer);
         }
         global::AppProtos.SourceType tmp;
-        if ((tmp = s.source) != global::AppProtos.SourceType.APP) { // .AppProtos.NotificationServerSpecificGems.source
+        if ((tmp = s.source) != global::AppProtos.SourceType.ORIGINAL) { // .AppProtos.NotificationServerSpecificGems.source
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             switch (tmp) {
-                case global::AppProtos.SourceType.APP : // .AppProtos.NotificationServerSpecificGems.source
+                case global::AppProtos.SourceType.ORIGINAL : // .AppProtos.NotificationServerSpecificGems.source
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::AppProtos.SourceType.GIFT : // .AppProtos.NotificationServerSpecificGems.source
+                case global::AppProtos.SourceType.FOLLOWUP : // .AppProtos.NotificationServerSpecificGems.source
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -366,11 +366,11 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel {
                     int tmpInt32;
                     switch (tmpInt32 = reader.ReadInt32()) {
                         case 1 : {
-                            s.source = global::AppProtos.SourceType.APP;
+                            s.source = global::AppProtos.SourceType.ORIGINAL;
                             break;
                         }
                         case 2 : {
-                            s.source = global::AppProtos.SourceType.GIFT;
+                            s.source = global::AppProtos.SourceType.FOLLOWUP;
                             break;
                         }
                         default: reader.ThrowEnumException(typeof(global::AppProtos.SourceType), tmpInt32); break;
@@ -474,13 +474,13 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel {
             global::ProtoBuf.ProtoWriter.WriteString(tmpStr, writer);
         }
         global::AppProtos.SourceType tmp;
-        if ((tmp = s.source) != global::AppProtos.SourceType.APP) { // .AppProtos.NotificationServerSpecificGift.source
+        if ((tmp = s.source) != global::AppProtos.SourceType.ORIGINAL) { // .AppProtos.NotificationServerSpecificGift.source
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             switch (tmp) {
-                case global::AppProtos.SourceType.APP : // .AppProtos.NotificationServerSpecificGift.source
+                case global::AppProtos.SourceType.ORIGINAL : // .AppProtos.NotificationServerSpecificGift.source
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::AppProtos.SourceType.GIFT : // .AppProtos.NotificationServerSpecificGift.source
+                case global::AppProtos.SourceType.FOLLOWUP : // .AppProtos.NotificationServerSpecificGift.source
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:

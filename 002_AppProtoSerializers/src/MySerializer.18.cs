@@ -47,10 +47,10 @@ public sealed partial class MySerializer : TypeModel {
 			int tmp4 = reader.ReadInt32();
 			switch (tmp4)
 			{
-				// Only the wire values of MEMBER and GUILD are accepted. Any other number throws,
+				// Only the wire values of ORIGINAL and FOLLOWUP are accepted. Any other number throws,
 				// even though the enum type could hold it.
-				case (int)global::AppProtos.SourceType.MEMBER: tmp5 = global::AppProtos.SourceType.MEMBER; break;
-				case (int)global::AppProtos.SourceType.GUILD: tmp5 = global::AppProtos.SourceType.GUILD; break;
+				case (int)global::AppProtos.SourceType.ORIGINAL: tmp5 = global::AppProtos.SourceType.ORIGINAL; break;
+				case (int)global::AppProtos.SourceType.FOLLOWUP: tmp5 = global::AppProtos.SourceType.FOLLOWUP; break;
 				default: reader.ThrowEnumException(typeof(global::AppProtos.SourceType), tmp4); break;
 			}
 			obj.source = tmp5;
@@ -130,16 +130,16 @@ public sealed partial class MySerializer : TypeModel {
 			ProtoWriter.WriteString(tmp3, writer);
 		}
 		AppProtos.SourceType tmp4 = obj.source;
-		// MEMBER is treated as the default and never written. The MEMBER branch in the switch
+		// ORIGINAL is treated as the default and never written. The ORIGINAL branch in the switch
 		// below is therefore not reached from here.
-		if (tmp4 != AppProtos.SourceType.MEMBER)
+		if (tmp4 != AppProtos.SourceType.ORIGINAL)
 		{
 			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			switch (tmp4)
 			{
-				case AppProtos.SourceType.MEMBER: ProtoWriter.WriteInt32((int)global::AppProtos.SourceType.MEMBER, writer); break;
-				case AppProtos.SourceType.GUILD: ProtoWriter.WriteInt32((int)global::AppProtos.SourceType.GUILD, writer); break;
-				// An enum value outside MEMBER/GUILD throws while writing, after the field header
+				case AppProtos.SourceType.ORIGINAL: ProtoWriter.WriteInt32((int)global::AppProtos.SourceType.ORIGINAL, writer); break;
+				case AppProtos.SourceType.FOLLOWUP: ProtoWriter.WriteInt32((int)global::AppProtos.SourceType.FOLLOWUP, writer); break;
+				// An enum value outside ORIGINAL/FOLLOWUP throws while writing, after the field header
 				// has already gone to the writer.
 				default: ProtoWriter.ThrowEnumException(writer, tmp4); break;
 			}
@@ -178,14 +178,14 @@ public sealed partial class MySerializer : TypeModel {
 			}
 		}
 		AppProtos.NotificationUserPartyInvite.MsgType tmp10 = obj.msgType;
-		// INVITE is the default and is omitted. Only HAND_RAISE produces field 11.
-		if (tmp10 != AppProtos.NotificationUserPartyInvite.MsgType.INVITE)
+		// REQUEST is the default and is omitted. Only RESPONSE produces field 11.
+		if (tmp10 != AppProtos.NotificationUserPartyInvite.MsgType.REQUEST)
 		{
 			ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 			switch (tmp10)
 			{
-				case AppProtos.NotificationUserPartyInvite.MsgType.INVITE: ProtoWriter.WriteInt32((int)global::AppProtos.NotificationUserPartyInvite.MsgType.INVITE, writer); break;
-				case AppProtos.NotificationUserPartyInvite.MsgType.HAND_RAISE: ProtoWriter.WriteInt32((int)global::AppProtos.NotificationUserPartyInvite.MsgType.HAND_RAISE, writer); break;
+				case AppProtos.NotificationUserPartyInvite.MsgType.REQUEST: ProtoWriter.WriteInt32((int)global::AppProtos.NotificationUserPartyInvite.MsgType.REQUEST, writer); break;
+				case AppProtos.NotificationUserPartyInvite.MsgType.RESPONSE: ProtoWriter.WriteInt32((int)global::AppProtos.NotificationUserPartyInvite.MsgType.RESPONSE, writer); break;
 				default: ProtoWriter.ThrowEnumException(writer, tmp10); break;
 			}
 		}
@@ -234,8 +234,8 @@ public sealed partial class MySerializer : TypeModel {
 			int tmp4 = reader.ReadInt32();
 			switch (tmp4)
 			{
-				case (int)global::AppProtos.SourceType.MEMBER: tmp13 = global::AppProtos.SourceType.MEMBER; break;
-				case (int)global::AppProtos.SourceType.GUILD: tmp13 = global::AppProtos.SourceType.GUILD; break;
+				case (int)global::AppProtos.SourceType.ORIGINAL: tmp13 = global::AppProtos.SourceType.ORIGINAL; break;
+				case (int)global::AppProtos.SourceType.FOLLOWUP: tmp13 = global::AppProtos.SourceType.FOLLOWUP; break;
 				default: reader.ThrowEnumException(typeof(global::AppProtos.SourceType), tmp4); break;
 			}
 			obj.source = tmp13;
@@ -266,13 +266,13 @@ public sealed partial class MySerializer : TypeModel {
 			break;
 			case 11:
 			if (obj == null) {var __found = new global::AppProtos.NotificationUserPartyInvite(); ProtoReader.NoteObject(__found, reader); obj = __found;}
-			// Field 11 follows the same rule as field 5: only INVITE and HAND_RAISE are accepted,
+			// Field 11 follows the same rule as field 5: only REQUEST and RESPONSE are accepted,
 			// and anything else throws.
 			int tmp20 = reader.ReadInt32();
 			switch (tmp20)
 			{
-				case (int)global::AppProtos.NotificationUserPartyInvite.MsgType.INVITE: tmp17 = global::AppProtos.NotificationUserPartyInvite.MsgType.INVITE; break;
-				case (int)global::AppProtos.NotificationUserPartyInvite.MsgType.HAND_RAISE: tmp17 = global::AppProtos.NotificationUserPartyInvite.MsgType.HAND_RAISE; break;
+				case (int)global::AppProtos.NotificationUserPartyInvite.MsgType.REQUEST: tmp17 = global::AppProtos.NotificationUserPartyInvite.MsgType.REQUEST; break;
+				case (int)global::AppProtos.NotificationUserPartyInvite.MsgType.RESPONSE: tmp17 = global::AppProtos.NotificationUserPartyInvite.MsgType.RESPONSE; break;
 				default: reader.ThrowEnumException(typeof(global::AppProtos.NotificationUserPartyInvite.MsgType), tmp20); break;
 			}
 			obj.msgType = tmp17;
@@ -291,16 +291,16 @@ public sealed partial class MySerializer : TypeModel {
 		return obj;
 	}
 	/// <summary>
-	/// A standalone enum is always written as field 1, even when it holds the default INVITE. This
-	/// differs from the member field, which skips INVITE.
+	/// A standalone enum is always written as field 1, even when it holds the default REQUEST. This
+	/// differs from the member field, which skips REQUEST.
 	/// </summary>
 	static void WriteMsgType(global::AppProtos.NotificationUserPartyInvite.MsgType obj, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		switch (obj)
 		{
-			case global::AppProtos.NotificationUserPartyInvite.MsgType.INVITE: ProtoWriter.WriteInt32((int)global::AppProtos.NotificationUserPartyInvite.MsgType.INVITE, writer); break;
-			case global::AppProtos.NotificationUserPartyInvite.MsgType.HAND_RAISE: ProtoWriter.WriteInt32((int)global::AppProtos.NotificationUserPartyInvite.MsgType.HAND_RAISE, writer); break;
+			case global::AppProtos.NotificationUserPartyInvite.MsgType.REQUEST: ProtoWriter.WriteInt32((int)global::AppProtos.NotificationUserPartyInvite.MsgType.REQUEST, writer); break;
+			case global::AppProtos.NotificationUserPartyInvite.MsgType.RESPONSE: ProtoWriter.WriteInt32((int)global::AppProtos.NotificationUserPartyInvite.MsgType.RESPONSE, writer); break;
 			default: ProtoWriter.ThrowEnumException(writer, obj); break;
 		}
 	}
@@ -314,8 +314,8 @@ public sealed partial class MySerializer : TypeModel {
 		int tmp1 = reader.ReadInt32();
 		switch (tmp1)
 		{
-			case (int)global::AppProtos.NotificationUserPartyInvite.MsgType.INVITE: tmp = global::AppProtos.NotificationUserPartyInvite.MsgType.INVITE; break;
-			case (int)global::AppProtos.NotificationUserPartyInvite.MsgType.HAND_RAISE: tmp = global::AppProtos.NotificationUserPartyInvite.MsgType.HAND_RAISE; break;
+			case (int)global::AppProtos.NotificationUserPartyInvite.MsgType.REQUEST: tmp = global::AppProtos.NotificationUserPartyInvite.MsgType.REQUEST; break;
+			case (int)global::AppProtos.NotificationUserPartyInvite.MsgType.RESPONSE: tmp = global::AppProtos.NotificationUserPartyInvite.MsgType.RESPONSE; break;
 			default: reader.ThrowEnumException(typeof(global::AppProtos.NotificationUserPartyInvite.MsgType), tmp1); break;
 		}
 		return tmp;
@@ -352,13 +352,13 @@ public sealed partial class MySerializer : TypeModel {
 			ProtoWriter.WriteString(tmp3, writer);
 		}
 		AppProtos.SourceType tmp4 = obj.source;
-		if (tmp4 != AppProtos.SourceType.MEMBER)
+		if (tmp4 != AppProtos.SourceType.ORIGINAL)
 		{
 			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			switch (tmp4)
 			{
-				case AppProtos.SourceType.MEMBER: ProtoWriter.WriteInt32((int)global::AppProtos.SourceType.MEMBER, writer); break;
-				case AppProtos.SourceType.GUILD: ProtoWriter.WriteInt32((int)global::AppProtos.SourceType.GUILD, writer); break;
+				case AppProtos.SourceType.ORIGINAL: ProtoWriter.WriteInt32((int)global::AppProtos.SourceType.ORIGINAL, writer); break;
+				case AppProtos.SourceType.FOLLOWUP: ProtoWriter.WriteInt32((int)global::AppProtos.SourceType.FOLLOWUP, writer); break;
 				default: ProtoWriter.ThrowEnumException(writer, tmp4); break;
 			}
 		}
@@ -430,8 +430,8 @@ public sealed partial class MySerializer : TypeModel {
 			int tmp4 = reader.ReadInt32();
 			switch (tmp4)
 			{
-				case (int)global::AppProtos.SourceType.MEMBER: tmp13 = global::AppProtos.SourceType.MEMBER; break;
-				case (int)global::AppProtos.SourceType.GUILD: tmp13 = global::AppProtos.SourceType.GUILD; break;
+				case (int)global::AppProtos.SourceType.ORIGINAL: tmp13 = global::AppProtos.SourceType.ORIGINAL; break;
+				case (int)global::AppProtos.SourceType.FOLLOWUP: tmp13 = global::AppProtos.SourceType.FOLLOWUP; break;
 				default: reader.ThrowEnumException(typeof(global::AppProtos.SourceType), tmp4); break;
 			}
 			obj.source = tmp13;
@@ -469,7 +469,7 @@ public sealed partial class MySerializer : TypeModel {
 		return obj;
 	}
 	/// <summary>
-	/// Writes field 1 unconditionally, so OFFLINE is sent explicitly here. Only the three listed
+	/// Writes field 1 unconditionally, so ONLINE is sent explicitly here. Only the three listed
 	/// values are accepted.
 	/// </summary>
 	static void WriteOnlineStatus(global::AppProtos.OnlineStatus obj, ProtoWriter writer)
@@ -477,9 +477,9 @@ public sealed partial class MySerializer : TypeModel {
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		switch (obj)
 		{
+			case global::AppProtos.OnlineStatus.ONLINE: ProtoWriter.WriteInt32((int)global::AppProtos.OnlineStatus.ONLINE, writer); break;
 			case global::AppProtos.OnlineStatus.OFFLINE: ProtoWriter.WriteInt32((int)global::AppProtos.OnlineStatus.OFFLINE, writer); break;
-			case global::AppProtos.OnlineStatus.ONLINE_PRIVATE: ProtoWriter.WriteInt32((int)global::AppProtos.OnlineStatus.ONLINE_PRIVATE, writer); break;
-			case global::AppProtos.OnlineStatus.ONLINE_PUBLIC: ProtoWriter.WriteInt32((int)global::AppProtos.OnlineStatus.ONLINE_PUBLIC, writer); break;
+			case global::AppProtos.OnlineStatus.BUSY: ProtoWriter.WriteInt32((int)global::AppProtos.OnlineStatus.BUSY, writer); break;
 			default: ProtoWriter.ThrowEnumException(writer, obj); break;
 		}
 	}
@@ -492,9 +492,9 @@ public sealed partial class MySerializer : TypeModel {
 		int tmp1 = reader.ReadInt32();
 		switch (tmp1)
 		{
+			case (int)global::AppProtos.OnlineStatus.ONLINE: tmp = global::AppProtos.OnlineStatus.ONLINE; break;
 			case (int)global::AppProtos.OnlineStatus.OFFLINE: tmp = global::AppProtos.OnlineStatus.OFFLINE; break;
-			case (int)global::AppProtos.OnlineStatus.ONLINE_PRIVATE: tmp = global::AppProtos.OnlineStatus.ONLINE_PRIVATE; break;
-			case (int)global::AppProtos.OnlineStatus.ONLINE_PUBLIC: tmp = global::AppProtos.OnlineStatus.ONLINE_PUBLIC; break;
+			case (int)global::AppProtos.OnlineStatus.BUSY: tmp = global::AppProtos.OnlineStatus.BUSY; break;
 			default: reader.ThrowEnumException(typeof(global::AppProtos.OnlineStatus), tmp1); break;
 		}
 		return tmp;
@@ -515,7 +515,7 @@ public sealed partial class MySerializer : TypeModel {
 			ProtoWriter.EndSubItem(token, writer);
 		}
 		// Each id is written as its own field-2 entry. Null and empty lists write nothing.
-		List<string> tmp1 = obj.gluIds;
+		List<string> tmp1 = obj.zenmetorIds;
 		if (tmp1 != null) {
 			foreach(var x in tmp1)
 			{
@@ -547,7 +547,7 @@ public sealed partial class MySerializer : TypeModel {
 			break;
 			case 2:
 			if (obj == null) {var __found = new global::AppProtos.OnlineStatusRequest(); ProtoReader.NoteObject(__found, reader); obj = __found;}
-			List<string> tmp3 = obj.gluIds ?? new List<string>();
+			List<string> tmp3 = obj.zenmetorIds ?? new List<string>();
 			// This uses the same run-of-headers loop as the notification readers. Ids are appended
 			// in wire order and may include duplicates.
 			int nonPacked = reader.FieldNumber;

@@ -120,40 +120,40 @@ public sealed partial class MySerializer : TypeModel {
         // same.
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value) {
-            case AppProtos.OperateType.FRIENDS:
+            case AppProtos.OperateType.SET_TO_PUBLIC:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case AppProtos.OperateType.FILTER:
+            case AppProtos.OperateType.SET_TO_PRIVATE:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case AppProtos.OperateType.EXPLORE:
+            case AppProtos.OperateType.LEAVE_GUILD:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case AppProtos.OperateType.QUEUE:
+            case AppProtos.OperateType.APPROVE_APPLICATION:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
-            case AppProtos.OperateType.CASE_MOVE:
+            case AppProtos.OperateType.IGNORE_APPLICATION:
                 ProtoWriter.WriteInt32(5, writer);
                 break;
-            case AppProtos.OperateType.DIALOG_AID:
+            case AppProtos.OperateType.KICK_OUT:
                 ProtoWriter.WriteInt32(6, writer);
                 break;
-            case AppProtos.OperateType.RECENTLY:
+            case AppProtos.OperateType.PROMOTE:
                 ProtoWriter.WriteInt32(7, writer);
                 break;
-            case AppProtos.OperateType.FRIENDS_QUEUE:
+            case AppProtos.OperateType.DEMOTE:
                 ProtoWriter.WriteInt32(8, writer);
                 break;
-            case AppProtos.OperateType.PROJECT:
+            case AppProtos.OperateType.CHECK_UPDATE:
                 ProtoWriter.WriteInt32(9, writer);
                 break;
-            case AppProtos.OperateType.RECENT_EXPLORE:
+            case AppProtos.OperateType.GET_PROJECT_LIST:
                 ProtoWriter.WriteInt32(10, writer);
                 break;
-            case AppProtos.OperateType.NEW_USER:
+            case AppProtos.OperateType.JOIN_PROJECT:
                 ProtoWriter.WriteInt32(11, writer);
                 break;
-            case AppProtos.OperateType.BACKGROUND:
+            case AppProtos.OperateType.SYNC_PROJECT:
                 ProtoWriter.WriteInt32(12, writer);
                 break;
             default:
@@ -170,40 +170,40 @@ public sealed partial class MySerializer : TypeModel {
         int raw = reader.ReadInt32();
         switch (raw) {
             case 1:
-                result = AppProtos.OperateType.FRIENDS;
+                result = AppProtos.OperateType.SET_TO_PUBLIC;
                 break;
             case 2:
-                result = AppProtos.OperateType.FILTER;
+                result = AppProtos.OperateType.SET_TO_PRIVATE;
                 break;
             case 3:
-                result = AppProtos.OperateType.EXPLORE;
+                result = AppProtos.OperateType.LEAVE_GUILD;
                 break;
             case 4:
-                result = AppProtos.OperateType.QUEUE;
+                result = AppProtos.OperateType.APPROVE_APPLICATION;
                 break;
             case 5:
-                result = AppProtos.OperateType.CASE_MOVE;
+                result = AppProtos.OperateType.IGNORE_APPLICATION;
                 break;
             case 6:
-                result = AppProtos.OperateType.DIALOG_AID;
+                result = AppProtos.OperateType.KICK_OUT;
                 break;
             case 7:
-                result = AppProtos.OperateType.RECENTLY;
+                result = AppProtos.OperateType.PROMOTE;
                 break;
             case 8:
-                result = AppProtos.OperateType.FRIENDS_QUEUE;
+                result = AppProtos.OperateType.DEMOTE;
                 break;
             case 9:
-                result = AppProtos.OperateType.PROJECT;
+                result = AppProtos.OperateType.CHECK_UPDATE;
                 break;
             case 10:
-                result = AppProtos.OperateType.RECENT_EXPLORE;
+                result = AppProtos.OperateType.GET_PROJECT_LIST;
                 break;
             case 11:
-                result = AppProtos.OperateType.NEW_USER;
+                result = AppProtos.OperateType.JOIN_PROJECT;
                 break;
             case 12:
-                result = AppProtos.OperateType.BACKGROUND;
+                result = AppProtos.OperateType.SYNC_PROJECT;
                 break;
             default:
                 // Unknown numbers, including 0 and any newer member added by the sender, fail the
@@ -216,19 +216,19 @@ public sealed partial class MySerializer : TypeModel {
     private static void WriteOsEnum(AppProtos.OsEnum value, ProtoWriter writer) {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value) {
-            case AppProtos.OsEnum.ANDROID:
+            case AppProtos.OsEnum.iOS:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case AppProtos.OsEnum.IOS:
+            case AppProtos.OsEnum.Android:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case AppProtos.OsEnum.IPAD:
+            case AppProtos.OsEnum.Facebook:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case AppProtos.OsEnum.IWATCH:
+            case AppProtos.OsEnum.PC:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
-            case AppProtos.OsEnum.IWATCH_NEW:
+            case AppProtos.OsEnum.Mac:
                 ProtoWriter.WriteInt32(5, writer);
                 break;
             default:
@@ -239,23 +239,23 @@ public sealed partial class MySerializer : TypeModel {
     private static AppProtos.OsEnum ReadOsEnum(AppProtos.OsEnum value, ProtoReader reader) {
         AppProtos.OsEnum result = default;
         int raw = reader.ReadInt32();
-        // The mapping must stay symmetric with WriteOsEnum; for example, raw 3 has to stay IPAD on
+        // The mapping must stay symmetric with WriteOsEnum; for example, raw 3 has to stay Facebook on
         // both sides.
         switch (raw) {
             case 1:
-                result = AppProtos.OsEnum.ANDROID;
+                result = AppProtos.OsEnum.iOS;
                 break;
             case 2:
-                result = AppProtos.OsEnum.IOS;
+                result = AppProtos.OsEnum.Android;
                 break;
             case 3:
-                result = AppProtos.OsEnum.IPAD;
+                result = AppProtos.OsEnum.Facebook;
                 break;
             case 4:
-                result = AppProtos.OsEnum.IWATCH;
+                result = AppProtos.OsEnum.PC;
                 break;
             case 5:
-                result = AppProtos.OsEnum.IWATCH_NEW;
+                result = AppProtos.OsEnum.Mac;
                 break;
             default:
                 reader.ThrowEnumException(typeof(AppProtos.OsEnum), raw);
@@ -340,16 +340,16 @@ public sealed partial class MySerializer : TypeModel {
     private static void WritePriority(AppProtos.Priority value, ProtoWriter writer) {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value) {
-            case AppProtos.Priority.GAL_PROFILE:
+            case AppProtos.Priority.MEDIUM:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case AppProtos.Priority.BROWERR:
+            case AppProtos.Priority.HIGH:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case AppProtos.Priority.ALBUM:
+            case AppProtos.Priority.URGENT:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case AppProtos.Priority.FIRST_CASE:
+            case AppProtos.Priority.LOW:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
             default:
@@ -363,16 +363,16 @@ public sealed partial class MySerializer : TypeModel {
         // Priority numbers run from 1 to 4; 0 has no member here and is rejected.
         switch (raw) {
             case 1:
-                result = AppProtos.Priority.GAL_PROFILE;
+                result = AppProtos.Priority.MEDIUM;
                 break;
             case 2:
-                result = AppProtos.Priority.BROWERR;
+                result = AppProtos.Priority.HIGH;
                 break;
             case 3:
-                result = AppProtos.Priority.ALBUM;
+                result = AppProtos.Priority.URGENT;
                 break;
             case 4:
-                result = AppProtos.Priority.FIRST_CASE;
+                result = AppProtos.Priority.LOW;
                 break;
             default:
                 reader.ThrowEnumException(typeof(AppProtos.Priority), raw);
@@ -397,22 +397,22 @@ public sealed partial class MySerializer : TypeModel {
             ProtoWriter.WriteString(type, writer);
         }
         AppProtos.ProjectStatus status = value.status;
-        // This compares the enum with 0, and NOT_STARTED is also written as 0 below. Whenever
-        // NOT_STARTED has underlying value 0, it is never sent and the reader must treat an absent
+        // This compares the enum with 0, and PS_NONE is also written as 0 below. Whenever
+        // PS_NONE has underlying value 0, it is never sent and the reader must treat an absent
         // field 3 as that state.
         if (status != 0) {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             switch (status) {
-                case AppProtos.ProjectStatus.NOT_STARTED:
+                case AppProtos.ProjectStatus.PS_NONE:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case AppProtos.ProjectStatus.STARTED:
+                case AppProtos.ProjectStatus.PS_START:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case AppProtos.ProjectStatus.COLLECTED:
+                case AppProtos.ProjectStatus.PS_COMPLETED:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case AppProtos.ProjectStatus.EXPIRED:
+                case AppProtos.ProjectStatus.PS_EXPIRED:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
                 default:
@@ -506,20 +506,20 @@ public sealed partial class MySerializer : TypeModel {
                     int raw = reader.ReadInt32();
                     switch (raw) {
                         case 0:
-                            status = AppProtos.ProjectStatus.NOT_STARTED;
+                            status = AppProtos.ProjectStatus.PS_NONE;
                             break;
                         case 1:
-                            status = AppProtos.ProjectStatus.STARTED;
+                            status = AppProtos.ProjectStatus.PS_START;
                             break;
                         case 2:
-                            // Because the writer omits status when it equals 0, a NOT_STARTED
+                            // Because the writer omits status when it equals 0, a PS_NONE
                             // project usually arrives with no field 3 at all; the property then
                             // keeps whatever the object already held, which is the enum default
                             // only for a fresh object.
-                            status = AppProtos.ProjectStatus.COLLECTED;
+                            status = AppProtos.ProjectStatus.PS_COMPLETED;
                             break;
                         case 3:
-                            status = AppProtos.ProjectStatus.EXPIRED;
+                            status = AppProtos.ProjectStatus.PS_EXPIRED;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(AppProtos.ProjectStatus), raw);
@@ -645,16 +645,16 @@ public sealed partial class MySerializer : TypeModel {
     private static void WriteProjectStatus(AppProtos.ProjectStatus value, ProtoWriter writer) {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value) {
-            case AppProtos.ProjectStatus.NOT_STARTED:
+            case AppProtos.ProjectStatus.PS_NONE:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case AppProtos.ProjectStatus.STARTED:
+            case AppProtos.ProjectStatus.PS_START:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case AppProtos.ProjectStatus.COLLECTED:
+            case AppProtos.ProjectStatus.PS_COMPLETED:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case AppProtos.ProjectStatus.EXPIRED:
+            case AppProtos.ProjectStatus.PS_EXPIRED:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
             default:
@@ -666,19 +666,19 @@ public sealed partial class MySerializer : TypeModel {
         AppProtos.ProjectStatus result = default;
         int raw = reader.ReadInt32();
         switch (raw) {
-            // 0 is a valid value here because NOT_STARTED has wire number 0, unlike the other
+            // 0 is a valid value here because PS_NONE has wire number 0, unlike the other
             // enums in this file, which reject 0.
             case 0:
-                result = AppProtos.ProjectStatus.NOT_STARTED;
+                result = AppProtos.ProjectStatus.PS_NONE;
                 break;
             case 1:
-                result = AppProtos.ProjectStatus.STARTED;
+                result = AppProtos.ProjectStatus.PS_START;
                 break;
             case 2:
-                result = AppProtos.ProjectStatus.COLLECTED;
+                result = AppProtos.ProjectStatus.PS_COMPLETED;
                 break;
             case 3:
-                result = AppProtos.ProjectStatus.EXPIRED;
+                result = AppProtos.ProjectStatus.PS_EXPIRED;
                 break;
             default:
                 reader.ThrowEnumException(typeof(AppProtos.ProjectStatus), raw);

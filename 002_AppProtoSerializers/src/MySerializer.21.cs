@@ -105,7 +105,7 @@ public sealed partial class MySerializer : TypeModel
 
     /// <summary>
     /// Writes a SearchGuildResponse. Defaults are omitted: a null payloadSecurity, a null or empty
-    /// guilds list, and a retVal of Success.
+    /// guilds list, and a retVal of SUCCESS.
     /// </summary>
     private static void WriteSearchGuildResponse(global::AppProtos.SearchGuildResponse instance, global::ProtoBuf.ProtoWriter dest)
     {
@@ -140,170 +140,170 @@ public sealed partial class MySerializer : TypeModel
             }
         }
         global::AppProtos.GuildCode retVal = instance.retVal;
-        // Success is treated as the default and is never written. A reader that sees no field 3
-        // leaves retVal as the target instance already holds it, so Success only survives a round
-        // trip if the receiver's value is already Success.
-        if (retVal != global::AppProtos.GuildCode.Success)
+        // SUCCESS is treated as the default and is never written. A reader that sees no field 3
+        // leaves retVal as the target instance already holds it, so SUCCESS only survives a round
+        // trip if the receiver's value is already SUCCESS.
+        if (retVal != global::AppProtos.GuildCode.SUCCESS)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 
             // Wire numbers come from this explicit table, not from the enum's underlying values:
-            // Success is 1 and InLeaderTransfer is 31. Renaming or reordering enum members leaves
+            // SUCCESS is 1 and PROGRESS_OUT_OF_RANGE is 31. Renaming or reordering enum members leaves
             // the wire unchanged, but changing a number here does not, and the table in
             // ReadSearchGuildResponse must be changed with it.
             switch (retVal)
             {
-                case global::AppProtos.GuildCode.Success:
+                case global::AppProtos.GuildCode.SUCCESS:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.AlreadyHasGuild:
+                case global::AppProtos.GuildCode.UNKNOW_REQ:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.CantFindItem:
+                case global::AppProtos.GuildCode.ILLEGAL:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.NotEnoughtItem:
+                case global::AppProtos.GuildCode.ALREADY_EXIST:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.ErrorHasFamily:
+                case global::AppProtos.GuildCode.ALREADY_IN_GUILD:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.ErrorNameExist:
+                case global::AppProtos.GuildCode.CAN_NOT_FIND_CUR_USER:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.ErrorInvalidNameHeadWhitespace:
+                case global::AppProtos.GuildCode.GUILD_NOT_EXIST:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.ErrorInvalidNameTailWhitespace:
+                case global::AppProtos.GuildCode.WAIT_FOR_APPROVED:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.ErrorInvalidDewcirptionTailWhitespace:
+                case global::AppProtos.GuildCode.NOT_IN_GUILD:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.ErrorInvalidDewcirptionHeadWhitespace:
+                case global::AppProtos.GuildCode.INVALID_GUILD_NAME:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.AlreadyHasTarget:
+                case global::AppProtos.GuildCode.CAN_NOT_FIND_TARGET_USER:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(11, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.NotLeader:
+                case global::AppProtos.GuildCode.TARGET_USER_NOT_IN_GUILD:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(12, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.NoPermission:
+                case global::AppProtos.GuildCode.NOT_IN_APPLICATION:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(13, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.PlayerNotInGuild:
+                case global::AppProtos.GuildCode.INVALID_APPLICATION:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(14, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.UidNotInGuild:
+                case global::AppProtos.GuildCode.ONLY_MEMBER_CAN_BE_KICKED_OUT:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(15, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.UidNotExist:
+                case global::AppProtos.GuildCode.FOUNDER_CAN_NOT_BE_PROMOTED:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(16, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.EMailNotCorrespond:
+                case global::AppProtos.GuildCode.FOUNDER_CAN_NOT_BE_DEMOTED:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(17, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.InvitationCodeNotMatched:
+                case global::AppProtos.GuildCode.MEMBER_CAN_NOT_BE_DEMOTED:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(18, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.CantOperateSelf:
+                case global::AppProtos.GuildCode.NEED_UPDATE:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(19, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.CantTransferNotInOneDistrict:
+                case global::AppProtos.GuildCode.NO_UPDATE:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(20, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.NoSuchGuild:
+                case global::AppProtos.GuildCode.IS_BANNED:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(21, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.NoSuchPlayer:
+                case global::AppProtos.GuildCode.TARGET_USER_ALREADY_IN_GUILD:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(22, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.AlreadyInTargetGuild:
+                case global::AppProtos.GuildCode.GUILD_IS_FULL:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(23, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.AlreadyInRequest:
+                case global::AppProtos.GuildCode.SERVER_IS_BUSY:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(24, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.NotExistGuildMsg:
+                case global::AppProtos.GuildCode.PROJECT_ID_INVALID:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(25, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.ErrorForbiddenName:
+                case global::AppProtos.GuildCode.PROJECT_NOT_EXIST:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(26, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.ErrorInvalidNumber:
+                case global::AppProtos.GuildCode.PROJECT_IS_FULL:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(27, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.AlreadyAccepted:
+                case global::AppProtos.GuildCode.CAN_NOT_JOIN_MORE_PROJECTS:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(28, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.IsFull:
+                case global::AppProtos.GuildCode.PROGRESS_INVALID:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(29, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.OperationIsForbiden:
+                case global::AppProtos.GuildCode.NOT_IN_PROJECT:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(30, dest);
                         break;
                     }
-                case global::AppProtos.GuildCode.InLeaderTransfer:
+                case global::AppProtos.GuildCode.PROGRESS_OUT_OF_RANGE:
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(31, dest);
                         break;
@@ -398,157 +398,157 @@ public sealed partial class MySerializer : TypeModel
                         {
                             case 1:
                                 {
-                                    retVal = global::AppProtos.GuildCode.Success;
+                                    retVal = global::AppProtos.GuildCode.SUCCESS;
                                     break;
                                 }
                             case 2:
                                 {
-                                    retVal = global::AppProtos.GuildCode.AlreadyHasGuild;
+                                    retVal = global::AppProtos.GuildCode.UNKNOW_REQ;
                                     break;
                                 }
                             case 3:
                                 {
-                                    retVal = global::AppProtos.GuildCode.CantFindItem;
+                                    retVal = global::AppProtos.GuildCode.ILLEGAL;
                                     break;
                                 }
                             case 4:
                                 {
-                                    retVal = global::AppProtos.GuildCode.NotEnoughtItem;
+                                    retVal = global::AppProtos.GuildCode.ALREADY_EXIST;
                                     break;
                                 }
                             case 5:
                                 {
-                                    retVal = global::AppProtos.GuildCode.ErrorHasFamily;
+                                    retVal = global::AppProtos.GuildCode.ALREADY_IN_GUILD;
                                     break;
                                 }
                             case 6:
                                 {
-                                    retVal = global::AppProtos.GuildCode.ErrorNameExist;
+                                    retVal = global::AppProtos.GuildCode.CAN_NOT_FIND_CUR_USER;
                                     break;
                                 }
                             case 7:
                                 {
-                                    retVal = global::AppProtos.GuildCode.ErrorInvalidNameHeadWhitespace;
+                                    retVal = global::AppProtos.GuildCode.GUILD_NOT_EXIST;
                                     break;
                                 }
                             case 8:
                                 {
-                                    retVal = global::AppProtos.GuildCode.ErrorInvalidNameTailWhitespace;
+                                    retVal = global::AppProtos.GuildCode.WAIT_FOR_APPROVED;
                                     break;
                                 }
                             case 9:
                                 {
-                                    retVal = global::AppProtos.GuildCode.ErrorInvalidDewcirptionTailWhitespace;
+                                    retVal = global::AppProtos.GuildCode.NOT_IN_GUILD;
                                     break;
                                 }
                             case 10:
                                 {
-                                    retVal = global::AppProtos.GuildCode.ErrorInvalidDewcirptionHeadWhitespace;
+                                    retVal = global::AppProtos.GuildCode.INVALID_GUILD_NAME;
                                     break;
                                 }
                             case 11:
                                 {
-                                    retVal = global::AppProtos.GuildCode.AlreadyHasTarget;
+                                    retVal = global::AppProtos.GuildCode.CAN_NOT_FIND_TARGET_USER;
                                     break;
                                 }
                             case 12:
                                 {
-                                    retVal = global::AppProtos.GuildCode.NotLeader;
+                                    retVal = global::AppProtos.GuildCode.TARGET_USER_NOT_IN_GUILD;
                                     break;
                                 }
                             case 13:
                                 {
-                                    retVal = global::AppProtos.GuildCode.NoPermission;
+                                    retVal = global::AppProtos.GuildCode.NOT_IN_APPLICATION;
                                     break;
                                 }
                             case 14:
                                 {
-                                    retVal = global::AppProtos.GuildCode.PlayerNotInGuild;
+                                    retVal = global::AppProtos.GuildCode.INVALID_APPLICATION;
                                     break;
                                 }
                             case 15:
                                 {
-                                    retVal = global::AppProtos.GuildCode.UidNotInGuild;
+                                    retVal = global::AppProtos.GuildCode.ONLY_MEMBER_CAN_BE_KICKED_OUT;
                                     break;
                                 }
                             case 16:
                                 {
-                                    retVal = global::AppProtos.GuildCode.UidNotExist;
+                                    retVal = global::AppProtos.GuildCode.FOUNDER_CAN_NOT_BE_PROMOTED;
                                     break;
                                 }
                             case 17:
                                 {
-                                    retVal = global::AppProtos.GuildCode.EMailNotCorrespond;
+                                    retVal = global::AppProtos.GuildCode.FOUNDER_CAN_NOT_BE_DEMOTED;
                                     break;
                                 }
                             case 18:
                                 {
-                                    retVal = global::AppProtos.GuildCode.InvitationCodeNotMatched;
+                                    retVal = global::AppProtos.GuildCode.MEMBER_CAN_NOT_BE_DEMOTED;
                                     break;
                                 }
                             case 19:
                                 {
-                                    retVal = global::AppProtos.GuildCode.CantOperateSelf;
+                                    retVal = global::AppProtos.GuildCode.NEED_UPDATE;
                                     break;
                                 }
                             case 20:
                                 {
-                                    retVal = global::AppProtos.GuildCode.CantTransferNotInOneDistrict;
+                                    retVal = global::AppProtos.GuildCode.NO_UPDATE;
                                     break;
                                 }
                             case 21:
                                 {
-                                    retVal = global::AppProtos.GuildCode.NoSuchGuild;
+                                    retVal = global::AppProtos.GuildCode.IS_BANNED;
                                     break;
                                 }
                             case 22:
                                 {
-                                    retVal = global::AppProtos.GuildCode.NoSuchPlayer;
+                                    retVal = global::AppProtos.GuildCode.TARGET_USER_ALREADY_IN_GUILD;
                                     break;
                                 }
                             case 23:
                                 {
-                                    retVal = global::AppProtos.GuildCode.AlreadyInTargetGuild;
+                                    retVal = global::AppProtos.GuildCode.GUILD_IS_FULL;
                                     break;
                                 }
                             case 24:
                                 {
-                                    retVal = global::AppProtos.GuildCode.AlreadyInRequest;
+                                    retVal = global::AppProtos.GuildCode.SERVER_IS_BUSY;
                                     break;
                                 }
                             case 25:
                                 {
-                                    retVal = global::AppProtos.GuildCode.NotExistGuildMsg;
+                                    retVal = global::AppProtos.GuildCode.PROJECT_ID_INVALID;
                                     break;
                                 }
                             case 26:
                                 {
-                                    retVal = global::AppProtos.GuildCode.ErrorForbiddenName;
+                                    retVal = global::AppProtos.GuildCode.PROJECT_NOT_EXIST;
                                     break;
                                 }
                             case 27:
                                 {
-                                    retVal = global::AppProtos.GuildCode.ErrorInvalidNumber;
+                                    retVal = global::AppProtos.GuildCode.PROJECT_IS_FULL;
                                     break;
                                 }
                             case 28:
                                 {
-                                    retVal = global::AppProtos.GuildCode.AlreadyAccepted;
+                                    retVal = global::AppProtos.GuildCode.CAN_NOT_JOIN_MORE_PROJECTS;
                                     break;
                                 }
                             case 29:
                                 {
-                                    retVal = global::AppProtos.GuildCode.IsFull;
+                                    retVal = global::AppProtos.GuildCode.PROGRESS_INVALID;
                                     break;
                                 }
                             case 30:
                                 {
-                                    retVal = global::AppProtos.GuildCode.OperationIsForbiden;
+                                    retVal = global::AppProtos.GuildCode.NOT_IN_PROJECT;
                                     break;
                                 }
                             case 31:
                                 {
-                                    retVal = global::AppProtos.GuildCode.InLeaderTransfer;
+                                    retVal = global::AppProtos.GuildCode.PROGRESS_OUT_OF_RANGE;
                                     break;
                                 }
                             default:
@@ -935,28 +935,28 @@ public sealed partial class MySerializer : TypeModel
     }
 
     /// <summary>
-    /// Writes a bare SearchType as field 1 of a wrapper. Error maps to 0 and, unlike message
+    /// Writes a bare SearchType as field 1 of a wrapper. FriendsOnly maps to 0 and, unlike message
     /// defaults, is always written.
     /// </summary>
     private static void WriteSearchType(global::AppProtos.SearchType instance, global::ProtoBuf.ProtoWriter dest)
     {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 
-        // Wire values are fixed here as Error 0, Id 1 and Phone 2. ReadSearchType must use the
+        // Wire values are fixed here as FriendsOnly 0, SubscriptionsOnly 1 and HotBeats 2. ReadSearchType must use the
         // same table.
         switch (instance)
         {
-            case global::AppProtos.SearchType.Error:
+            case global::AppProtos.SearchType.FriendsOnly:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
                 }
-            case global::AppProtos.SearchType.Id:
+            case global::AppProtos.SearchType.SubscriptionsOnly:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
                 }
-            case global::AppProtos.SearchType.Phone:
+            case global::AppProtos.SearchType.HotBeats:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
@@ -970,7 +970,7 @@ public sealed partial class MySerializer : TypeModel
     }
 
     /// <summary>
-    /// Reads one varint and maps 0, 1 and 2 to Error, Id and Phone. Any other value, negative
+    /// Reads one varint and maps 0, 1 and 2 to FriendsOnly, SubscriptionsOnly and HotBeats. Any other value, negative
     /// included, throws.
     /// </summary>
     private static global::AppProtos.SearchType ReadSearchType(global::AppProtos.SearchType value, global::ProtoBuf.ProtoReader source)
@@ -981,17 +981,17 @@ public sealed partial class MySerializer : TypeModel
         {
             case 0:
                 {
-                    result = global::AppProtos.SearchType.Error;
+                    result = global::AppProtos.SearchType.FriendsOnly;
                     break;
                 }
             case 1:
                 {
-                    result = global::AppProtos.SearchType.Id;
+                    result = global::AppProtos.SearchType.SubscriptionsOnly;
                     break;
                 }
             case 2:
                 {
-                    result = global::AppProtos.SearchType.Phone;
+                    result = global::AppProtos.SearchType.HotBeats;
                     break;
                 }
             default:

@@ -108,7 +108,7 @@ private static global::AppProtos.SocialIdZenmetorId ReadSocialIdZenmetorId(globa
     return obj;
 }
 /// <summary>
-/// SortType wire values: HOT 0, TOP 1, NEW 2.
+/// SortType wire values: NumOfLikes 0, DateAdded 1, Trending 2.
 /// </summary>
 private static void WriteSortType(global::AppProtos.SortType obj, ProtoWriter dest)
 {
@@ -117,13 +117,13 @@ private static void WriteSortType(global::AppProtos.SortType obj, ProtoWriter de
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     switch(obj) 
     {
-        case global::AppProtos.SortType.HOT:
+        case global::AppProtos.SortType.NumOfLikes:
             ProtoWriter.WriteInt32(0, dest);
             break;
-        case global::AppProtos.SortType.TOP:
+        case global::AppProtos.SortType.DateAdded:
             ProtoWriter.WriteInt32(1, dest);
             break;
-        case global::AppProtos.SortType.NEW:
+        case global::AppProtos.SortType.Trending:
             ProtoWriter.WriteInt32(2, dest);
             break;
         default:
@@ -147,30 +147,30 @@ private static global::AppProtos.SortType ReadSortType(global::AppProtos.SortTyp
             source.ThrowEnumException(typeof(global::AppProtos.SortType), tmp);
             break;
         case 0:
-            obj = global::AppProtos.SortType.HOT;
+            obj = global::AppProtos.SortType.NumOfLikes;
             break;
         case 1:
-            obj = global::AppProtos.SortType.TOP;
+            obj = global::AppProtos.SortType.DateAdded;
             break;
         case 2:
-            obj = global::AppProtos.SortType.NEW;
+            obj = global::AppProtos.SortType.Trending;
             break;
     }
             // no trailer required
     return obj;
 }
 /// <summary>
-/// SourceType wire values: USER 1, GUILD 2. No member maps to 0.
+/// SourceType wire values: ORIGINAL 1, FOLLOWUP 2. No member maps to 0.
 /// </summary>
 private static void WriteSourceType(global::AppProtos.SourceType obj, ProtoWriter dest)
 {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     switch(obj) 
     {
-        case global::AppProtos.SourceType.USER:
+        case global::AppProtos.SourceType.ORIGINAL:
             ProtoWriter.WriteInt32(1, dest);
             break;
-        case global::AppProtos.SourceType.GUILD:
+        case global::AppProtos.SourceType.FOLLOWUP:
             ProtoWriter.WriteInt32(2, dest);
             break;
         default:
@@ -189,10 +189,10 @@ private static global::AppProtos.SourceType ReadSourceType(global::AppProtos.Sou
             source.ThrowEnumException(typeof(global::AppProtos.SourceType), tmp);
             break;
         case 1:
-            obj = global::AppProtos.SourceType.USER;
+            obj = global::AppProtos.SourceType.ORIGINAL;
             break;
         case 2:
-            obj = global::AppProtos.SourceType.GUILD;
+            obj = global::AppProtos.SourceType.FOLLOWUP;
             break;
     }
             // no trailer required

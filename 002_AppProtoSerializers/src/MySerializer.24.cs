@@ -9,7 +9,7 @@ public sealed partial class MySerializer : TypeModel
     /// cast in that case throws InvalidCastException before anything is written. A key outside 0 to
     /// 159 matches no case, so nothing is written and no error is raised.
     /// </summary>
-    protected internal override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
+    protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
     {
         // Keys run 0 to 159 with no gaps, one case per registered type, so each key is also that
         // type's position in the list. Inserting or removing a type shifts every later key. Any

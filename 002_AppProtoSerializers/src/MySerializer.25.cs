@@ -11,7 +11,7 @@ public sealed partial class MySerializer : TypeModel
     /// null when there is none. The return value is whatever the chosen reader produces; message
     /// readers return the message object and enum helpers return a boxed enum.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoReader source)
+    protected override object Deserialize(int key, object value, ProtoReader source)
     {
         // Keys run without gaps from 0x0000 to 0x009f, and each key picks exactly one reader and
         // one cast. Changing a number or inserting a type in the middle shifts which type every

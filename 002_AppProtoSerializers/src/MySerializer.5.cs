@@ -263,7 +263,7 @@ public sealed partial class MySerializer : TypeModel {
 
 
 	/// <summary>
-	/// Has the same layout as FindAlbumsRequest, with gluIds as the repeated field-2 strings.
+	/// Has the same layout as FindAlbumsRequest, with zenmetorIds as the repeated field-2 strings.
 	/// </summary>
 	private static void WriteFindClothingInfoRequest(FindClothingInfoRequest obj, ProtoWriter dest){
 		SubItemToken token;
@@ -273,7 +273,7 @@ public sealed partial class MySerializer : TypeModel {
 		if (tmp2 != null) { ProtoWriter.WriteFieldHeader(1, WireType.String, dest); token =
 		ProtoWriter.StartSubItem(tmp2, dest); WritePayloadSecurity(tmp2, dest);
 		ProtoWriter.EndSubItem(token, dest); }
-		List<System.String> tmp6 = obj.gluIds;
+		List<System.String> tmp6 = obj.zenmetorIds;
 		if (tmp6 != null) {
 		List<System.String> list16 = tmp6;
 		// Each id gets its own field-2 header. Order is preserved, and duplicates are written
@@ -297,7 +297,7 @@ public sealed partial class MySerializer : TypeModel {
 				} break;
 				case 2: {
 				if(obj == null) { FindClothingInfoRequest tmp3 = new FindClothingInfoRequest(); ProtoReader.NoteObject(tmp3, source); obj = tmp3; }
-				List<System.String> tmp4 = obj.gluIds; if(tmp4 == null) tmp4 = new List<System.String>(); int arrayItemField16 = source.FieldNumber;
+				List<System.String> tmp4 = obj.zenmetorIds; if(tmp4 == null) tmp4 = new List<System.String>(); int arrayItemField16 = source.FieldNumber;
 				// Consecutive field-2 strings are consumed together.
 				do { tmp4.Add(source.ReadString()); } while (source.TryReadFieldHeader(arrayItemField16)); break;
 				}
@@ -314,7 +314,7 @@ public sealed partial class MySerializer : TypeModel {
 
 
 	/// <summary>
-	/// Field numbers are 1 for payloadSecurity, 2 for error and 3 for gluIdClothings. Nulls and
+	/// Field numbers are 1 for payloadSecurity, 2 for error and 3 for zenmetorIdClothings. Nulls and
 	/// empty lists write nothing.
 	/// </summary>
 	private static void WriteFindClothingInfoResponse(FindClothingInfoResponse obj, ProtoWriter dest){
@@ -328,13 +328,13 @@ public sealed partial class MySerializer : TypeModel {
 		if (tmp6 != null) { ProtoWriter.WriteFieldHeader(2, WireType.String, dest); token =
 		ProtoWriter.StartSubItem(tmp6, dest); WriteError(tmp6, dest);
 		ProtoWriter.EndSubItem(token, dest); }
-		List<GluIdClothing> tmp10 = obj.gluIdClothings;
+		List<ZenmetorIdClothing> tmp10 = obj.zenmetorIdClothings;
 		if (tmp10 != null) {
-		List<GluIdClothing> list20 = tmp10;
-		foreach(GluIdClothing item in list20) {
+		List<ZenmetorIdClothing> list20 = tmp10;
+		foreach(ZenmetorIdClothing item in list20) {
 		// Each entry is a length-prefixed field-3 sub-message, written in list order.
 		ProtoWriter.WriteFieldHeader(3, WireType.String, dest); token =
-		ProtoWriter.StartSubItem(item, dest); WriteGluIdClothing(item, dest);
+		ProtoWriter.StartSubItem(item, dest); WriteZenmetorIdClothing(item, dest);
 		ProtoWriter.EndSubItem(token, dest); } }
 		ProtoWriter.AppendExtensionData(obj, dest); }
 
@@ -358,10 +358,10 @@ public sealed partial class MySerializer : TypeModel {
 				} break;
 				case 3: {
 				if(obj == null) { FindClothingInfoResponse tmp6 = new FindClothingInfoResponse(); ProtoReader.NoteObject(tmp6, source); obj = tmp6; }
-				List<GluIdClothing> tmp7 = obj.gluIdClothings; if(tmp7 == null) tmp7 = new List<GluIdClothing>(); int arrayItemField20 = source.FieldNumber;
-				do { List<GluIdClothing> list = tmp7; { SubItemToken token = ProtoReader.StartSubItem(source);
+				List<ZenmetorIdClothing> tmp7 = obj.zenmetorIdClothings; if(tmp7 == null) tmp7 = new List<ZenmetorIdClothing>(); int arrayItemField20 = source.FieldNumber;
+				do { List<ZenmetorIdClothing> list = tmp7; { SubItemToken token = ProtoReader.StartSubItem(source);
 				// Each element is read from null, so it is always a new object.
-				GluIdClothing tmp8 = ReadGluIdClothing(null, source); ProtoReader.EndSubItem(token, source);
+				ZenmetorIdClothing tmp8 = ReadZenmetorIdClothing(null, source); ProtoReader.EndSubItem(token, source);
 				list.Add(tmp8); } } while (source.TryReadFieldHeader(arrayItemField20)); break;
 				}
 				default: { if(obj == null) { FindClothingInfoResponse tmp11 = new FindClothingInfoResponse(); ProtoReader.NoteObject(tmp11, source); obj = tmp11; }

@@ -434,21 +434,21 @@ public sealed partial class MySerializer : TypeModel
             ProtoWriter.WriteString(zenmetorId, dest);
         }
         OnlineStatus status = valueIn.status;
-        // ONLINE_STATUS_UNRECOGNIZED is the zero default and is omitted, so a reader that finds no
+        // ONLINE is the zero default and is omitted, so a reader that finds no
         // field 2 gets the default status.
-        if (status != OnlineStatus.ONLINE_STATUS_UNRECOGNIZED) {
+        if (status != OnlineStatus.ONLINE) {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-            // Members are mapped explicitly to wire numbers: ONLINE is 1 and INVISIBLE is 2. Any
+            // Members are mapped explicitly to wire numbers: OFFLINE is 1 and BUSY is 2. Any
             // enum value outside the listed members throws through ThrowEnumException instead of
             // being sent.
             switch (status) {
-                case OnlineStatus.ONLINE_STATUS_UNRECOGNIZED:
+                case OnlineStatus.ONLINE:
                     ProtoWriter.WriteInt32(0, dest);
                     break;
-                case OnlineStatus.ONLINE_STATUS_ONLINE:
+                case OnlineStatus.OFFLINE:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case OnlineStatus.ONLINE_STATUS_INVISIBLE:
+                case OnlineStatus.BUSY:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
                 default:
@@ -490,13 +490,13 @@ public sealed partial class MySerializer : TypeModel
                     int num1 = reader.ReadInt32();
                     switch (num1) {
                         case 0:
-                            onlineStatus = OnlineStatus.ONLINE_STATUS_UNRECOGNIZED;
+                            onlineStatus = OnlineStatus.ONLINE;
                             break;
                         case 1:
-                            onlineStatus = OnlineStatus.ONLINE_STATUS_ONLINE;
+                            onlineStatus = OnlineStatus.OFFLINE;
                             break;
                         case 2:
-                            onlineStatus = OnlineStatus.ONLINE_STATUS_INVISIBLE;
+                            onlineStatus = OnlineStatus.BUSY;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(OnlineStatus), num1);

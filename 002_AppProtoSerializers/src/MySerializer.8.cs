@@ -3,128 +3,31 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using AppProtos;
-using AnalyticsData = AppProtos.AnalyticsData;
 using AnalyticsDataV2 = AppProtos.AnalyticsDataV2;
-using Arack = AppProtos.Arack;
-using BasicTypeRequest = AppProtos.BasicTypeRequest;
-using BattleAssistEnvRequest = AppProtos.BattleAssistEnvRequest;
-using BattleBackboneData = AppProtos.BattleBackboneData;
-using BattleData = AppProtos.BattleData;
-using BattleDraftRequest = AppProtos.BattleDraftRequest;
-using BattleDraftResponse = AppProtos.BattleDraftResponse;
-using BattleDummyRequest = AppProtos.BattleDummyRequest;
-using BattleEndPhaseRequest = AppProtos.BattleEndPhaseRequest;
-using BattleLogic = AppProtos.BattleLogic;
-using BattleReportRequest = AppProtos.BattleReportRequest;
-using BattleRequest = AppProtos.BattleRequest;
-using BonusGluItem = AppProtos.BonusGluItem;
-using Cell = AppProtos.Cell;
-using CellDetail = AppProtos.CellDetail;
-using Channel = AppProtos.Channel;
-using Clothing = AppProtos.Clothing;
-using CommandData = AppProtos.CommandData;
-using CommonClothingDetailResponse = AppProtos.CommonClothingDetailResponse;
-using CommonRequest = AppProtos.CommonRequest;
-using DeckCard = AppProtos.DeckCard;
-using Device = AppProtos.Device;
-using DonateDetail = AppProtos.DonateDetail;
-using Gift = AppProtos.Gift;
-using Glu = AppProtos.Glu;
-using GluIdClothing = AppProtos.GluIdClothing;
+using ZenmetorIdClothing = AppProtos.ZenmetorIdClothing;
 using GoogleplayIapValidationRequest = AppProtos.GoogleplayIapValidationRequest;
 using Guild = AppProtos.Guild;
 using GuildCode = AppProtos.GuildCode;
-using GuildHuntAccelerationRequest = AppProtos.GuildHuntAccelerationRequest;
-using GuildHuntAccelerationResponse = AppProtos.GuildHuntAccelerationResponse;
-using GuildHuntSetDefenderRequest = AppProtos.GuildHuntSetDefenderRequest;
-using GuildHuntSetDefenderResponse = AppProtos.GuildHuntSetDefenderResponse;
-using GuildHuntViewAccelerationRequest = AppProtos.GuildHuntViewAccelerationRequest;
-using GuildHuntViewAccelerationResponse = AppProtos.GuildHuntViewAccelerationResponse;
-using GuildHuntViewUserDetailRequest = AppProtos.GuildHuntViewUserDetailRequest;
-using GuildHuntViewUserDetailResponse = AppProtos.GuildHuntViewUserDetailResponse;
-using HelpRequest = AppProtos.HelpRequest;
-using HelpResponse = AppProtos.HelpResponse;
-using Identifier = AppProtos.Identifier;
 using IdentifierV2 = AppProtos.IdentifierV2;
-using Invitation = AppProtos.Invitation;
-using IosReceiptValidationRequest = AppProtos.IosReceiptValidationRequest;
-using IosReceiptValidationResponse = AppProtos.IosReceiptValidationResponse;
-using IosReceiptValidationResult = AppProtos.IosReceiptValidationResult;
-using Item = AppProtos.Item;
-using KeepInfo = AppProtos.KeepInfo;
-using KeepInfoRequest = AppProtos.KeepInfoRequest;
-using KeepInfoResponse = AppProtos.KeepInfoResponse;
-using LoadChallengeRequest = AppProtos.LoadChallengeRequest;
-using LoadChallengeResponse = AppProtos.LoadChallengeResponse;
-using LoadHomeRequest = AppProtos.LoadHomeRequest;
-using LoadHomeResponse = AppProtos.LoadHomeResponse;
-using LoadProjectInfoRequest = AppProtos.LoadProjectInfoRequest;
-using LoadProjectInfoResponse = AppProtos.LoadProjectInfoResponse;
-using LoadShopResponse = AppProtos.LoadShopResponse;
-using LoadShopV2Response = AppProtos.LoadShopV2Response;
-using LoadTowerInfoRequest = AppProtos.LoadTowerInfoRequest;
-using LoadTowerInfoResponse = AppProtos.LoadTowerInfoResponse;
-using LoadUserGluStateRequest = AppProtos.LoadUserGluStateRequest;
-using LoadUserGluStateResponse = AppProtos.LoadUserGluStateResponse;
-using LoadUserGluStateShareRequest = AppProtos.LoadUserGluStateShareRequest;
-using LoadUserGluStateShareResponse = AppProtos.LoadUserGluStateShareResponse;
-using LoadUserProjectStateRequest = AppProtos.LoadUserProjectStateRequest;
-using LoadUserProjectStateResponse = AppProtos.LoadUserProjectStateResponse;
-using LotteryRequest = AppProtos.LotteryRequest;
-using LotteryResponse = AppProtos.LotteryResponse;
-using MailDetail = AppProtos.MailDetail;
-using MasterDataChecksumValidateRequest = AppProtos.MasterDataChecksumValidateRequest;
-using MasterDataChecksumValidateResponse = AppProtos.MasterDataChecksumValidateResponse;
-using MasterDataUpdateCheckRequest = AppProtos.MasterDataUpdateCheckRequest;
-using MasterDataUpdateCheckResponse = AppProtos.MasterDataUpdateCheckResponse;
-using MasterDataUpdateRequest = AppProtos.MasterDataUpdateRequest;
-using MasterDataUpdateResponse = AppProtos.MasterDataUpdateResponse;
-using MasterDataUpdateUrlResponse = AppProtos.MasterDataUpdateUrlResponse;
 using Member = AppProtos.Member;
 using Notification = AppProtos.Notification;
-using Piece = AppProtos.Piece;
-using PieceDetail = AppProtos.PieceDetail;
-using PieceType = AppProtos.PieceType;
-using PieceTypeRequest = AppProtos.PieceTypeRequest;
-using PieceTypeResponse = AppProtos.PieceTypeResponse;
 using Project = AppProtos.Project;
-using RewardList = AppProtos.RewardList;
-using ShopItem = AppProtos.ShopItem;
-using ShopV2Item = AppProtos.ShopV2Item;
-using Skill = AppProtos.Skill;
-using TeamPower = AppProtos.TeamPower;
-using Tower = AppProtos.Tower;
-using TowerDetail = AppProtos.TowerDetail;
-using UrlCheckRequest = AppProtos.UrlCheckRequest;
-using UrlCheckResponse = AppProtos.UrlCheckResponse;
-using UseDailyFreeItemRequest = AppProtos.UseDailyFreeItemRequest;
-using UseDailyFreeItemResponse = AppProtos.UseDailyFreeItemResponse;
 using User = AppProtos.User;
-using UserDetail = AppProtos.UserDetail;
-using UserGlu = AppProtos.UserGlu;
-using UserLoginCheckRequest = AppProtos.UserLoginCheckRequest;
-using UserLoginCheckResponse = AppProtos.UserLoginCheckResponse;
-using UserLoginRequest = AppProtos.UserLoginRequest;
-using UserLoginResponse = AppProtos.UserLoginResponse;
-using UserRankingInfo = AppProtos.UserRankingInfo;
-using UserRequestRequest = AppProtos.UserRequestRequest;
-using UserRequestResponse = AppProtos.UserRequestResponse;
-using UserResponse = AppProtos.UserResponse;
 #pragma warning disable CS1591, CS0612
 public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
 /// <summary>
-/// Reads a GluIdClothing from the current message, merging into the passed instance when it is not
+/// Reads a ZenmetorIdClothing from the current message, merging into the passed instance when it is not
 /// null. The same null check appears before every field because any field may be the first one on
 /// the wire.
 /// </summary>
-private static global::AppProtos.GluIdClothing ReadGluIdClothing(global::AppProtos.GluIdClothing value, ProtoBuf.ProtoReader reader) {
+private static global::AppProtos.ZenmetorIdClothing ReadZenmetorIdClothing(global::AppProtos.ZenmetorIdClothing value, ProtoBuf.ProtoReader reader) {
 int num;
 while ((num = reader.ReadFieldHeader()) > 0) {
 global::System.String _property;
 switch (num) {
 case 1:
 if (value == null) {
-value = new global::AppProtos.GluIdClothing();
+value = new global::AppProtos.ZenmetorIdClothing();
 // NoteObject registers the new instance with the reader as soon as it exists, before any field is
 // read into it, which is the order the reader's object tracking expects.
 ProtoBuf.ProtoReader.NoteObject(value, reader);
@@ -132,11 +35,11 @@ ProtoBuf.ProtoReader.NoteObject(value, reader);
 _property = reader.ReadString();
 // ReadString's result replaces the field only when non-null, so an existing value on a merged
 // instance is kept in that case.
-if (_property != null) value.gluId = _property;
+if (_property != null) value.zenmetorId = _property;
 continue;
 case 2:
 if (value == null) {
-value = new global::AppProtos.GluIdClothing();
+value = new global::AppProtos.ZenmetorIdClothing();
 ProtoBuf.ProtoReader.NoteObject(value, reader);
 }
 // AppendBytes adds the bytes of this field to whatever currentClothing already holds. If field 2
@@ -147,7 +50,7 @@ if (_value != null) value.currentClothing = _value;
 continue;
 case 3:
 if (value == null) {
-value = new global::AppProtos.GluIdClothing();
+value = new global::AppProtos.ZenmetorIdClothing();
 ProtoBuf.ProtoReader.NoteObject(value, reader);
 }
 _property = reader.ReadString();
@@ -158,15 +61,15 @@ continue;
 // object as extension data, so a newer peer's fields survive a read and are written back out by
 // AppendExtensionData on the write side.
 if (value == null) {
-value = new global::AppProtos.GluIdClothing();
+value = new global::AppProtos.ZenmetorIdClothing();
 ProtoBuf.ProtoReader.NoteObject(value, reader);
 }
 reader.AppendExtensionData(value);
 }
 // Reached when the message had no fields at all or the caller passed null and nothing matched; the
-// reader still returns a new GluIdClothing rather than null.
+// reader still returns a new ZenmetorIdClothing rather than null.
 if (value == null) {
-value = new global::AppProtos.GluIdClothing();
+value = new global::AppProtos.ZenmetorIdClothing();
 ProtoBuf.ProtoReader.NoteObject(value, reader);
 }
 return value;   
@@ -612,97 +515,97 @@ private static void WriteGuildCode(global::AppProtos.GuildCode value, ProtoBuf.P
 // bytes, but changing any number here breaks compatibility with the peer.
 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 switch (value) {
-case global::AppProtos.GuildCode.Suceed:
+case global::AppProtos.GuildCode.SUCCESS:
 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 break;
-case global::AppProtos.GuildCode.NofoundGuild:
+case global::AppProtos.GuildCode.UNKNOW_REQ:
 ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 break;
-case global::AppProtos.GuildCode.AleardyHaveGuild:
+case global::AppProtos.GuildCode.ILLEGAL:
 ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 break;
-case global::AppProtos.GuildCode.CanntLeaveFounder:
+case global::AppProtos.GuildCode.ALREADY_EXIST:
 ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 break;
-case global::AppProtos.GuildCode.CantLeaveOfficer:
+case global::AppProtos.GuildCode.ALREADY_IN_GUILD:
 ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 break;
-case global::AppProtos.GuildCode.NothavePermission:
+case global::AppProtos.GuildCode.CAN_NOT_FIND_CUR_USER:
 ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 break;
-case global::AppProtos.GuildCode.RoomisFull:
+case global::AppProtos.GuildCode.GUILD_NOT_EXIST:
 ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 break;
-case global::AppProtos.GuildCode.Nomatch:
+case global::AppProtos.GuildCode.WAIT_FOR_APPROVED:
 ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 break;
-case global::AppProtos.GuildCode.HavetobeNull:
+case global::AppProtos.GuildCode.NOT_IN_GUILD:
 ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 break;
-case global::AppProtos.GuildCode.AleardyMember:
+case global::AppProtos.GuildCode.INVALID_GUILD_NAME:
 ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 break;
-case global::AppProtos.GuildCode.HavenotNotifications:
+case global::AppProtos.GuildCode.CAN_NOT_FIND_TARGET_USER:
 ProtoBuf.ProtoWriter.WriteInt32(11, writer);
 break;
-case global::AppProtos.GuildCode.RejectapplyfromRoomisFull:
+case global::AppProtos.GuildCode.TARGET_USER_NOT_IN_GUILD:
 ProtoBuf.ProtoWriter.WriteInt32(12, writer);
 break;
-case global::AppProtos.GuildCode.NotpresidentCannotdemise:
+case global::AppProtos.GuildCode.NOT_IN_APPLICATION:
 ProtoBuf.ProtoWriter.WriteInt32(13, writer);
 break;
-case global::AppProtos.GuildCode.NotpresidentCannotdismiss:
+case global::AppProtos.GuildCode.INVALID_APPLICATION:
 ProtoBuf.ProtoWriter.WriteInt32(14, writer);
 break;
-case global::AppProtos.GuildCode.RoomisFullCannotdemise:
+case global::AppProtos.GuildCode.ONLY_MEMBER_CAN_BE_KICKED_OUT:
 ProtoBuf.ProtoWriter.WriteInt32(15, writer);
 break;
-case global::AppProtos.GuildCode.CanttagetFounder:
+case global::AppProtos.GuildCode.FOUNDER_CAN_NOT_BE_PROMOTED:
 ProtoBuf.ProtoWriter.WriteInt32(16, writer);
 break;
-case global::AppProtos.GuildCode.CantaddOfficer:
+case global::AppProtos.GuildCode.FOUNDER_CAN_NOT_BE_DEMOTED:
 ProtoBuf.ProtoWriter.WriteInt32(17, writer);
 break;
-case global::AppProtos.GuildCode.CanttakeononeLevel:
+case global::AppProtos.GuildCode.MEMBER_CAN_NOT_BE_DEMOTED:
 ProtoBuf.ProtoWriter.WriteInt32(18, writer);
 break;
-case global::AppProtos.GuildCode.CantchangeSameType:
+case global::AppProtos.GuildCode.NEED_UPDATE:
 ProtoBuf.ProtoWriter.WriteInt32(19, writer);
 break;
-case global::AppProtos.GuildCode.NotinGuild:
+case global::AppProtos.GuildCode.NO_UPDATE:
 ProtoBuf.ProtoWriter.WriteInt32(20, writer);
 break;
-case global::AppProtos.GuildCode.Timesup:
+case global::AppProtos.GuildCode.IS_BANNED:
 ProtoBuf.ProtoWriter.WriteInt32(21, writer);
 break;
-case global::AppProtos.GuildCode.AlreadyMonthlyGacha:
+case global::AppProtos.GuildCode.TARGET_USER_ALREADY_IN_GUILD:
 ProtoBuf.ProtoWriter.WriteInt32(22, writer);
 break;
-case global::AppProtos.GuildCode.InGuildProject:
+case global::AppProtos.GuildCode.GUILD_IS_FULL:
 ProtoBuf.ProtoWriter.WriteInt32(23, writer);
 break;
-case global::AppProtos.GuildCode.InvalidParameter:
+case global::AppProtos.GuildCode.SERVER_IS_BUSY:
 ProtoBuf.ProtoWriter.WriteInt32(24, writer);
 break;
-case global::AppProtos.GuildCode.HaveNotGlupon:
+case global::AppProtos.GuildCode.PROJECT_ID_INVALID:
 ProtoBuf.ProtoWriter.WriteInt32(25, writer);
 break;
-case global::AppProtos.GuildCode.Hunting:
+case global::AppProtos.GuildCode.PROJECT_NOT_EXIST:
 ProtoBuf.ProtoWriter.WriteInt32(26, writer);
 break;
-case global::AppProtos.GuildCode.AlreadyDefence:
+case global::AppProtos.GuildCode.PROJECT_IS_FULL:
 ProtoBuf.ProtoWriter.WriteInt32(27, writer);
 break;
-case global::AppProtos.GuildCode.AlreadyLevelup:
+case global::AppProtos.GuildCode.CAN_NOT_JOIN_MORE_PROJECTS:
 ProtoBuf.ProtoWriter.WriteInt32(28, writer);
 break;
-case global::AppProtos.GuildCode.AlreadyStartApply:
+case global::AppProtos.GuildCode.PROGRESS_INVALID:
 ProtoBuf.ProtoWriter.WriteInt32(29, writer);
 break;
-case global::AppProtos.GuildCode.TooManyGuild:
+case global::AppProtos.GuildCode.NOT_IN_PROJECT:
 ProtoBuf.ProtoWriter.WriteInt32(30, writer);
 break;
-case global::AppProtos.GuildCode.KeyNotSame:
+case global::AppProtos.GuildCode.PROGRESS_OUT_OF_RANGE:
 ProtoBuf.ProtoWriter.WriteInt32(31, writer);
 break;
 // Any enum value not listed above, including 0 or a value cast from an arbitrary int, throws
@@ -721,37 +624,37 @@ int num = reader.ReadInt32();
 // This mapping must stay the exact inverse of WriteGuildCode. A number outside 1 to 31 throws; the
 // incoming value is returned unchanged only if the throw is caught by the caller.
 switch (num) {
-case 1: value = global::AppProtos.GuildCode.Suceed; break;
-case 2: value = global::AppProtos.GuildCode.NofoundGuild; break;
-case 3: value = global::AppProtos.GuildCode.AleardyHaveGuild; break;
-case 4: value = global::AppProtos.GuildCode.CanntLeaveFounder; break;
-case 5: value = global::AppProtos.GuildCode.CantLeaveOfficer; break;
-case 6: value = global::AppProtos.GuildCode.NothavePermission; break;
-case 7: value = global::AppProtos.GuildCode.RoomisFull; break;
-case 8: value = global::AppProtos.GuildCode.Nomatch; break;
-case 9: value = global::AppProtos.GuildCode.HavetobeNull; break;
-case 10: value = global::AppProtos.GuildCode.AleardyMember; break;
-case 11: value = global::AppProtos.GuildCode.HavenotNotifications; break;
-case 12: value = global::AppProtos.GuildCode.RejectapplyfromRoomisFull; break;
-case 13: value = global::AppProtos.GuildCode.NotpresidentCannotdemise; break;
-case 14: value = global::AppProtos.GuildCode.NotpresidentCannotdismiss; break;
-case 15: value = global::AppProtos.GuildCode.RoomisFullCannotdemise; break;
-case 16: value = global::AppProtos.GuildCode.CanttagetFounder; break;
-case 17: value = global::AppProtos.GuildCode.CantaddOfficer; break;
-case 18: value = global::AppProtos.GuildCode.CanttakeononeLevel; break;
-case 19: value = global::AppProtos.GuildCode.CantchangeSameType; break;
-case 20: value = global::AppProtos.GuildCode.NotinGuild; break;
-case 21: value = global::AppProtos.GuildCode.Timesup; break;
-case 22: value = global::AppProtos.GuildCode.AlreadyMonthlyGacha; break;
-case 23: value = global::AppProtos.GuildCode.InGuildProject; break;
-case 24: value = global::AppProtos.GuildCode.InvalidParameter; break;
-case 25: value = global::AppProtos.GuildCode.HaveNotGlupon; break;
-case 26: value = global::AppProtos.GuildCode.Hunting; break;
-case 27: value = global::AppProtos.GuildCode.AlreadyDefence; break;
-case 28: value = global::AppProtos.GuildCode.AlreadyLevelup; break;
-case 29: value = global::AppProtos.GuildCode.AlreadyStartApply; break;
-case 30: value = global::AppProtos.GuildCode.TooManyGuild; break;
-case 31: value = global::AppProtos.GuildCode.KeyNotSame; break;
+case 1: value = global::AppProtos.GuildCode.SUCCESS; break;
+case 2: value = global::AppProtos.GuildCode.UNKNOW_REQ; break;
+case 3: value = global::AppProtos.GuildCode.ILLEGAL; break;
+case 4: value = global::AppProtos.GuildCode.ALREADY_EXIST; break;
+case 5: value = global::AppProtos.GuildCode.ALREADY_IN_GUILD; break;
+case 6: value = global::AppProtos.GuildCode.CAN_NOT_FIND_CUR_USER; break;
+case 7: value = global::AppProtos.GuildCode.GUILD_NOT_EXIST; break;
+case 8: value = global::AppProtos.GuildCode.WAIT_FOR_APPROVED; break;
+case 9: value = global::AppProtos.GuildCode.NOT_IN_GUILD; break;
+case 10: value = global::AppProtos.GuildCode.INVALID_GUILD_NAME; break;
+case 11: value = global::AppProtos.GuildCode.CAN_NOT_FIND_TARGET_USER; break;
+case 12: value = global::AppProtos.GuildCode.TARGET_USER_NOT_IN_GUILD; break;
+case 13: value = global::AppProtos.GuildCode.NOT_IN_APPLICATION; break;
+case 14: value = global::AppProtos.GuildCode.INVALID_APPLICATION; break;
+case 15: value = global::AppProtos.GuildCode.ONLY_MEMBER_CAN_BE_KICKED_OUT; break;
+case 16: value = global::AppProtos.GuildCode.FOUNDER_CAN_NOT_BE_PROMOTED; break;
+case 17: value = global::AppProtos.GuildCode.FOUNDER_CAN_NOT_BE_DEMOTED; break;
+case 18: value = global::AppProtos.GuildCode.MEMBER_CAN_NOT_BE_DEMOTED; break;
+case 19: value = global::AppProtos.GuildCode.NEED_UPDATE; break;
+case 20: value = global::AppProtos.GuildCode.NO_UPDATE; break;
+case 21: value = global::AppProtos.GuildCode.IS_BANNED; break;
+case 22: value = global::AppProtos.GuildCode.TARGET_USER_ALREADY_IN_GUILD; break;
+case 23: value = global::AppProtos.GuildCode.GUILD_IS_FULL; break;
+case 24: value = global::AppProtos.GuildCode.SERVER_IS_BUSY; break;
+case 25: value = global::AppProtos.GuildCode.PROJECT_ID_INVALID; break;
+case 26: value = global::AppProtos.GuildCode.PROJECT_NOT_EXIST; break;
+case 27: value = global::AppProtos.GuildCode.PROJECT_IS_FULL; break;
+case 28: value = global::AppProtos.GuildCode.CAN_NOT_JOIN_MORE_PROJECTS; break;
+case 29: value = global::AppProtos.GuildCode.PROGRESS_INVALID; break;
+case 30: value = global::AppProtos.GuildCode.NOT_IN_PROJECT; break;
+case 31: value = global::AppProtos.GuildCode.PROGRESS_OUT_OF_RANGE; break;
 default: reader.ThrowEnumException(typeof(global::AppProtos.GuildCode), num); break;
 }
 return value;

@@ -208,21 +208,21 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
             ProtoWriter.WriteString(notificationId, writer);
         }
         AppProtos.AckEntry.AckType ack = obj.ack;
-        // NEW_TRANSACTION counts as the default and is omitted, which matches the reader leaving
+        // ACCEPTED counts as the default and is omitted, which matches the reader leaving
         // ack untouched when field 2 is absent.
-        if(ack != AppProtos.AckEntry.AckType.NEW_TRANSACTION)
+        if(ack != AppProtos.AckEntry.AckType.ACCEPTED)
         {
-            // The enum is written as its wire number, not its CLR value: NEW_TRANSACTION is 1 and
-            // RETRIEVED_USER_FEED is 2. Changing these numbers breaks compatibility with data that
+            // The enum is written as its wire number, not its CLR value: ACCEPTED is 1 and
+            // REJECTED is 2. Changing these numbers breaks compatibility with data that
             // is already encoded.
             ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             AppProtos.AckEntry.AckType ackValue = ack;
             switch(ackValue)
             {
-                case AppProtos.AckEntry.AckType.NEW_TRANSACTION:
+                case AppProtos.AckEntry.AckType.ACCEPTED:
                     ProtoWriter.WriteInt32((int)1, writer);
                     break;
-                case AppProtos.AckEntry.AckType.RETRIEVED_USER_FEED:
+                case AppProtos.AckEntry.AckType.REJECTED:
                     ProtoWriter.WriteInt32((int)2, writer);
                     break;
                 default:
@@ -233,64 +233,64 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
             }
         }
         AppProtos.AckEntry.NotificationType type = obj.type;
-        // SYSTEM_ERROR counts as the default and is left out, in the same way as ack above.
-        if(type != AppProtos.AckEntry.NotificationType.SYSTEM_ERROR)
+        // NotificationUserFriendInvite counts as the default and is left out, in the same way as ack above.
+        if(type != AppProtos.AckEntry.NotificationType.NotificationUserFriendInvite)
         {
-            // Wire numbers 1 to 17 follow the case order below. For example, USER_GUILD_LEFT
+            // Wire numbers 1 to 17 follow the case order below. For example, NotificationServerSpecificGems
             // writes the header byte 0x18 (3 << 3 | 0) followed by the varint 0x08.
             ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             AppProtos.AckEntry.NotificationType typeValue = type;
             switch(typeValue)
             {
-                case AppProtos.AckEntry.NotificationType.SYSTEM_ERROR:
+                case AppProtos.AckEntry.NotificationType.NotificationUserFriendInvite:
                     ProtoWriter.WriteInt32((int)1, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_ALBUM_BROADCAST:
+                case AppProtos.AckEntry.NotificationType.NotificationUserGiftGive:
                     ProtoWriter.WriteInt32((int)2, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_FRIEND_INVITE:
+                case AppProtos.AckEntry.NotificationType.NotificationUserGuildApply:
                     ProtoWriter.WriteInt32((int)3, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_GIFT_GIVE:
+                case AppProtos.AckEntry.NotificationType.NotificationUserGuildInvite:
                     ProtoWriter.WriteInt32((int)4, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_GUILD_APPLY:
+                case AppProtos.AckEntry.NotificationType.NotificationUserPartyInvite:
                     ProtoWriter.WriteInt32((int)5, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_GUILD_INVITE:
+                case AppProtos.AckEntry.NotificationType.NotificationServerSpecific:
                     ProtoWriter.WriteInt32((int)6, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_GUILD_JOINED:
+                case AppProtos.AckEntry.NotificationType.NotificationServerSpecificGift:
                     ProtoWriter.WriteInt32((int)7, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_GUILD_LEFT:
+                case AppProtos.AckEntry.NotificationType.NotificationServerSpecificGems:
                     ProtoWriter.WriteInt32((int)8, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_GUILD_PROJECT:
+                case AppProtos.AckEntry.NotificationType.NotificationUserAlbumBroadcast:
                     ProtoWriter.WriteInt32((int)9, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_GUILD_UPDATE:
+                case AppProtos.AckEntry.NotificationType.NotificationServerGeneral:
                     ProtoWriter.WriteInt32((int)10, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_PARTY_INVITE:
+                case AppProtos.AckEntry.NotificationType.NotificationServerGift:
                     ProtoWriter.WriteInt32((int)11, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_PRIVATE_MSG:
+                case AppProtos.AckEntry.NotificationType.NotificationServerEvent:
                     ProtoWriter.WriteInt32((int)12, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.SERVER_SPECIFIC_GIFT:
+                case AppProtos.AckEntry.NotificationType.NotificationUserGuildJoined:
                     ProtoWriter.WriteInt32((int)13, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.SERVER_GENERAL_GIFT:
+                case AppProtos.AckEntry.NotificationType.NotificationUserGuildLeft:
                     ProtoWriter.WriteInt32((int)14, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.SERVER_EVENT_ANNOUNCE:
+                case AppProtos.AckEntry.NotificationType.NotificationUserGuildUpdate:
                     ProtoWriter.WriteInt32((int)15, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.SERVER_SPECIFIC_GEMS:
+                case AppProtos.AckEntry.NotificationType.NotificationUserPrivateMsg:
                     ProtoWriter.WriteInt32((int)16, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_DELETED:
+                case AppProtos.AckEntry.NotificationType.NotificationUserGuildProject:
                     ProtoWriter.WriteInt32((int)17, writer);
                     break;
                 default:
@@ -338,10 +338,10 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
                 switch(tokenValue0)
                 {
                 case 1:
-                    ack = AppProtos.AckEntry.AckType.NEW_TRANSACTION;
+                    ack = AppProtos.AckEntry.AckType.ACCEPTED;
                     break;
                 case 2:
-                    ack = AppProtos.AckEntry.AckType.RETRIEVED_USER_FEED;
+                    ack = AppProtos.AckEntry.AckType.REJECTED;
                     break;
                 default:
                     // Throwing here aborts the whole read, so one unknown ack number fails the
@@ -361,55 +361,55 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
                 switch(tokenValue1)
                 {
                 case 1:
-                    type = AppProtos.AckEntry.NotificationType.SYSTEM_ERROR;
+                    type = AppProtos.AckEntry.NotificationType.NotificationUserFriendInvite;
                     break;
                 case 2:
-                    type = AppProtos.AckEntry.NotificationType.USER_ALBUM_BROADCAST;
+                    type = AppProtos.AckEntry.NotificationType.NotificationUserGiftGive;
                     break;
                 case 3:
-                    type = AppProtos.AckEntry.NotificationType.USER_FRIEND_INVITE;
+                    type = AppProtos.AckEntry.NotificationType.NotificationUserGuildApply;
                     break;
                 case 4:
-                    type = AppProtos.AckEntry.NotificationType.USER_GIFT_GIVE;
+                    type = AppProtos.AckEntry.NotificationType.NotificationUserGuildInvite;
                     break;
                 case 5:
-                    type = AppProtos.AckEntry.NotificationType.USER_GUILD_APPLY;
+                    type = AppProtos.AckEntry.NotificationType.NotificationUserPartyInvite;
                     break;
                 case 6:
-                    type = AppProtos.AckEntry.NotificationType.USER_GUILD_INVITE;
+                    type = AppProtos.AckEntry.NotificationType.NotificationServerSpecific;
                     break;
                 case 7:
-                    type = AppProtos.AckEntry.NotificationType.USER_GUILD_JOINED;
+                    type = AppProtos.AckEntry.NotificationType.NotificationServerSpecificGift;
                     break;
                 case 8:
-                    type = AppProtos.AckEntry.NotificationType.USER_GUILD_LEFT;
+                    type = AppProtos.AckEntry.NotificationType.NotificationServerSpecificGems;
                     break;
                 case 9:
-                    type = AppProtos.AckEntry.NotificationType.USER_GUILD_PROJECT;
+                    type = AppProtos.AckEntry.NotificationType.NotificationUserAlbumBroadcast;
                     break;
                 case 10:
-                    type = AppProtos.AckEntry.NotificationType.USER_GUILD_UPDATE;
+                    type = AppProtos.AckEntry.NotificationType.NotificationServerGeneral;
                     break;
                 case 11:
-                    type = AppProtos.AckEntry.NotificationType.USER_PARTY_INVITE;
+                    type = AppProtos.AckEntry.NotificationType.NotificationServerGift;
                     break;
                 case 12:
-                    type = AppProtos.AckEntry.NotificationType.USER_PRIVATE_MSG;
+                    type = AppProtos.AckEntry.NotificationType.NotificationServerEvent;
                     break;
                 case 13:
-                    type = AppProtos.AckEntry.NotificationType.SERVER_SPECIFIC_GIFT;
+                    type = AppProtos.AckEntry.NotificationType.NotificationUserGuildJoined;
                     break;
                 case 14:
-                    type = AppProtos.AckEntry.NotificationType.SERVER_GENERAL_GIFT;
+                    type = AppProtos.AckEntry.NotificationType.NotificationUserGuildLeft;
                     break;
                 case 15:
-                    type = AppProtos.AckEntry.NotificationType.SERVER_EVENT_ANNOUNCE;
+                    type = AppProtos.AckEntry.NotificationType.NotificationUserGuildUpdate;
                     break;
                 case 16:
-                    type = AppProtos.AckEntry.NotificationType.SERVER_SPECIFIC_GEMS;
+                    type = AppProtos.AckEntry.NotificationType.NotificationUserPrivateMsg;
                     break;
                 case 17:
-                    type = AppProtos.AckEntry.NotificationType.USER_DELETED;
+                    type = AppProtos.AckEntry.NotificationType.NotificationUserGuildProject;
                     break;
                 default:
                     // A notification kind newer than this list throws rather than being kept as
@@ -434,7 +434,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
 
     /// <summary>
     /// Writes the enum on its own as field 1. Unlike the member inside AckEntry, it is written even
-    /// when it holds NEW_TRANSACTION.
+    /// when it holds ACCEPTED.
     /// </summary>
     private static void WriteAckType(AppProtos.AckEntry.AckType value, ProtoWriter writer)
     {
@@ -445,10 +445,10 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
             AppProtos.AckEntry.AckType enumValue = value;
             switch(enumValue)
             {
-                case AppProtos.AckEntry.AckType.NEW_TRANSACTION:
+                case AppProtos.AckEntry.AckType.ACCEPTED:
                     ProtoWriter.WriteInt32((int)1, writer);
                     break;
-                case AppProtos.AckEntry.AckType.RETRIEVED_USER_FEED:
+                case AppProtos.AckEntry.AckType.REJECTED:
                     ProtoWriter.WriteInt32((int)2, writer);
                     break;
                 default:
@@ -470,10 +470,10 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
         switch(tokenValue0)
         {
             case 1:
-                result = AppProtos.AckEntry.AckType.NEW_TRANSACTION;
+                result = AppProtos.AckEntry.AckType.ACCEPTED;
                 break;
             case 2:
-                result = AppProtos.AckEntry.AckType.RETRIEVED_USER_FEED;
+                result = AppProtos.AckEntry.AckType.REJECTED;
                 break;
             default:
                 reader.ThrowEnumException(typeof(AppProtos.AckEntry.AckType), tokenValue0); // throw
@@ -484,7 +484,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
 
     /// <summary>
     /// Writes a standalone NotificationType as field 1, using the same wire numbers as field 3 of
-    /// AckEntry; SYSTEM_ERROR is written here as well.
+    /// AckEntry; NotificationUserFriendInvite is written here as well.
     /// </summary>
     private static void WriteNotificationType(AppProtos.AckEntry.NotificationType value, ProtoWriter writer)
     {
@@ -495,55 +495,55 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
             AppProtos.AckEntry.NotificationType enumValue = value;
             switch(enumValue)
             {
-                case AppProtos.AckEntry.NotificationType.SYSTEM_ERROR:
+                case AppProtos.AckEntry.NotificationType.NotificationUserFriendInvite:
                     ProtoWriter.WriteInt32((int)1, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_ALBUM_BROADCAST:
+                case AppProtos.AckEntry.NotificationType.NotificationUserGiftGive:
                     ProtoWriter.WriteInt32((int)2, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_FRIEND_INVITE:
+                case AppProtos.AckEntry.NotificationType.NotificationUserGuildApply:
                     ProtoWriter.WriteInt32((int)3, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_GIFT_GIVE:
+                case AppProtos.AckEntry.NotificationType.NotificationUserGuildInvite:
                     ProtoWriter.WriteInt32((int)4, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_GUILD_APPLY:
+                case AppProtos.AckEntry.NotificationType.NotificationUserPartyInvite:
                     ProtoWriter.WriteInt32((int)5, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_GUILD_INVITE:
+                case AppProtos.AckEntry.NotificationType.NotificationServerSpecific:
                     ProtoWriter.WriteInt32((int)6, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_GUILD_JOINED:
+                case AppProtos.AckEntry.NotificationType.NotificationServerSpecificGift:
                     ProtoWriter.WriteInt32((int)7, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_GUILD_LEFT:
+                case AppProtos.AckEntry.NotificationType.NotificationServerSpecificGems:
                     ProtoWriter.WriteInt32((int)8, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_GUILD_PROJECT:
+                case AppProtos.AckEntry.NotificationType.NotificationUserAlbumBroadcast:
                     ProtoWriter.WriteInt32((int)9, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_GUILD_UPDATE:
+                case AppProtos.AckEntry.NotificationType.NotificationServerGeneral:
                     ProtoWriter.WriteInt32((int)10, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_PARTY_INVITE:
+                case AppProtos.AckEntry.NotificationType.NotificationServerGift:
                     ProtoWriter.WriteInt32((int)11, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_PRIVATE_MSG:
+                case AppProtos.AckEntry.NotificationType.NotificationServerEvent:
                     ProtoWriter.WriteInt32((int)12, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.SERVER_SPECIFIC_GIFT:
+                case AppProtos.AckEntry.NotificationType.NotificationUserGuildJoined:
                     ProtoWriter.WriteInt32((int)13, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.SERVER_GENERAL_GIFT:
+                case AppProtos.AckEntry.NotificationType.NotificationUserGuildLeft:
                     ProtoWriter.WriteInt32((int)14, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.SERVER_EVENT_ANNOUNCE:
+                case AppProtos.AckEntry.NotificationType.NotificationUserGuildUpdate:
                     ProtoWriter.WriteInt32((int)15, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.SERVER_SPECIFIC_GEMS:
+                case AppProtos.AckEntry.NotificationType.NotificationUserPrivateMsg:
                     ProtoWriter.WriteInt32((int)16, writer);
                     break;
-                case AppProtos.AckEntry.NotificationType.USER_DELETED:
+                case AppProtos.AckEntry.NotificationType.NotificationUserGuildProject:
                     ProtoWriter.WriteInt32((int)17, writer);
                     break;
                 default:
@@ -561,60 +561,60 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
     {
         AppProtos.AckEntry.NotificationType result = default(AppProtos.AckEntry.NotificationType);
         // ReadInt32 reads a varint; for example, the byte 0x0C decodes to 12, which gives
-        // USER_PRIVATE_MSG.
+        // NotificationServerEvent.
         int tokenValue0 = reader.ReadInt32();
         switch(tokenValue0)
         {
             case 1:
-                result = AppProtos.AckEntry.NotificationType.SYSTEM_ERROR;
+                result = AppProtos.AckEntry.NotificationType.NotificationUserFriendInvite;
                 break;
             case 2:
-                result = AppProtos.AckEntry.NotificationType.USER_ALBUM_BROADCAST;
+                result = AppProtos.AckEntry.NotificationType.NotificationUserGiftGive;
                 break;
             case 3:
-                result = AppProtos.AckEntry.NotificationType.USER_FRIEND_INVITE;
+                result = AppProtos.AckEntry.NotificationType.NotificationUserGuildApply;
                 break;
             case 4:
-                result = AppProtos.AckEntry.NotificationType.USER_GIFT_GIVE;
+                result = AppProtos.AckEntry.NotificationType.NotificationUserGuildInvite;
                 break;
             case 5:
-                result = AppProtos.AckEntry.NotificationType.USER_GUILD_APPLY;
+                result = AppProtos.AckEntry.NotificationType.NotificationUserPartyInvite;
                 break;
             case 6:
-                result = AppProtos.AckEntry.NotificationType.USER_GUILD_INVITE;
+                result = AppProtos.AckEntry.NotificationType.NotificationServerSpecific;
                 break;
             case 7:
-                result = AppProtos.AckEntry.NotificationType.USER_GUILD_JOINED;
+                result = AppProtos.AckEntry.NotificationType.NotificationServerSpecificGift;
                 break;
             case 8:
-                result = AppProtos.AckEntry.NotificationType.USER_GUILD_LEFT;
+                result = AppProtos.AckEntry.NotificationType.NotificationServerSpecificGems;
                 break;
             case 9:
-                result = AppProtos.AckEntry.NotificationType.USER_GUILD_PROJECT;
+                result = AppProtos.AckEntry.NotificationType.NotificationUserAlbumBroadcast;
                 break;
             case 10:
-                result = AppProtos.AckEntry.NotificationType.USER_GUILD_UPDATE;
+                result = AppProtos.AckEntry.NotificationType.NotificationServerGeneral;
                 break;
             case 11:
-                result = AppProtos.AckEntry.NotificationType.USER_PARTY_INVITE;
+                result = AppProtos.AckEntry.NotificationType.NotificationServerGift;
                 break;
             case 12:
-                result = AppProtos.AckEntry.NotificationType.USER_PRIVATE_MSG;
+                result = AppProtos.AckEntry.NotificationType.NotificationServerEvent;
                 break;
             case 13:
-                result = AppProtos.AckEntry.NotificationType.SERVER_SPECIFIC_GIFT;
+                result = AppProtos.AckEntry.NotificationType.NotificationUserGuildJoined;
                 break;
             case 14:
-                result = AppProtos.AckEntry.NotificationType.SERVER_GENERAL_GIFT;
+                result = AppProtos.AckEntry.NotificationType.NotificationUserGuildLeft;
                 break;
             case 15:
-                result = AppProtos.AckEntry.NotificationType.SERVER_EVENT_ANNOUNCE;
+                result = AppProtos.AckEntry.NotificationType.NotificationUserGuildUpdate;
                 break;
             case 16:
-                result = AppProtos.AckEntry.NotificationType.SERVER_SPECIFIC_GEMS;
+                result = AppProtos.AckEntry.NotificationType.NotificationUserPrivateMsg;
                 break;
             case 17:
-                result = AppProtos.AckEntry.NotificationType.USER_DELETED;
+                result = AppProtos.AckEntry.NotificationType.NotificationUserGuildProject;
                 break;
             default:
                 reader.ThrowEnumException(typeof(AppProtos.AckEntry.NotificationType), tokenValue0); // throw

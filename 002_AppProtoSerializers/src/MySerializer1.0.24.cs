@@ -91,17 +91,17 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(created, source);
                             instance = created;
                         }
-                        // Wire value 1 maps to SYSTEM and 2 maps to USER. Zero or any other number
+                        // Wire value 1 maps to ORIGINAL and 2 maps to FOLLOWUP. Zero or any other number
                         // throws rather than going into extension data, so a message carrying an
                         // enum member this code does not know fails to read.
                         int int32 = source.ReadInt32();
                         if (int32 == 1)
                         {
-                            enumPrivate = AppProtos.SourceType.SYSTEM;
+                            enumPrivate = AppProtos.SourceType.ORIGINAL;
                         }
                         else if (int32 == 2)
                         {
-                            enumPrivate = AppProtos.SourceType.USER;
+                            enumPrivate = AppProtos.SourceType.FOLLOWUP;
                         }
                         else
                         {
@@ -225,7 +225,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
     }
     /// <summary>
     /// Writes fields in ascending number order from 1 to 11, then any kept unknown fields. Null and
-    /// empty strings, zero longs and a SYSTEM source are all left out, so a reader sees them as
+    /// empty strings, zero longs and an ORIGINAL source are all left out, so a reader sees them as
     /// absent and keeps its own initial values.
     /// </summary>
     private static void WriteNotificationUserGuildApply(AppProtos.NotificationUserGuildApply instance, ProtoBuf.ProtoWriter dest)
@@ -271,16 +271,16 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteString(text3, dest);
         }
         AppProtos.SourceType source = instance.source;
-        // SYSTEM is never written, and only USER reaches the wire. Field 5 as a varint has header
-        // (5 << 3) | 0 = 0x28, so USER encodes as 0x28 0x02. When field 5 is absent, the reader
+        // ORIGINAL is never written, and only FOLLOWUP reaches the wire. Field 5 as a varint has header
+        // (5 << 3) | 0 = 0x28, so FOLLOWUP encodes as 0x28 0x02. When field 5 is absent, the reader
         // leaves source as the new object set it.
-        if (source != AppProtos.SourceType.SYSTEM)
+        if (source != AppProtos.SourceType.ORIGINAL)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             AppProtos.SourceType enumPrivate = source;
-            if (enumPrivate != AppProtos.SourceType.SYSTEM)
+            if (enumPrivate != AppProtos.SourceType.ORIGINAL)
             {
-                if (enumPrivate != AppProtos.SourceType.USER)
+                if (enumPrivate != AppProtos.SourceType.FOLLOWUP)
                 {
                     ProtoBuf.ProtoWriter.ThrowEnumException(dest, enumPrivate);
                 }
@@ -425,16 +425,16 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(created, source);
                             instance = created;
                         }
-                        // Only 1 (SYSTEM) and 2 (USER) are accepted here, and anything else
+                        // Only 1 (ORIGINAL) and 2 (FOLLOWUP) are accepted here, and anything else
                         // throws.
                         int int32 = source.ReadInt32();
                         if (int32 == 1)
                         {
-                            enumPrivate = AppProtos.SourceType.SYSTEM;
+                            enumPrivate = AppProtos.SourceType.ORIGINAL;
                         }
                         else if (int32 == 2)
                         {
-                            enumPrivate = AppProtos.SourceType.USER;
+                            enumPrivate = AppProtos.SourceType.FOLLOWUP;
                         }
                         else
                         {
@@ -585,14 +585,14 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteString(text3, dest);
         }
         AppProtos.SourceType source = instance.source;
-        // SYSTEM is left off the wire, and USER is written as 0x28 0x02.
-        if (source != AppProtos.SourceType.SYSTEM)
+        // ORIGINAL is left off the wire, and FOLLOWUP is written as 0x28 0x02.
+        if (source != AppProtos.SourceType.ORIGINAL)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             AppProtos.SourceType enumPrivate = source;
-            if (enumPrivate != AppProtos.SourceType.SYSTEM)
+            if (enumPrivate != AppProtos.SourceType.ORIGINAL)
             {
-                if (enumPrivate != AppProtos.SourceType.USER)
+                if (enumPrivate != AppProtos.SourceType.FOLLOWUP)
                 {
                     ProtoBuf.ProtoWriter.ThrowEnumException(dest, enumPrivate);
                 }
@@ -734,11 +734,11 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
                         int int32 = source.ReadInt32();
                         if (int32 == 1)
                         {
-                            enumPrivate = AppProtos.SourceType.SYSTEM;
+                            enumPrivate = AppProtos.SourceType.ORIGINAL;
                         }
                         else if (int32 == 2)
                         {
-                            enumPrivate = AppProtos.SourceType.USER;
+                            enumPrivate = AppProtos.SourceType.FOLLOWUP;
                         }
                         else
                         {
@@ -888,14 +888,14 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteString(text3, dest);
         }
         AppProtos.SourceType source = instance.source;
-        // SYSTEM is omitted, so an absent field 5 is what a reader sees for SYSTEM.
-        if (source != AppProtos.SourceType.SYSTEM)
+        // ORIGINAL is omitted, so an absent field 5 is what a reader sees for ORIGINAL.
+        if (source != AppProtos.SourceType.ORIGINAL)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             AppProtos.SourceType enumPrivate = source;
-            if (enumPrivate != AppProtos.SourceType.SYSTEM)
+            if (enumPrivate != AppProtos.SourceType.ORIGINAL)
             {
-                if (enumPrivate != AppProtos.SourceType.USER)
+                if (enumPrivate != AppProtos.SourceType.FOLLOWUP)
                 {
                     ProtoBuf.ProtoWriter.ThrowEnumException(dest, enumPrivate);
                 }

@@ -7,8 +7,6 @@ using ProtoBuf.Meta;
 #pragma warning disable CS3021
 #pragma warning disable IDE0079
 #pragma warning disable IDE1006
-namespace AppProtoSerializers
-{
     public sealed partial class MySerializer : TypeModel
     {
         /// <summary>
@@ -968,4 +966,3 @@ namespace AppProtoSerializers
             return obj;
         }
     }
-}

@@ -1,5 +1,3 @@
-namespace AppProtoSerializers
-{
 	using System;
 	using System.Collections.Generic;
 	using ProtoBuf;
@@ -731,4 +729,3 @@ namespace AppProtoSerializers
 			return message;
 		}
 	}
-}

@@ -1,6 +1,4 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace AppProtoSerializers
-{
     public partial class MySerializer
     {
         /// <summary>
@@ -842,5 +840,4 @@ namespace AppProtoSerializers
         }
 
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,6 +1,4 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBuf.Serializers
-{
     using global::System;
 
     #pragma warning disable CS0169, CS0649, CS8597
@@ -93,10 +91,10 @@ namespace ProtoBuf.Serializers
 						switch (num3)
 						{
 							case 1:
-								val1 = global::AppProtos.SourceType.USER;
+								val1 = global::AppProtos.SourceType.ORIGINAL;
 								break;
 							case 2:
-								val1 = global::AppProtos.SourceType.GUILD;
+								val1 = global::AppProtos.SourceType.FOLLOWUP;
 								break;
 							default:
 								source.ThrowEnumException(typeof(global::AppProtos.SourceType), num3);
@@ -270,23 +268,23 @@ namespace ProtoBuf.Serializers
 				}
 			}
 			var val5 = obj.source;
-			// USER is treated as the default and never written, so a reader that finds no field 5
+			// ORIGINAL is treated as the default and never written, so a reader that finds no field 5
 			// leaves source as the newly constructed object sets it. Any other value costs one
 			// header plus one varint.
-			if (val5 != global::AppProtos.SourceType.USER)
+			if (val5 != global::AppProtos.SourceType.ORIGINAL)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 				global::AppProtos.SourceType val6;
 				val6 = val5;
-				// Enum members map to fixed wire numbers here (USER 1, GUILD 2), not to their CLR
+				// Enum members map to fixed wire numbers here (ORIGINAL 1, FOLLOWUP 2), not to their CLR
 				// values. Renumbering the enum in C# does not change the wire format, but adding a
 				// member needs a new case or writing it throws.
 				switch (val6)
 				{
-					case AppProtos.SourceType.USER:
+					case AppProtos.SourceType.ORIGINAL:
 						global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 						break;
-					case AppProtos.SourceType.GUILD:
+					case AppProtos.SourceType.FOLLOWUP:
 						global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 						break;
 					default:
@@ -439,10 +437,10 @@ namespace ProtoBuf.Serializers
 						switch (num3)
 						{
 							case 1:
-								val1 = global::AppProtos.SourceType.USER;
+								val1 = global::AppProtos.SourceType.ORIGINAL;
 								break;
 							case 2:
-								val1 = global::AppProtos.SourceType.GUILD;
+								val1 = global::AppProtos.SourceType.FOLLOWUP;
 								break;
 							default:
 								source.ThrowEnumException(typeof(global::AppProtos.SourceType), num3);
@@ -597,17 +595,17 @@ namespace ProtoBuf.Serializers
 				}
 			}
 			var val5 = obj.source;
-			if (val5 != global::AppProtos.SourceType.USER)
+			if (val5 != global::AppProtos.SourceType.ORIGINAL)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 				global::AppProtos.SourceType val6;
 				val6 = val5;
 				switch (val6)
 				{
-					case AppProtos.SourceType.USER:
+					case AppProtos.SourceType.ORIGINAL:
 						global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 						break;
-					case AppProtos.SourceType.GUILD:
+					case AppProtos.SourceType.FOLLOWUP:
 						global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 						break;
 					default:
@@ -655,28 +653,28 @@ namespace ProtoBuf.Serializers
 				}
 			}
 			var val12 = obj.status;
-			// CLOSED is the status left out of the output. Unlike SourceType, its wire number is
-			// 0, so an absent field 11 and an explicit 0 both decode to CLOSED.
-			if (val12 != global::AppProtos.ProjectStatus.CLOSED)
+			// PS_NONE is the status left out of the output. Unlike SourceType, its wire number is
+			// 0, so an absent field 11 and an explicit 0 both decode to PS_NONE.
+			if (val12 != global::AppProtos.ProjectStatus.PS_NONE)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
 				global::AppProtos.ProjectStatus val13;
 				val13 = val12;
-				// ProjectStatus wire numbers are fixed as CLOSED 0, OPEN 1, STARTED 2, COMPLETED
+				// ProjectStatus wire numbers are fixed as PS_NONE 0, PS_START 1, PS_COMPLETED 2, PS_EXPIRED
 				// 3. A new status needs a case here and in ReadNotificationUserGuildProject, or
 				// writing it throws.
 				switch (val13)
 				{
-					case AppProtos.ProjectStatus.CLOSED:
+					case AppProtos.ProjectStatus.PS_NONE:
 						global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 						break;
-					case AppProtos.ProjectStatus.OPEN:
+					case AppProtos.ProjectStatus.PS_START:
 						global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 						break;
-					case AppProtos.ProjectStatus.STARTED:
+					case AppProtos.ProjectStatus.PS_COMPLETED:
 						global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 						break;
-					case AppProtos.ProjectStatus.COMPLETED:
+					case AppProtos.ProjectStatus.PS_EXPIRED:
 						global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 						break;
 					default:
@@ -775,10 +773,10 @@ namespace ProtoBuf.Serializers
 						switch (num3)
 						{
 							case 1:
-								val1 = global::AppProtos.SourceType.USER;
+								val1 = global::AppProtos.SourceType.ORIGINAL;
 								break;
 							case 2:
-								val1 = global::AppProtos.SourceType.GUILD;
+								val1 = global::AppProtos.SourceType.FOLLOWUP;
 								break;
 							default:
 								source.ThrowEnumException(typeof(global::AppProtos.SourceType), num3);
@@ -852,16 +850,16 @@ namespace ProtoBuf.Serializers
 						switch (num4)
 						{
 							case 0:
-								val2 = global::AppProtos.ProjectStatus.CLOSED;
+								val2 = global::AppProtos.ProjectStatus.PS_NONE;
 								break;
 							case 1:
-								val2 = global::AppProtos.ProjectStatus.OPEN;
+								val2 = global::AppProtos.ProjectStatus.PS_START;
 								break;
 							case 2:
-								val2 = global::AppProtos.ProjectStatus.STARTED;
+								val2 = global::AppProtos.ProjectStatus.PS_COMPLETED;
 								break;
 							case 3:
-								val2 = global::AppProtos.ProjectStatus.COMPLETED;
+								val2 = global::AppProtos.ProjectStatus.PS_EXPIRED;
 								break;
 							default:
 								source.ThrowEnumException(typeof(global::AppProtos.ProjectStatus), num4);
@@ -958,17 +956,17 @@ namespace ProtoBuf.Serializers
 				}
 			}
 			var val5 = obj.source;
-			if (val5 != global::AppProtos.SourceType.USER)
+			if (val5 != global::AppProtos.SourceType.ORIGINAL)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 				global::AppProtos.SourceType val6;
 				val6 = val5;
 				switch (val6)
 				{
-					case AppProtos.SourceType.USER:
+					case AppProtos.SourceType.ORIGINAL:
 						global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 						break;
-					case AppProtos.SourceType.GUILD:
+					case AppProtos.SourceType.FOLLOWUP:
 						global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 						break;
 					default:
@@ -1037,11 +1035,4 @@ namespace ProtoBuf.Serializers
 
     #pragma warning restore CS0169, CS0649, CS8597
 
-}namespace ProtoBuf.Internal.Serializers
-{
-    using global::System;
-
-    #pragma warning disable CS0169, CS0649, CS8597
-
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006
