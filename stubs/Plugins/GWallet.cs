@@ -1,0 +1,4 @@
+// Stands in for the GWallet subscription plug-in's recommendation record.
+public class GWSubscriptionRecommendation_Unity
+{
+}

@@ -1,0 +1,4 @@
+// Stands in for the store plug-in's product record.
+public class iapProductData
+{
+}
