@@ -60,7 +60,7 @@ public class AlbumDecoPurchaseMenu : MonoBehaviour {
 		SetOwnedVarName(stickerBundleName);
 		previewImage.gameObject.SetActive(true);
 
-		previewImage.ClearImage();
+		previewImage.ClearImage(new Color(0f, 0f, 0f, 0f));
 
 		// The window opens before the lookup, so an unknown or free pack still shows it without a
 		// cost set up.
@@ -124,7 +124,7 @@ public class AlbumDecoPurchaseMenu : MonoBehaviour {
 
 		purchaseBanner.SetupCost(currCost, purchase_callback);
 
-		previewImage.ClearImage();
+		previewImage.ClearImage(new Color(0f, 0f, 0f, 0f));
 
 		ShowWindow();
 

@@ -9,7 +9,6 @@ using gtUnity.Collections;
 using gtUnity.Manager;
 using gtUnity.Objects;
 using gtUnity.UI;
-using StarWishStyle;
 
 public class DailySpinManager : MonoBehaviour
 {

@@ -13,7 +13,6 @@ using gtUnity.Manager;
 using gtUnity.Net;
 using gtUnity.Objects;
 using AppProtos;
-using PlayerSaveSerializers;
 
 /// <summary>
 /// Team screen controller. Member, applicant and gig lists are fetched from the game server

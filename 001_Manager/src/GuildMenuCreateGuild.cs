@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using gtUnity;
 using AppProtos;
-using AppProtoSerializers;
 
 /// <summary>
 /// One popup used both to create a guild and, when Init.isSettingsMenu is set, to edit an existing

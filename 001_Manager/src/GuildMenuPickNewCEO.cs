@@ -1,12 +1,9 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
-using FB.MiniJSON;
 using System;
 using AppProtos;
-using fastJSON;
 using gtUnity;
-using Robotlegs.Bender.Framework.Api;
 
 /// <summary>
 /// Popup for choosing another guild member to become CEO; one panel per candidate is built, one per

@@ -2,8 +2,6 @@ using UnityEngine;
 using gtUnity.Objects;
 using gtUnity.UI;
 using AppProtos;
-using Clutter.Purchasing;
-using Clutter.Net;
 
 public class ConsumableInventoryWindow : MonoBehaviour {
   private string recipientZenmetorId;

@@ -4,15 +4,8 @@ using gtUnity.GameSystems;
 using gtUnity.Manager;
 using gtUnity.Net;
 using AppProtos;
-using Clutter;
-using Clutter.Net;
-using Clutter.Common;
-using Clutter.Serialization;
-using Clutter.Utility.Logging;
-using Clutter.Purchasing;
 using gtUnity;
 using gtUnity.Objects;
-using Diagnostics;
 using UnityEngine.SceneManagement;
 
 public class ConsumableNotifier : MonoBehaviour {

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections;
 using gtUnity.Objects;
-using Clutter.Preferences;
 using UnityEngine.EventSystems;
 
 /// <summary>

@@ -3,7 +3,6 @@ using gtUnity.Objects;
 using gtUnity.UI;
 using AppProtos;
 using UnityEngine.UI;
-using DataTableExt;
 using System.Collections;
 
 /// <summary>

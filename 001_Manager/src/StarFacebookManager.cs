@@ -4,6 +4,7 @@ using UnityEngine;
 using System.Linq;
 using System.Text;
 using gtUnity.Objects;
+using Objects = gtUnity.Objects;
 using gtUnity;
 using AppProtos;
 using gtUnity.Social;

@@ -65,7 +65,7 @@ public class StarInputHandler : MonoBehaviour
     public void RegisterWindow(string name, UnityEvent closeFunction)
     {
         // Windows are keyed by the hash of their name.
-        functions.Add(gtUnity.Helpers.gtHelpers.Hash(name), closeFunction);
+        functions.Add(gtHelpers.Hash(name), closeFunction);
     }
 
     public void EnableAll()
@@ -166,7 +166,7 @@ public class StarInputHandler : MonoBehaviour
         // comparing hashes.
         foreach (int key in functions.Keys)
         {
-            if (key == gtUnity.Helpers.gtHelpers.Hash(closer))
+            if (key == gtHelpers.Hash(closer))
             {
                 continue;
             }

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using gtUnity;
 
 using System;
-using RestObjects;
 
 /// <summary>
 /// Inspiration meter: it eases the fill toward the current inspiration while creating, and shows

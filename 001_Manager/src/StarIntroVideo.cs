@@ -1,4 +1,5 @@
 using gtUnity;
+using gtUnity.Objects;
 using System;
 using System.Collections;
 using UnityEngine;

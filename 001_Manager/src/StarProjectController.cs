@@ -191,7 +191,7 @@ public class StarProjectController : DefaultProjectController
 		else if ( projectInstance.basicData.stage == 3 && projectInstance.projectDef.platform == "recording" )
 		{
 			// Reset Inspiration so player will earn fame & influence during this project
-			StarPlayerInfo.Instance.SetCurrency( gtUnity.gtHelpers.Hash("inspiration"), 0);
+			StarPlayerInfo.Instance.SetCurrency( gtHelpers.Hash("inspiration"), 0);
 		}
 	}
 

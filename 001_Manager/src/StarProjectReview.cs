@@ -1,11 +1,9 @@
-using MovementEffects;
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
 using gtUnity;
 using gtUnity.GameSystems;
 using gtUnity.Manager;
-using gtUnity.Core;
 using gtUnity.Objects;
 
 /// <summary>

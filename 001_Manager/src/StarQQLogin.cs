@@ -1,6 +1,7 @@
 using UnityEngine;
 using gtUnity;
 using gtUnity.Objects;
+using Objects = gtUnity.Objects;
 using UnityEngine.UI;
 
 

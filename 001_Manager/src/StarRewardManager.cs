@@ -1,11 +1,8 @@
 using UnityEngine;
-using MovementEffects;
 
 using gtUnity;
-using gtUnity.Core;
 using gtUnity.Objects;
 using gtUnity.Manager;
-using gtUnity.Enums;
 using gtUnity.GameSystems;
 
 public class StarRewardManager : gtRewardManager

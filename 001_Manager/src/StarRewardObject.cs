@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using gtUnity;
-using gtUnity.Core;
+using gtUnity.Objects;
 using gtUnity.Manager;
 
 /// <summary>

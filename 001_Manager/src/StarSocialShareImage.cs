@@ -1,6 +1,6 @@
 using UnityEngine;
 using gtUnity;
-using gtUnity.Helpers;
+using Objects = gtUnity.Objects;
 using gtUnity.Objects;
 using System;
 using System.IO;

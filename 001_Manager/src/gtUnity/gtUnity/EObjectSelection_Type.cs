@@ -1,0 +1,8 @@
+namespace gtUnity {
+
+/// <summary> Events raised when an object is selected. </summary>
+public enum EObjectSelection_Type
+{
+    Selected
+}
+}
