@@ -13,12 +13,12 @@ public class StarAckProcess
     public static bool InProgress = false;
 
     /// <summary>
-    /// A reject sets ack to REJECT. AckMessage leaves ack at its default value.
+    /// A reject sets ack to REJECTED. AckMessage leaves ack at its default value.
     /// </summary>
     public static void RejectMessage(string messageID, AckEntry.NotificationType notificationType)
     {
         AckEntry ackEntry = new AckEntry();
-        ackEntry.ack = AckEntry.AckType.REJECT;
+        ackEntry.ack = AckEntry.AckType.REJECTED;
         ackEntry.notificationId = messageID;
         ackEntry.type = notificationType;
 

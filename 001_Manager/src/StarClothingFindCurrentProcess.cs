@@ -170,7 +170,7 @@ public class StarClothingFindCurrentProcess
         GenericRestCall<FindClothingInfoRequest, FindClothingInfoResponse>.OnDone _done = delegate(FindClothingInfoResponse response, bool success, Error error)
         {
             if (!success || response == null ||
-                (error != null && error.message != Error.ErrorMessage.NO_ERROR))
+                error != null)
             {
                 string msg2 = "Unknown Error 1";
                 if (!success && error != null)

@@ -176,7 +176,7 @@ public class StarFacebookManager : MonoBehaviour
     }
 
     // fb login succeeded callback
-    private static void SuccessFindFacebookZenmetorID(AppProtos.RestFindID restFindID)
+    private static void SuccessFindFacebookZenmetorID(RestFindID restFindID)
     {
         // fb id is from app side's fb login, which is the current fb login id, not what we saved locally.
         // the reply result socialId is from what we passed in, using FB.UserID, which is the same as above fb id.
@@ -212,7 +212,7 @@ public class StarFacebookManager : MonoBehaviour
         Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
     }
 
-    public static void SuccessFindUserInfo(AppProtos.RestFindUserBaseInfo restFindUserBaseInfo)
+    public static void SuccessFindUserInfo(RestFindUserBaseInfo restFindUserBaseInfo)
     {
         if (restFindUserBaseInfo.PayloadReply.userBaseInfos.Count > 0)
         {

@@ -478,7 +478,7 @@ public class StarGameManager : gtGameManager
     protected override void PreSceneChange(string sceneName)
     {
 		if(gtVariableTable.GetValue("save_logging") == 1){
-			Debug.LogBreakLog("saving because of pre-scene-change("+sceneName+")");
+			Debug.Log("saving because of pre-scene-change("+sceneName+")");
 		}
 		Instance.DemandSave ();
 
@@ -490,16 +490,17 @@ public class StarGameManager : gtGameManager
 
         EventHandler.Raise(new gtEvent(ESceneTransition_Type.PreSceneChange, sceneName));
 
-        if (currentLocation.SceneName == "loadscene" || sceneName == "loadscene")
-        {
-            //this is a comparison between the current and the new scene
-            return;
-        }
-
         if (currentLocation == null)
         {
             Instance.m_saveData.previousLocation = string.Empty;
             Instance.m_saveData.previousScene = string.Empty;
+            return;
+        }
+
+        if (currentLocation.SceneName == "loadscene" || sceneName == "loadscene")
+        {
+            //this is a comparison between the current and the new scene
+            return;
         }
 		
 		if (!IsSpecialScene(currentLocation.SceneName))
@@ -569,7 +570,7 @@ public class StarGameManager : gtGameManager
 
         LocationLoaded = true;
 		if(gtVariableTable.GetValue("save_logging") == 1){
-			Debug.LogBreakLog("saving because of location-object-loaded("+SceneManager.GetActiveScene().name+")");
+			Debug.Log("saving because of location-object-loaded("+SceneManager.GetActiveScene().name+")");
 		}
         if (SceneManager.GetActiveScene().name != "loadscene")
             DemandSave();
@@ -597,7 +598,7 @@ public class StarGameManager : gtGameManager
     public override bool LoadLastSaveLocation()
     {
 		if(gtVariableTable.GetValue("save_logging") == 1){
-			Debug.LogBreakLog("Preparing to shift scenes...(here's the callstack)");
+			Debug.Log("Preparing to shift scenes...(here's the callstack)");
 		}
         if (IsLoading)
             return false;
@@ -607,8 +608,9 @@ public class StarGameManager : gtGameManager
         }
         else if (m_saveData == null || string.IsNullOrEmpty(m_saveData.lastLocation))
         {
-            m_saveData.lastProjectID = 0;
-            gtStaticComponent<ProjectManager>.Instance.SetNextProjectID(m_saveData.lastProjectID);
+            if (m_saveData != null)
+                m_saveData.lastProjectID = 0;
+            gtStaticComponent<ProjectManager>.Instance.SetNextProjectID(0);
 
             StartSceneTransition(defaultSceneName);
             return true; //we are still loading a level

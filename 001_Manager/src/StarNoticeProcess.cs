@@ -91,7 +91,7 @@ public class StarNoticeProcess : MonoBehaviour
 
         notificationUser.receiverIds.Add(gift.targetZenmetorId);
         notificationUser.senderId = NetworkUserProxy.Instance.ZenmetorId;
-        notificationUser.source = AppProtos.SourceType.GLUACTIVITY;
+        notificationUser.source = AppProtos.SourceType.ORIGINAL;
 
         // This field is in milliseconds. Invites send seconds times 1000, and the album broadcast
         // sends plain seconds.
@@ -111,9 +111,9 @@ public class StarNoticeProcess : MonoBehaviour
         {
             isDoingSendGift = false;
 
-            // Only ERROR_EXECUTING_QUERY discards the gift. Any other failure keeps it at the
+            // Only DB_API_FAIL discards the gift. Any other failure keeps it at the
             // head, so it is retried about 10 s later.
-            if (error != null && error.message == Error.ErrorMessage.ERROR_EXECUTING_QUERY)
+            if (error != null && error.message == Error.ErrorMessage.DB_API_FAIL)
             {
                 gifts.RemoveAt(0);
             }
@@ -131,7 +131,7 @@ public class StarNoticeProcess : MonoBehaviour
         notificationUserAlbumBroadcast.albumIds.Add(albumID);
 
         notificationUserAlbumBroadcast.senderId = NetworkUserProxy.Instance.ZenmetorId;
-        notificationUserAlbumBroadcast.source = AppProtos.SourceType.GLUACTIVITY;
+        notificationUserAlbumBroadcast.source = AppProtos.SourceType.ORIGINAL;
 
         notificationUserAlbumBroadcast.dateCreated = gtHelpers.GetCurrentTimeSeconds();
         notificationUserAlbumBroadcast.senderName = StarGameManager.Instance.m_Player.m_CharacterFirstName + " " + StarGameManager.Instance.m_Player.m_CharacterLastName;
@@ -188,10 +188,10 @@ public class StarNoticeProcess : MonoBehaviour
         notificationRequest.notificationUserFriendInvites.Add(notificationUserFriendInvite);
 
         RestNotice restNotice;
-        // The GLUACTIVITY source counts as an original invite, which shows a "sent" dialog; any
+        // The ORIGINAL source counts as an original invite, which shows a "sent" dialog; any
         // other source is a follow-up with no dialog. Callbacks from the caller replace either
         // default.
-        if (sourceType == AppProtos.SourceType.GLUACTIVITY)
+        if (sourceType == AppProtos.SourceType.ORIGINAL)
         {
             restNotice = new RestNotice(notificationRequest, onSuccess != null ? onSuccess : OriginalFriendInviteSuccess, onFail != null ? onFail : FailureNotice);
         }
@@ -257,7 +257,7 @@ public class StarNoticeProcess : MonoBehaviour
         notificationUserPartyInvite.senderName = StarGameManager.Instance.m_Player.m_CharacterFirstName + " " + StarGameManager.Instance.m_Player.m_CharacterLastName;
 
         // The same source rule as friend invites picks the original or follow-up message type.
-        notificationUserPartyInvite.msgType = sourceType == AppProtos.SourceType.GLUACTIVITY ? NotificationUserPartyInvite.MsgType.ORIGINAL_PARTY_INVITE : NotificationUserPartyInvite.MsgType.FOLLOWUP_PARTY_INVITE;
+        notificationUserPartyInvite.msgType = sourceType == AppProtos.SourceType.ORIGINAL ? NotificationUserPartyInvite.MsgType.REQUEST : NotificationUserPartyInvite.MsgType.RESPONSE;
         notificationUserPartyInvite.dateCreated = 1000L * gtHelpers.GetCurrentTimeSeconds();
 
         notificationUserPartyInvite.message = makeSecretKey(zenmetorID);

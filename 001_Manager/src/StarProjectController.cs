@@ -284,7 +284,7 @@ public class StarProjectController : DefaultProjectController
 	/// </summary>
 	void OnLevelWasLoaded( int level )
 	{
-		ProjectInstance project = ProjectManager.CurrActiveProject;
+		ProjectInstance project = ProjectManager.Instance.CurrActiveProject;
 		if (project == null)
 		{
 			return;

@@ -4,6 +4,7 @@ using gtUnity;
 using gtUnity.Objects;
 using gtUnity.Manager;
 using gtUnity.GameSystems;
+using QuestRewardData = PlayerSave.QuestRewardData;
 
 public class StarRewardManager : gtRewardManager
 {

@@ -99,6 +99,10 @@ namespace PlayerSave {
 			get { return _belowStyleIntro; }
 			set { _belowStyleIntro = value; }
 		}
+		/// <summary>
+		/// Not saved (no tag): ProjectManager hands the project's variables over again on load.
+		/// </summary>
+		public string delayTweeterListInfo = String.Empty;
 		private int _energyUsed = default(int);
 		[global::ProtoBuf.ProtoMember(13, IsRequired = false, Name = @"energyUsed", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValueAttribute(default(int))]
 		public int energyUsed {

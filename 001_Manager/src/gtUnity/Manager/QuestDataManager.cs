@@ -6,6 +6,7 @@ using gtUnity.Manager;
 using gtUnity.Objects;
 using gtUnity.UI;
 using gtUnity.GameSystems;
+using PlayerSave;
 
 namespace gtUnity.Manager {
 
@@ -1054,19 +1055,20 @@ public class QuestDataManager : gtSingleton<QuestDataManager>
         // restored from save data.
         for( int i = p_Quest.activeGoals.Count - 1; i >= 0; i-- )
         {
+            // Each active quest fills in its own copy of the goal, so the shared QuestData goal
+            // keeps its "project_time" marker and its variables for later quests built from it.
+            p_Quest.activeGoals[ i ].linkedGoal = p_Quest.activeGoals[ i ].linkedGoal.Copy();
             if( p_Quest.activeGoals[ i ].linkedGoal.goalTypeName.Equals( "time" ) && p_Quest.activeGoals[ i ].linkedGoal.goalHashValue1.Equals( "project_time" ) )
             {
                 // Goals are walked from last to first, so a "project_time" time goal takes the
                 // role time of the nearest project goal after it. If no project goal follows it,
-                // it is set to the empty string. The value is written into the shared QuestData
-                // goal, so the "project_time" marker is gone for every later quest built from it.
+                // it is set to the empty string.
                 p_Quest.activeGoals[i].linkedGoal.goalHashValue1 = timeValue;
             }
             if( p_Quest.activeGoals[ i ].linkedGoal.goalTypeName.Equals( "project" ) )
             {
-                // Fills variables into the project name and stores the result back into the shared
-                // goal definition; GetProjectDefByName and GetRoleById are expected to find an
-                // entry here, since def and role are used without a check.
+                // Fills variables into the project name; GetProjectDefByName and GetRoleById are
+                // expected to find an entry here, since def and role are used without a check.
                 p_Quest.activeGoals[ i ].linkedGoal.goalHashValue1 = gtVariableTable.FillInString( p_Quest.activeGoals[ i ].linkedGoal.goalHashValue1 );
                 SProjectDef def = gtUnity.Objects.gtStaticComponent<ProjectManager>.Instance.GetProjectDefByName( gtHelpers.Hash( p_Quest.activeGoals[ i ].linkedGoal.goalHashValue1 ) );
                 SProjectRole role = gtUnity.Objects.gtStaticComponent<ProjectManager>.Instance.GetRoleById( def.roleName );

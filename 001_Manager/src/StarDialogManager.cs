@@ -1,0 +1,199 @@
+using gtUnity;
+using gtUnity.Objects;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The game's message box: one button (SetupDialog, SetupOkayDialog) or two. Show opens it over the
+/// blocked background, Hide closes it. A button calls its callback with the dialog data (the
+/// callback hides the dialog) or, without one, hides it; the back key works the single or first button.
+/// </summary>
+public class StarDialogManager : MonoBehaviour
+{
+	public delegate void ButtonClicked(object data);
+
+	public GameObject dialogWindow;
+	public Text titleText;
+	public Text bodyText;
+	public Button singleButton;
+	public Button firstButton;
+	public Button secondButton;
+	public StarInputBlocker m_inputBlocker;
+
+	private ButtonClicked m_SingleCallback;
+	private ButtonClicked m_FirstCallback;
+	private ButtonClicked m_SecondCallback;
+	private object m_CallbackData;
+	private string m_SfxKey;
+	private int m_DefaultSortingOrder;
+	private float m_AutoHideTimeLeft = -1f;
+
+	public static StarDialogManager Instance
+	{
+		get
+		{
+			return gtStaticComponent<StarDialogManager>.Instance;
+		}
+	}
+
+	public bool isOpened { get; private set; }
+
+	public bool isDialogOpened()
+	{
+		return isOpened;
+	}
+
+	private void Awake()
+	{
+		singleButton.onClick.AddListener(OnSingleButtonClick);
+		firstButton.onClick.AddListener(OnFirstButtonClick);
+		secondButton.onClick.AddListener(OnSecondButtonClick);
+		Canvas canvas = dialogWindow.GetComponent<Canvas>();
+		if (canvas != null)
+		{
+			m_DefaultSortingOrder = canvas.sortingOrder;
+		}
+		dialogWindow.SetActive(false);
+	}
+
+	private void Update()
+	{
+		// An auto-hiding dialog closes as if its button was pressed.
+		if (isOpened && m_AutoHideTimeLeft > 0f)
+		{
+			m_AutoHideTimeLeft -= Time.deltaTime;
+			if (m_AutoHideTimeLeft <= 0f)
+			{
+				OnSingleButtonClick();
+			}
+		}
+	}
+
+	/// <summary>
+	/// sortingOrder puts the dialog's canvas at that order (-1 keeps the prefab's); a positive
+	/// autoHideSeconds closes the dialog after that time.
+	/// </summary>
+	public void SetupDialog(string title, string text, string buttonText, ButtonClicked buttonCallback = null, object callbackData = null, string sfxKey = null, int sortingOrder = -1, float autoHideSeconds = -1f)
+	{
+		SetTexts(title, text, callbackData, sfxKey, sortingOrder);
+		m_SingleCallback = buttonCallback;
+		SetButton(singleButton, buttonText);
+		Safe.SetActive(firstButton, false);
+		Safe.SetActive(secondButton, false);
+		m_AutoHideTimeLeft = autoHideSeconds;
+	}
+
+	public void SetupOkayDialog(string title, string text, int sortingOrder = -1, float autoHideSeconds = -1f, ButtonClicked okayCallback = null)
+	{
+		SetupDialog(title, text, gtVariableTable.GetString("general_okay"), okayCallback, null, null, sortingOrder, autoHideSeconds);
+	}
+
+	public void SetupDialogDoubleButton(string title, string text, string firstButtonText, string secondButtonText, ButtonClicked firstCallback = null, ButtonClicked secondCallback = null, object callbackData = null, string sfxKey = null)
+	{
+		SetTexts(title, text, callbackData, sfxKey, -1);
+		m_FirstCallback = firstCallback;
+		m_SecondCallback = secondCallback;
+		SetButton(firstButton, firstButtonText);
+		SetButton(secondButton, secondButtonText);
+		Safe.SetActive(singleButton, false);
+		m_AutoHideTimeLeft = -1f;
+	}
+
+	private void SetTexts(string title, string text, object callbackData, string sfxKey, int sortingOrder)
+	{
+		Canvas canvas = dialogWindow.GetComponent<Canvas>();
+		if (canvas != null)
+		{
+			canvas.sortingOrder = (sortingOrder == -1) ? m_DefaultSortingOrder : sortingOrder;
+		}
+		// An empty title hides the title line.
+		Safe.SetActive(titleText, !string.IsNullOrEmpty(title));
+		Safe.SetText(titleText, title);
+		Safe.SetText(bodyText, text);
+		m_CallbackData = callbackData;
+		m_SfxKey = sfxKey;
+	}
+
+	private void SetButton(Button button, string label)
+	{
+		button.gameObject.SetActive(true);
+		Safe.SetText(button.GetComponentInChildren<Text>(true), label);
+	}
+
+	/// <summary> Showing an open dialog again only plays its sound: the background stays blocked once. </summary>
+	public void Show()
+	{
+		if (!isOpened)
+		{
+			isOpened = true;
+			dialogWindow.SetActive(true);
+			if (m_inputBlocker != null)
+			{
+				m_inputBlocker.DisableBackgroundInput();
+			}
+			if (BackKeyManager.Instance != null)
+			{
+				BackKeyManager.Instance.AddToStack(dialogWindow, OnBackKey);
+			}
+		}
+		StarSFXManager.PlaySFX(m_SfxKey);
+	}
+
+	public void Hide()
+	{
+		if (!isOpened)
+		{
+			return;
+		}
+		isOpened = false;
+		m_AutoHideTimeLeft = -1f;
+		dialogWindow.SetActive(false);
+		if (m_inputBlocker != null)
+		{
+			m_inputBlocker.EnableBackgroundInput();
+		}
+		if (BackKeyManager.Instance != null)
+		{
+			BackKeyManager.Instance.RemoveFromStack(dialogWindow);
+		}
+	}
+
+	private void OnBackKey()
+	{
+		if (singleButton.gameObject.activeSelf)
+		{
+			OnSingleButtonClick();
+		}
+		else
+		{
+			OnFirstButtonClick();
+		}
+	}
+
+	private void OnSingleButtonClick()
+	{
+		Press(m_SingleCallback);
+	}
+
+	private void OnFirstButtonClick()
+	{
+		Press(m_FirstCallback);
+	}
+
+	private void OnSecondButtonClick()
+	{
+		Press(m_SecondCallback);
+	}
+
+	private void Press(ButtonClicked callback)
+	{
+		if (callback != null)
+		{
+			callback(m_CallbackData);
+		}
+		else
+		{
+			Hide();
+		}
+	}
+}

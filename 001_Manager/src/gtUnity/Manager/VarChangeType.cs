@@ -1,0 +1,8 @@
+namespace gtUnity.Manager {
+
+/// <summary> How a quest variable change applies its value. </summary>
+public enum VarChangeType
+{
+    Set
+}
+}
