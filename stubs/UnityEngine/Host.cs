@@ -75,6 +75,13 @@ namespace UnityEngine
 				foreach (Object o in queue) Object.DestroyImmediate(o);
 			}
 			s_Behaviours.RemoveAll(b => b.m_Destroyed);
+			Input.s_ReleasedKey = null;
+		}
+
+		/// <summary>The key is reported released (Input.GetKeyUp) during the next frame.</summary>
+		public static void ReleaseKey(KeyCode key)
+		{
+			Input.s_ReleasedKey = key;
 		}
 
 		public static void RunFrames(int n)

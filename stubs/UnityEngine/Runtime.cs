@@ -63,7 +63,8 @@ namespace UnityEngine
 		public static int touchCount { get { return 0; } }
 		public static bool multiTouchEnabled { get; set; } = true;
 		public static Vector3 mousePosition { get { return Vector3.zero; } }
-		public static bool GetKeyUp(KeyCode key) { return false; }
+		internal static KeyCode? s_ReleasedKey;
+		public static bool GetKeyUp(KeyCode key) { return s_ReleasedKey == key; }
 		public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds."); }
 	}
 
