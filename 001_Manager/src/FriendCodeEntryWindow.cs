@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using gtUnity;
 using gtUnity.UI;
-using gtUnity.Net;
 
 using AppProtos;
 using gtUnity.GameSystems;

@@ -6,11 +6,8 @@ using System.Text;
 using System.Collections.Generic;
 
 using gtUnity;
-using gtUnity.Net.Ixtarex;
-using gtUnity.Util;
 using gtUnity.GameSystems;
 using gtUnity.Manager;
-using gtUnity.Net;
 using gtUnity.Objects;
 using AppProtos;
 

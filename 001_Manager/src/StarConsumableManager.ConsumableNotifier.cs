@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using gtUnity.GameSystems;
 using gtUnity.Manager;
-using gtUnity.Net;
 using AppProtos;
 using gtUnity;
 using gtUnity.Objects;

@@ -7,7 +7,6 @@ using System;
 using gtUnity;
 using gtUnity.Managers;
 using gtUnity.Manager;
-using gtUnity.Utilities;
 
 /// <summary>
 /// Pop-up fan post panel, one instance kept as a singleton; it shows at most one queued post at a

@@ -1,5 +1,4 @@
 using UnityEngine;
-using gtUnity.Utilities;
 using gtUnity;
 using gtUnity.UI;
 using gtUnity.GameSystems;

@@ -5,7 +5,6 @@ using System.Text;
 using gtUnity;
 using gtUnity.Manager;
 using gtUnity.Objects;
-using gtUnity.Utilities;
 using UnityEngine;
 using UnityEngine.UI;
 
