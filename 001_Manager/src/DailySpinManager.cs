@@ -1042,7 +1042,7 @@ public class DailySpinManager : MonoBehaviour
             spinButton.GetComponent<Animator>().SetBool("spinButtonHide", false);
             wheelLights.GetComponent<Animator>().SetBool("prizeOver", false);
 
-            StarAnalyticsEvents.SinkEvent("prem", "daily_spin", "daily_spin_week_" + currentWeek, "daily_spin_spin_" + numberOfSpins, spinPrice);
+            StarAnalyticsEvents.SinkEvent("prem", "daily_spin", "daily_spin_week_" + currentWeek, "daily_spin_spin_" + numberOfSpins, spinPrice, "self");
         }
 
         return;

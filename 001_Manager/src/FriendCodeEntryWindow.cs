@@ -45,7 +45,7 @@ public class FriendCodeEntryWindow : MonoBehaviour
     
     // The window closes right after sending. The input is cleared only once the close tween
     // finishes.
-    StarNoticeProcess.NotificationFriendInvite(inputField.text, SourceType.INGAME, null, null, false);
+    StarNoticeProcess.NotificationFriendInvite(inputField.text, SourceType.ORIGINAL, null, null, false);
     CloseFriendEntryWindow();
     
     StarAnalyticsEvents.FriendInviteEvent( "FRIEND_CODE");

@@ -401,7 +401,7 @@ public class GuildMainMenu : MonoBehaviour
         doingRefreshMembers = true;
 
         GuildUtilityRequest request = new GuildUtilityRequest();
-        request.type = OperateType.QUERY_GUILD_MEMBERS;
+        request.type = OperateType.CHECK_UPDATE;
         request.guildName = id;
 
 		GenericRestCall<GuildUtilityRequest, GuildUtilityResponse>.OnDone callback =
@@ -420,9 +420,9 @@ public class GuildMainMenu : MonoBehaviour
 			// A member-not-found or guild-not-found reply is not treated as an error here. It
 			// takes the normal path below and uses response.guild.
 			if (!success || response == null ||
-				(response.retVal != GuildCode.RET_SUCCESS &&
-				response.retVal != GuildCode.RET_GUILD_MEMBER_NOT_FOUND &&
-				response.retVal != GuildCode.RET_GUILD_NOT_FOUND))
+				(response.retVal != GuildCode.SUCCESS &&
+				response.retVal != GuildCode.CAN_NOT_FIND_TARGET_USER &&
+				response.retVal != GuildCode.TARGET_USER_NOT_IN_GUILD))
 			{
                 doingRefreshMembers = false;
 
@@ -441,7 +441,7 @@ public class GuildMainMenu : MonoBehaviour
                 // guild id is cleared, this screen closes, and the join-or-create menu opens in
                 // its place.
                 if( response != null &&
-                    (response.retVal == GuildCode.RET_DATA_ERROR_USER_ID_NOT_FOUND || response.retVal == GuildCode.RET_DATA_ERROR_NO_GUILD_FOR_MEMBER) )
+                    (response.retVal == GuildCode.GUILD_NOT_EXIST || response.retVal == GuildCode.NOT_IN_GUILD) )
                 {
 					NetworkUserProxy.Instance.GuildId = null;
 					base.gameObject.SetActive(false);
@@ -456,7 +456,7 @@ public class GuildMainMenu : MonoBehaviour
 						}
 					} else if (response != null) {
 						// The error text is looked up from a key built out of the return code. For
-						// example, RET_GUILD_NOT_FOUND becomes "guilds_ret_guild_not_found". If no
+						// example, IS_BANNED becomes "guilds_is_banned". If no
 						// text exists for that key, the raw enum name is shown instead.
 						msg = gtVariableTable.GetString("guilds_" + response.retVal.ToString().ToLowerInvariant());
 						if (string.IsNullOrEmpty(msg)) {
@@ -709,7 +709,7 @@ public class GuildMainMenu : MonoBehaviour
         doingGigsAction = true;
 
         GuildUtilityRequest request = new GuildUtilityRequest();
-        request.type = OperateType.QUERY_GUILD_PROJECTS;
+        request.type = OperateType.GET_PROJECT_LIST;
         request.guildName = id;
 
         GenericRestCall<GuildUtilityRequest, GuildUtilityResponse>.OnDone callback =
@@ -728,7 +728,7 @@ public class GuildMainMenu : MonoBehaviour
                 return;
             }
 
-            if (!success || response == null || response.retVal != GuildCode.RET_SUCCESS)
+            if (!success || response == null || response.retVal != GuildCode.SUCCESS)
             {
                 DestroyGigsPanels();
                 string msg = "Unknown Error 1";
@@ -935,7 +935,7 @@ public class GuildMainMenu : MonoBehaviour
                 return;
             }
 
-            if (!success || response == null || response.retVal != GuildCode.RET_SUCCESS)
+            if (!success || response == null || response.retVal != GuildCode.SUCCESS)
             {
                 TriggerGigsRefresh();
                 string msg = "Unknown Error 1";
@@ -1342,7 +1342,7 @@ public class GuildMainMenu : MonoBehaviour
 
         GuildUtilityRequest request = new GuildUtilityRequest();
         request.guildName = NetworkUserProxy.Instance.GuildId;
-        request.type = isAccept ? OperateType.ACCEPT_GUILD_APPLICANT : OperateType.REJECT_GUILD_APPLICANT;
+        request.type = isAccept ? OperateType.APPROVE_APPLICATION : OperateType.IGNORE_APPLICATION;
         request.arg0 = applicantGluid;
 
         if (fdebug.guilds)
@@ -1360,7 +1360,7 @@ public class GuildMainMenu : MonoBehaviour
                 // not lock the buttons.
                 allowAcceptJoinButtonClicks = true;
 
-                if (!success || response == null || response.retVal != GuildCode.RET_SUCCESS)
+                if (!success || response == null || response.retVal != GuildCode.SUCCESS)
                 {
                     string msg = "Unknown Error 1";
                     if (!success)
@@ -1384,7 +1384,7 @@ public class GuildMainMenu : MonoBehaviour
                     }
                     if (!HasBeenDestroyed)
                     {
-                        string titleKey = request.type == OperateType.ACCEPT_GUILD_APPLICANT ? "guilds_erroracceptingapplicant" : "guilds_errorrejectingapplicant";
+                        string titleKey = request.type == OperateType.APPROVE_APPLICATION ? "guilds_erroracceptingapplicant" : "guilds_errorrejectingapplicant";
                         PopupDialog.DoDialog(gtUnity.gtVariableTable.GetString("guilds_error"), gtUnity.gtVariableTable.GetString(titleKey) + ": " + msg, null, null, null, null, null, null, "HudPrefab/Guilds/PopupDialog_Guild");
                     }
                 }
@@ -1416,8 +1416,8 @@ public class GuildMainMenu : MonoBehaviour
                     // display dialog
                     if (!HasBeenDestroyed)
                     {
-                        string titleKey = request.type == OperateType.ACCEPT_GUILD_APPLICANT ? "guilds_applicantaccepted" : "guilds_applicantrejected";
-                        string bodyKey = request.type == OperateType.ACCEPT_GUILD_APPLICANT ? "guilds_applicantaccepted_message" : "guilds_applicantrejected_message";
+                        string titleKey = request.type == OperateType.APPROVE_APPLICATION ? "guilds_applicantaccepted" : "guilds_applicantrejected";
+                        string bodyKey = request.type == OperateType.APPROVE_APPLICATION ? "guilds_applicantaccepted_message" : "guilds_applicantrejected_message";
                         PopupDialog.DoDialog(gtUnity.gtVariableTable.GetString(titleKey), gtUnity.gtVariableTable.GetString(bodyKey), null,
                             () =>
                             {

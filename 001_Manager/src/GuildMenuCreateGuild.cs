@@ -163,7 +163,7 @@ public class GuildMenuCreateGuild : GuildPopupMenuBase
 
                 // A transport failure, a null response and a non-OK code are all shown as one
                 // error dialog with the best message available.
-                if (!success || response == null || response.retVal != GuildCode.OK)
+                if (!success || response == null || response.retVal != GuildCode.SUCCESS)
                 {
                     if (!dialogIsGone)
                     {
@@ -226,9 +226,9 @@ public class GuildMenuCreateGuild : GuildPopupMenuBase
         timer = 0.0f;
 
         GuildUtilityRequest request = new GuildUtilityRequest();
-        // Public maps to OpenGuild and private to ChangeDesc; the new description travels in arg0
-        // either way.
-        request.type = publicToggle.isOn ? OperateType.OpenGuild : OperateType.ChangeDesc;
+        // Public maps to SET_TO_PUBLIC and private to SET_TO_PRIVATE; the new description travels
+        // in arg0 either way.
+        request.type = publicToggle.isOn ? OperateType.SET_TO_PUBLIC : OperateType.SET_TO_PRIVATE;
         request.guildName = init.guild.name;
         request.arg0 = guildDescText.text;
 
@@ -237,7 +237,7 @@ public class GuildMenuCreateGuild : GuildPopupMenuBase
                 Safe.SetActive(creatingGuildText, false);
                 allowButtonClick = true;
 
-                if (!success || response == null || response.retVal != GuildCode.OK)
+                if (!success || response == null || response.retVal != GuildCode.SUCCESS)
                 {
                     if (!dialogIsGone)
                     {

@@ -72,7 +72,7 @@ public class GuildMenuPickNewCEO : GuildPopupMenuBase
 		for(int i=0; i<guildMainMenu.MemberCount; ++i)
 		{
 			GuildMainMenu.Member member = guildMainMenu.GetMember(i);
-			if(member.member.zenmetorId != NetworkUserProxy.Instance.ZenmetorId && member.level >= 1)
+			if(member.member.zenmetorId != NetworkUserProxy.Instance.ZenmetorId && (int)member.level >= 1)
 				members.Add(guildMainMenu.GetMember(i));
 		}
 		if(members.Count == 0)
@@ -190,7 +190,7 @@ public class GuildMenuPickNewCEO : GuildPopupMenuBase
 		
 		GuildUtilityRequest request = new GuildUtilityRequest();
 		request.guildName = NetworkUserProxy.Instance.GuildId;
-		request.type = OperateType.OT_GUILD_SWITCH_CEO;
+		request.type = OperateType.PROMOTE;
 		request.arg0 = zenmetorId;
 		
 		// Captured so the callback can compare it with the counter at reply time.
@@ -210,7 +210,7 @@ public class GuildMenuPickNewCEO : GuildPopupMenuBase
 					StarGuildsMenu.Instance.HidePopups(false);
 				}
 
-				if(!success || response == null || response.retVal != GuildCode.GC_SUCCESS)
+				if(!success || response == null || response.retVal != GuildCode.SUCCESS)
 				{
 					string text = "Unknown Error 1";
 					if (!success)

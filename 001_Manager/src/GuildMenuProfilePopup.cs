@@ -53,7 +53,7 @@ public class GuildMenuProfilePopup : GuildPopupMenuBase
 			AddFriendButton.interactable = false;
 		
 		// member must have been set by OnStartPopup, or this dereferences null.
-		StarNoticeProcess.NotificationFriendInvite(member.member.zenmetorId, AppProtos.SourceType.ST_GUILDS, delegate(RestNotice notice)
+		StarNoticeProcess.NotificationFriendInvite(member.member.zenmetorId, AppProtos.SourceType.ORIGINAL, delegate(RestNotice notice)
 			{
 				if(!dialogIsGone)
 				{

@@ -122,7 +122,7 @@ public class StarAlbumFeed : MonoBehaviour
 			// ack the album we just deleted
 			if (currentAlbumInfo.deliveryType == AlbumFeedMsg.DeliveryType.ServerMessage)
 			{
-				StarAckProcess.AckMessage(currentAlbumInfo.msgID, AppProtos.AckEntry.NotificationType.ALBUM_NOTIFICATION);
+				StarAckProcess.AckMessage(currentAlbumInfo.msgID, AppProtos.AckEntry.NotificationType.NotificationUserAlbumBroadcast);
 			}
 
 			// Assumes the shown album is still the first entry in albumMsgs; removing out of order
@@ -259,7 +259,7 @@ public class StarAlbumFeed : MonoBehaviour
 	{
 		// Falls back to a localized message when the server error has none, and to a second key
 		// when that one is also empty.
-		string errorMessage = error != null ? error.message : null;
+		string errorMessage = error != null ? error.message.ToString() : null;
 		if (string.IsNullOrEmpty(errorMessage))
 		{
 			errorMessage = gtVariableTable.GetString("album_feed_album_no_longer_available");
@@ -284,7 +284,7 @@ public class StarAlbumFeed : MonoBehaviour
 		string albumId = queuedAlbumInfo.albumID;
 		if (queuedAlbumInfo.deliveryType == AlbumFeedMsg.DeliveryType.ServerMessage)
 		{
-			StarAckProcess.AckMessage(queuedAlbumInfo.msgID, AppProtos.AckEntry.NotificationType.ALBUM_NOTIFICATION);
+			StarAckProcess.AckMessage(queuedAlbumInfo.msgID, AppProtos.AckEntry.NotificationType.NotificationUserAlbumBroadcast);
 		}
 
 		// Removed by album ID rather than RemoveFirst, since the failed entry is the queued one.
@@ -451,7 +451,7 @@ public class StarAlbumFeed : MonoBehaviour
 			string errorMessage = string.Empty;
 			if (error != null)
 			{
-				errorMessage = error.message;
+				errorMessage = error.message.ToString();
 			}
 
 			// Show error popup
@@ -499,8 +499,8 @@ public class StarAlbumFeed : MonoBehaviour
 
 	public void OnProfileButtonClicked()
 	{
-		SingletonMonoBehaviour<StarProfilePage>.Instance.InitializeProfile(currentAlbumInfo.userName.Replace(":", " "), currentAlbumInfo.userID);
-		SingletonMonoBehaviour<StarProfilePage>.Instance.Open();
+		gtStaticComponent<StarProfilePage>.Instance.InitializeProfile(currentAlbumInfo.userName.Replace(":", " "), currentAlbumInfo.userID);
+		gtStaticComponent<StarProfilePage>.Instance.Open();
 	}
 
 	public void OnInfoButtonClicked()

@@ -112,6 +112,14 @@ public class StarAlbumRenderer : MonoBehaviour
 		m_Decorations.Clear();
 	}
 
+	// Takes a decoration made in the album maker onto the main image, among the built ones.
+	public void AddToMain(StarAlbumDecoration decoration)
+	{
+		decoration.transform.SetParent(mainDisplayImage.transform, false);
+		decoration.transform.localPosition = Vector3.zero;
+		m_Decorations.Add(decoration);
+	}
+
 	public int DecorationCount(Type decorationType)
 	{
 		return m_Decorations.Count(d => d != null && decorationType.IsInstanceOfType(d));

@@ -13,7 +13,7 @@ public class ConsumableInventoryCard : MonoBehaviour {
   public StarSpriteBundleLoader perfumeLogo;
 
   private void UpdateCountDesc() {
-    if (cardType != StarConsumableManager.ConsumableType.UNDEFINED) {
+    if (cardType != StarConsumableManager.ConsumableType.None) {
       Safe.SetText(numOwned, StarPlayerInfo.Instance.NumConsumables(cardType).ToString());
       Safe.SetText(bannerDescription, gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.consumableWindow.GetBannerDescription(cardType));
     }

@@ -40,7 +40,7 @@ public class ConsumableInventoryWindow : MonoBehaviour {
     int openSlotCount = HousePartyInviteButton.NumOpenSlots() + 1;
     StarAnalyticsEvents.ConsumableInviteEvent(StarConsumableManager.GetConsumableCurrencyName(consumableType), recipientZenmetorId, openSlotCount, consumableInvitationSlot );
     
-    StarNoticeProcess.NotificationPartyInvite(SourceType.INGAME, recipientZenmetorId, consumableType );
+    StarNoticeProcess.NotificationPartyInvite(SourceType.ORIGINAL, recipientZenmetorId, consumableType );
 
     gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.SetupOkayDialog(
       gtUnity.gtVariableTable.FillInString( "%consumable_request_sent_title%" ),

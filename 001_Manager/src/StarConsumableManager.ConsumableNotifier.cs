@@ -27,7 +27,7 @@ public class ConsumableNotifier : MonoBehaviour {
   }
 
   /// <summary>
-  /// Consumables apply only in PART3 of an enabled project. For "date" projects they also need date
+  /// Consumables apply only in the working stage (the third part) of an enabled project. For "date" projects they also need date
   /// chains allowed and date_chain_progress at 0.
   /// </summary>
   private static bool consumableCanBeUsedOnProject(ProjectInstance currProj) {
@@ -37,7 +37,7 @@ public class ConsumableNotifier : MonoBehaviour {
               (gtVariableTable.GetValue("allow_date_chain") != 0
                 && gtVariableTable.GetValue("date_chain_progress") == 0 ) //   No date challenge is in progress?
               ) &&
-            currProj.basicData.stage == ProjectStage.PART3;
+            currProj.basicData.stage == (int)EProjectStage.Working;
   }
 
   /// <summary>
@@ -56,7 +56,7 @@ public class ConsumableNotifier : MonoBehaviour {
         if (activeProj.basicData.performanceRating < ProjectManager.kConsumableThreshold) {
           SetPre3StarState();
         } else {
-          if (activeProj.usedConsumable == ConsumableType.UNDEFINED) {
+          if (activeProj.usedConsumable == StarConsumableManager.ConsumableType.None) {
             SetPost3StarUnusedState();
           } else {
             SetPost3StarUsedState();
@@ -80,7 +80,7 @@ public class ConsumableNotifier : MonoBehaviour {
           gtUnity.gtVariableTable.FillInString("%perfume_needthreestar_body%"),
           -1, -1f, null);
         gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
-	  } else if (activeProj.usedConsumable == ConsumableType.UNDEFINED ) {
+	  } else if (activeProj.usedConsumable == StarConsumableManager.ConsumableType.None ) {
         consumableManager.ShowConsumableWindow(gtUnity.Objects.gtStaticComponent<ProjectManager>.Instance.CurrActiveProject);
       }
     }

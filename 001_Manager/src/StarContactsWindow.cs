@@ -721,7 +721,7 @@ public class StarContactsWindow : gtUIObject
         }
     }
 
-    void AddMessage(AppProtos.InboxMessage webMsg, int scrollListIndex)
+    void AddMessage(InboxMessage webMsg, int scrollListIndex)
     {
         if (inboxMessagePrefab == null)
         {
@@ -856,7 +856,7 @@ public class StarContactsWindow : gtUIObject
                 {
                     if (!string.IsNullOrEmpty(entry.ZenmetorID))
                     {
-                        StarNoticeProcess.NotificationFriendInvite(entry.ZenmetorID, SourceType.App, 
+                        StarNoticeProcess.NotificationFriendInvite(entry.ZenmetorID, SourceType.FOLLOWUP, 
                         (RestNotice restNotice) =>
                         {
                             isDeletingFriend = false;

@@ -1,10 +1,11 @@
 using gtUnity;
+using gtUnity.Manager;
 using gtUnity.Objects;
 using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// The game's message box: one button (SetupDialog, SetupOkayDialog) or two. Show opens it over the
+/// The game's message box: one button (SetupDialog, SetupOkayDialog), two or three. Show opens it over the
 /// blocked background, Hide closes it. A button calls its callback with the dialog data (the
 /// callback hides the dialog) or, without one, hides it; the back key works the single or first button.
 /// </summary>
@@ -18,11 +19,15 @@ public class StarDialogManager : MonoBehaviour
 	public Button singleButton;
 	public Button firstButton;
 	public Button secondButton;
+	public Button thirdButton;
 	public StarInputBlocker m_inputBlocker;
+	public StarConsumableManager consumableWindow;
+	public ConsumableInventoryWindow consumableInventory;
 
 	private ButtonClicked m_SingleCallback;
 	private ButtonClicked m_FirstCallback;
 	private ButtonClicked m_SecondCallback;
+	private ButtonClicked m_ThirdCallback;
 	private object m_CallbackData;
 	private string m_SfxKey;
 	private int m_DefaultSortingOrder;
@@ -48,6 +53,10 @@ public class StarDialogManager : MonoBehaviour
 		singleButton.onClick.AddListener(OnSingleButtonClick);
 		firstButton.onClick.AddListener(OnFirstButtonClick);
 		secondButton.onClick.AddListener(OnSecondButtonClick);
+		if (thirdButton != null)
+		{
+			thirdButton.onClick.AddListener(OnThirdButtonClick);
+		}
 		Canvas canvas = dialogWindow.GetComponent<Canvas>();
 		if (canvas != null)
 		{
@@ -80,6 +89,7 @@ public class StarDialogManager : MonoBehaviour
 		SetButton(singleButton, buttonText);
 		Safe.SetActive(firstButton, false);
 		Safe.SetActive(secondButton, false);
+		Safe.SetActive(thirdButton, false);
 		m_AutoHideTimeLeft = autoHideSeconds;
 	}
 
@@ -96,7 +106,37 @@ public class StarDialogManager : MonoBehaviour
 		SetButton(firstButton, firstButtonText);
 		SetButton(secondButton, secondButtonText);
 		Safe.SetActive(singleButton, false);
+		Safe.SetActive(thirdButton, false);
 		m_AutoHideTimeLeft = -1f;
+	}
+
+	public void SetupDialogTripleButton(string title, string text, string firstButtonText, string secondButtonText, string thirdButtonText, ButtonClicked firstCallback = null, ButtonClicked secondCallback = null, ButtonClicked thirdCallback = null, object callbackData = null)
+	{
+		SetupDialogDoubleButton(title, text, firstButtonText, secondButtonText, firstCallback, secondCallback, callbackData);
+		m_ThirdCallback = thirdCallback;
+		SetButton(thirdButton, thirdButtonText);
+	}
+
+	/// <summary> Quest event: a one-button dialog; its parameters are the title, the text and the button's string keys. </summary>
+	public static void popupDialog(QuestEventData eventData)
+	{
+		Instance.SetupDialog(gtVariableTable.GetString(eventData.eventParams[0]), gtVariableTable.GetString(eventData.eventParams[1]),
+			gtVariableTable.GetString(eventData.eventParams.Count > 2 ? eventData.eventParams[2] : "general_okay"));
+		Instance.Show();
+	}
+
+	/// <summary> Quest event: asks for a store review; yes opens the store page (the app_review_url string). </summary>
+	public static void appReviewDialog(QuestEventData eventData)
+	{
+		Instance.SetupDialogDoubleButton(gtVariableTable.GetString("app_review_title"), gtVariableTable.GetString("app_review_body"),
+			gtVariableTable.GetString("general_yes"), gtVariableTable.GetString("general_no"), OnReviewAccepted);
+		Instance.Show();
+	}
+
+	private static void OnReviewAccepted(object data)
+	{
+		Instance.Hide();
+		Application.OpenURL(gtVariableTable.GetString("app_review_url"));
 	}
 
 	private void SetTexts(string title, string text, object callbackData, string sfxKey, int sortingOrder)
@@ -183,6 +223,11 @@ public class StarDialogManager : MonoBehaviour
 	private void OnSecondButtonClick()
 	{
 		Press(m_SecondCallback);
+	}
+
+	private void OnThirdButtonClick()
+	{
+		Press(m_ThirdCallback);
 	}
 
 	private void Press(ButtonClicked callback)

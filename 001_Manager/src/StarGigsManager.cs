@@ -205,7 +205,7 @@ public class StarGigsManager : MonoBehaviour
 		
 		//	make request
 		GuildUtilityRequest request = new GuildUtilityRequest();
-		request.type = OperateType.OT_PROJECT_PROGRESS;
+		request.type = OperateType.SYNC_PROJECT;
 		request.arg0 = gigId.ToString();
 		request.arg1 = total.ToString();
 		request.guildName = guildName;
@@ -222,7 +222,7 @@ public class StarGigsManager : MonoBehaviour
 				// ones.
 				isUpdatingGigProgress = false;
 
-				if(!success || response == null || response.retVal != GuildCode.GC_SUCCESS)
+				if(!success || response == null || response.retVal != GuildCode.SUCCESS)
 				{
 					string text = "Unknown Error 1";
 					if (!success)
@@ -268,7 +268,7 @@ public class StarGigsManager : MonoBehaviour
 		
 		//	make request
 		GuildUtilityRequest request = new GuildUtilityRequest();
-		request.type = OperateType.OT_PROJECTS_QUERY;
+		request.type = OperateType.GET_PROJECT_LIST;
 		request.guildName = guildName;
 		
 		GenericRestCall<GuildUtilityRequest, GuildUtilityResponse> call = new GenericRestCall<GuildUtilityRequest, GuildUtilityResponse>(
@@ -279,7 +279,7 @@ public class StarGigsManager : MonoBehaviour
 				{
 				}
 
-				if(!success || response == null || response.retVal != GuildCode.GC_SUCCESS)
+				if(!success || response == null || response.retVal != GuildCode.SUCCESS)
 				{
 					string text = "Unknown Error 1";
 					if (!success)

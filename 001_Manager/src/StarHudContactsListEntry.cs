@@ -37,7 +37,7 @@ public class StarHudContactsListEntry : gtUIObject, IPointerClickHandler
     public int contactListNumber = -1;
     public int npcIndex = -1;
     public int unavailableSeconds = 0;
-    public StarContactsWindow.Context menuContext = StarContactsWindow.Context.Call;
+    public StarContactsWindow.Context menuContext = StarContactsWindow.Context.None;
     private float baseValue;
   
 

@@ -47,7 +47,7 @@ public class StarHudInboxMessageListEntry : gtUIObject
         if (inboxMessage is WebMsgFriendInvite)
         {
             WebMsgFriendInvite webMsgFriendInvite = (WebMsgFriendInvite)inboxMessage;
-            if (webMsgFriendInvite.SourceType == AppProtos.SourceType.HUMAN)
+            if (webMsgFriendInvite.SourceType == AppProtos.SourceType.ORIGINAL)
             {
                 bgToEnable = 2;
             }
@@ -55,7 +55,7 @@ public class StarHudInboxMessageListEntry : gtUIObject
         else if (inboxMessage is WebMsgPartyInvite)
         {
             WebMsgPartyInvite webMsgPartyInvite = (WebMsgPartyInvite)inboxMessage;
-            if (webMsgPartyInvite.SourceType == AppProtos.SourceType.HUMAN)
+            if (webMsgPartyInvite.SourceType == AppProtos.SourceType.ORIGINAL)
             {
                 bgToEnable = 2;
             }
@@ -153,46 +153,46 @@ public class StarHudInboxMessageListEntry : gtUIObject
         if (inboxMessage is WebMsgFriendInvite)
         {
             WebMsgFriendInvite webMsgFriendInvite = (WebMsgFriendInvite)inboxMessage;
-            if (webMsgFriendInvite.SourceType == AppProtos.SourceType.HUMAN)
+            if (webMsgFriendInvite.SourceType == AppProtos.SourceType.ORIGINAL)
             {
                 // For invites from a person, button 0 declines and any other index accepts; system
                 // invites always accept.
                 if (buttonIndex == 0)
                 {
-                    webMsgFriendInvite.AckMessage(AppProtos.AckEntry.AckType.DECLINE, RemoveEntryFromScrollList);
+                    webMsgFriendInvite.AckMessage(AppProtos.AckEntry.AckType.REJECTED, RemoveEntryFromScrollList);
                 }
                 else
                 {
-                    webMsgFriendInvite.AckMessage(AppProtos.AckEntry.AckType.ACCEPT, RemoveEntryFromScrollList);
+                    webMsgFriendInvite.AckMessage(AppProtos.AckEntry.AckType.ACCEPTED, RemoveEntryFromScrollList);
                 }
             }
-            else if (webMsgFriendInvite.SourceType == AppProtos.SourceType.SYSTEM)
+            else if (webMsgFriendInvite.SourceType == AppProtos.SourceType.FOLLOWUP)
             {
-                webMsgFriendInvite.AckMessage(AppProtos.AckEntry.AckType.ACCEPT, RemoveEntryFromScrollList);
+                webMsgFriendInvite.AckMessage(AppProtos.AckEntry.AckType.ACCEPTED, RemoveEntryFromScrollList);
             }
         }
         else if (inboxMessage is WebMsgPartyInvite)
         {
             WebMsgPartyInvite webMsgPartyInvite = (WebMsgPartyInvite)inboxMessage;
-            if (webMsgPartyInvite.SourceType == AppProtos.SourceType.HUMAN)
+            if (webMsgPartyInvite.SourceType == AppProtos.SourceType.ORIGINAL)
             {
                 if (buttonIndex == 0)
                 {
-                    webMsgPartyInvite.AckMessage(AppProtos.AckEntry.AckType.DECLINE, RemoveEntryFromScrollList);
+                    webMsgPartyInvite.AckMessage(AppProtos.AckEntry.AckType.REJECTED, RemoveEntryFromScrollList);
                 }
                 else
                 {
-                    webMsgPartyInvite.AckMessage(AppProtos.AckEntry.AckType.ACCEPT, RemoveEntryFromScrollList);
+                    webMsgPartyInvite.AckMessage(AppProtos.AckEntry.AckType.ACCEPTED, RemoveEntryFromScrollList);
                 }
             }
-            else if (webMsgPartyInvite.SourceType == AppProtos.SourceType.SYSTEM)
+            else if (webMsgPartyInvite.SourceType == AppProtos.SourceType.FOLLOWUP)
             {
-                webMsgPartyInvite.AckMessage(AppProtos.AckEntry.AckType.ACCEPT, RemoveEntryFromScrollList);
+                webMsgPartyInvite.AckMessage(AppProtos.AckEntry.AckType.ACCEPTED, RemoveEntryFromScrollList);
             }
         }
         else
         {
-            inboxMessage.AckMessage(AppProtos.AckEntry.AckType.ACCEPT, RemoveEntryFromScrollList);
+            inboxMessage.AckMessage(AppProtos.AckEntry.AckType.ACCEPTED, RemoveEntryFromScrollList);
         }
     }
 

@@ -36,7 +36,7 @@ public class StarPlatformObject : MonoBehaviour
       bool abilityIsNoneWithNoProject = ((PlatformTypes[index] == "none") && (gtUnity.gtVariableTable.GetValue(gtHelpers.Hash("has_project")) == 0) && (gtUnity.gtVariableTable.GetValue(gtHelpers.Hash("debug_has_project")) == 0));
       // Reading the active project here assumes has_project == 1 means one exists; the && stops
       // the stage check otherwise.
-      bool abilityIsNoneWhileWorking  = ((PlatformTypes[index] == "none") && (gtUnity.gtVariableTable.GetValue(gtHelpers.Hash("has_project")) == 1) && (gtStaticComponent<ProjectManager>.Instance.CurrActiveProject.basicData.stage == (int)ProjectStage.Working));
+      bool abilityIsNoneWhileWorking  = ((PlatformTypes[index] == "none") && (gtUnity.gtVariableTable.GetValue(gtHelpers.Hash("has_project")) == 1) && (gtStaticComponent<ProjectManager>.Instance.CurrActiveProject.basicData.stage == (int)gtUnity.GameSystems.EProjectStage.Working));
       // if the platform type is correct then leave the object active
       if ( platformIsCurrent || abilityIsNoneWithNoProject || abilityIsNoneWhileWorking )
       {
@@ -44,7 +44,7 @@ public class StarPlatformObject : MonoBehaviour
         // is Complete, unless a later entry returns first.
         if (this.onlyDuringWorking)
         {
-          if (gtUnity.gtVariableTable.GetValue(gtHelpers.Hash("has_project")) != 0 && gtStaticComponent<gtUnity.Manager.ProjectManager>.Instance.CurrActiveProject.basicData.stage == (int)ProjectStage.Complete)
+          if (gtUnity.gtVariableTable.GetValue(gtHelpers.Hash("has_project")) != 0 && gtStaticComponent<gtUnity.Manager.ProjectManager>.Instance.CurrActiveProject.basicData.stage == (int)gtUnity.GameSystems.EProjectStage.WaitForWorkingFinished)
           {
             return;
           }

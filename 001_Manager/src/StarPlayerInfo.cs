@@ -990,6 +990,21 @@ public class StarPlayerInfo : MonoBehaviour
 		return m_SongInfo.Count;
 	}
 
+	// Puts the album in the saved albums at index; index Count adds it at the end.
+	public void SetSavedAlbum(int index, PlayerSave.AlbumSave album)
+	{
+		List<PlayerSave.AlbumSave> albums = Game.savedAlbumData;
+		if (index == albums.Count)
+		{
+			albums.Add(album);
+		}
+		else
+		{
+			albums[index] = album;
+		}
+		MarkGame();
+	}
+
 	// The name of the song published as this album, "" when none is.
 	public string FindAlbumName(string albumID)
 	{

@@ -169,4 +169,11 @@ public static class StarUtilities
 	{
 		return ReadList(name).ConvertAll(item => float.Parse(item, CultureInfo.InvariantCulture));
 	}
+
+	// Logs the player's fame, fans and rank under the heading, to follow fame changes.
+	public static void PrintFameValues(string heading)
+	{
+		float fame = StarPlayerInfo.Instance.m_CurFame;
+		gtLogger.Log(string.Format("{0}: fame {1}, fans {2}, next rank {3}", heading, fame, GetNumFans(fame), GetNextFameRankIndex(fame)));
+	}
 }

@@ -20,7 +20,7 @@ public class WebMsgFriendInvite : WebInboxMessage
 
   #region CONSTRUCTION
   public WebMsgFriendInvite(SourceType sourceType, string messageID, string friendZenmetorID, string friendUserName, long dateCreated)
-    : base(AckEntry.NotificationType.FRIEND_INVITE, messageID, "inbox_body_user_friend_invite_" + sourceType.ToString(), null, "inbox_title_user_friend_invite_" + sourceType.ToString(), dateCreated)
+    : base(AckEntry.NotificationType.NotificationUserFriendInvite, messageID, "inbox_body_user_friend_invite_" + sourceType.ToString(), null, "inbox_title_user_friend_invite_" + sourceType.ToString(), dateCreated)
   {
     SourceType = sourceType;
     FriendZenmetorID = friendZenmetorID;
@@ -37,16 +37,16 @@ public class WebMsgFriendInvite : WebInboxMessage
     // with at least one entry.
     AckEntry.AckType ackType = restAck.PayloadSent.ackEntries[0].ack;
 
-    if (ackType == AckEntry.AckType.ACK)
+    if (ackType == AckEntry.AckType.ACCEPTED)
     {
       //confirm, add friend, server already added me to theirs
-      if ((SourceType == SourceType.USER))
+      if ((SourceType == SourceType.ORIGINAL))
       {
 
         
         StarPlayerInfo.Instance.AddLocalFriendPlayerId(FriendZenmetorID);
 
-        StarNoticeProcess.NotificationFriendInvite(FriendZenmetorID, AppProtos.SourceType.CONTACT, null, null);
+        StarNoticeProcess.NotificationFriendInvite(FriendZenmetorID, AppProtos.SourceType.FOLLOWUP, null, null);
 
         // Removes the friend from the unfriend list so the new friendship is not hidden.
         StarPlayerInfo.Instance.m_Unfriends.Remove(FriendZenmetorID);

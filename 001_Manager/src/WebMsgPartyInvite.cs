@@ -20,7 +20,7 @@ public class WebMsgPartyInvite : WebInboxMessage
 
 	#region CONSTRUCTION
 	public WebMsgPartyInvite(StarConsumableManager.ConsumableType requestedConsumable, SourceType sourceType, string messageID, string friendZenmetorID, string friendUserName, long dateCreated)
-		: base( AckEntry.NotificationType.PARTY_INVITE, messageID, "inbox_body_user_party_invite_" + sourceType.ToString(), null, "inbox_title_user_party_invite_" + sourceType.ToString(), dateCreated )
+		: base( AckEntry.NotificationType.NotificationUserPartyInvite, messageID, "inbox_body_user_party_invite_" + sourceType.ToString(), null, "inbox_title_user_party_invite_" + sourceType.ToString(), dateCreated )
 	{
 		SourceType		   = sourceType;
 		FriendZenmetorID		   = friendZenmetorID;
@@ -37,10 +37,10 @@ public class WebMsgPartyInvite : WebInboxMessage
 		// Assumes a real RestAck holding at least one ack entry.
 		AckEntry.AckType ackType = restAck.PayloadSent.ackEntries[0].ack;
 
-		if ( ackType == AckEntry.AckType.ACK )
+		if ( ackType == AckEntry.AckType.ACCEPTED )
 		{
 			// confirm
-			if ( (SourceType == SourceType.USER) )
+			if ( (SourceType == SourceType.ORIGINAL) )
 			{
 				// 1) Show dialog that the request was accepted
 				gtStaticComponent<StarDialogManager>.Instance.SetupOkayDialog( gtVariableTable.GetString("consumable_request_accepted_title"), gtVariableTable.GetString( "consumable_request_accepted_body" ) );
@@ -59,7 +59,7 @@ public class WebMsgPartyInvite : WebInboxMessage
 				gtStaticComponent<gtRewardManager>.Instance.GenerateReward( screenCenterPosition, currencyName, 1 );
 
 				// Sends a CONTACT notice back to the inviter about the consumable.
-				StarNoticeProcess.NotificationPartyInvite( SourceType.CONTACT, FriendZenmetorID, RequestedConsumable );
+				StarNoticeProcess.NotificationPartyInvite( SourceType.FOLLOWUP, FriendZenmetorID, RequestedConsumable );
 
 				// Seconds left in the invite window, e.g. 3 hours old gives secondsIn8hrs minus
 				// 10800. It goes negative once the window has passed.

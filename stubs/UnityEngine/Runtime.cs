@@ -1,4 +1,4 @@
-// Engine stand-in: UnityEngine Time, Application, Screen, Input, SystemInfo, QualitySettings, Caching and Debug.
+// Engine stand-in: UnityEngine Time, Application, Screen, Input, SystemInfo, QualitySettings, Caching, Handheld and Debug.
 using System;
 using System.IO;
 
@@ -83,6 +83,12 @@ namespace UnityEngine
 	public sealed class Caching
 	{
 		public static long maximumAvailableDiskSpace { get; set; } = long.MaxValue;
+	}
+
+	// Nothing is shown here: the movie is over as soon as it starts.
+	public sealed class Handheld
+	{
+		public static bool PlayFullScreenMovie(string path) { Debug.Log("Handheld.PlayFullScreenMovie: " + path); return true; }
 	}
 
 	public sealed class Debug

@@ -125,11 +125,14 @@ public abstract class gtGameManager : MonoBehaviour
         }
     }
 
-    /// <summary> Run by the loader's LoadGameData stage, at every start and restart. </summary>
+    /// <summary> Run by the loader's LoadGameData stage, at every start and restart: the quest catalogue and the chat trees' store, then the managers. </summary>
     public IEnumerator LoadManagersCo()
     {
         // One frame first, so the loader's text is up before the managers start.
         yield return null;
+        gtSingleton< QuestDataManager >.Create();
+        QuestDataLoader.LoadQuests( gtSingleton< QuestDataManager >.Instance );
+        gtSingleton< ChatDataManager >.Create();
         OnLoadTimeStartup();
     }
 

@@ -21,6 +21,16 @@ public class gtStringManager : ScriptableObject
         return m_strings.TryGetValue( key, out text ) ? text : null;
     }
 
+    /// <summary> The text whose key hashes to keyHash, or null. </summary>
+    public string GetLocalizedString( int keyHash )
+    {
+        if( m_strings == null ) Load();
+
+        foreach( KeyValuePair< string, string > entry in m_strings )
+            if( gtHelpers.Hash( entry.Key ) == keyHash ) return entry.Value;
+        return null;
+    }
+
     private void Load()
     {
         m_strings = new Dictionary< string, string >();

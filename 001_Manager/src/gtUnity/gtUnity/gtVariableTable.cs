@@ -82,6 +82,16 @@ public static partial class gtVariableTable
         return text ?? string.Empty;
     }
 
+    /// <summary> GetString by the name's hash. </summary>
+    public static string GetString( int nameHash )
+    {
+        foreach( KeyValuePair< string, string > entry in s_strings )
+            if( gtHelpers.Hash( entry.Key ) == nameHash ) return entry.Value;
+
+        string text = gtScriptableObject< gtStringManager >.Instance.GetLocalizedString( nameHash );
+        return text ?? string.Empty;
+    }
+
     /// <summary> Like GetString, but a name with no text gives the name itself, so a missing localization shows. </summary>
     public static string GetStringWithFailedLoc( string name )
     {
