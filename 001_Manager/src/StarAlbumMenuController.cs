@@ -1,3 +1,4 @@
+using gtUnity.Objects;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -5,8 +6,6 @@ using UnityEngine;
 // string, for LoadPreviousMenu; LoadDefaultMenu goes back to the main decoration menu.
 public class StarAlbumMenuController : StarMenuController
 {
-	private static StarAlbumMenuController s_Instance;
-
 	public StarAlbumEditor albumEditor;
 	public string defaultMenuKey = "add_design";
 
@@ -15,23 +14,12 @@ public class StarAlbumMenuController : StarMenuController
 
 	public static StarAlbumMenuController Instance
 	{
-		get { return s_Instance; }
+		get { return gtStaticComponent<StarAlbumMenuController>.Instance; }
 	}
 
 	public static bool Exists()
 	{
-		return s_Instance != null;
-	}
-
-	void Awake()
-	{
-		s_Instance = this;
-	}
-
-	void OnDestroy()
-	{
-		if (s_Instance == this)
-			s_Instance = null;
+		return gtStaticComponent<StarAlbumMenuController>.Exists();
 	}
 
 	// A key with no menu changes nothing.

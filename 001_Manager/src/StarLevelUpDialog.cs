@@ -1,3 +1,4 @@
+using gtUnity.Objects;
 using System.Collections.Generic;
 using gtUnity.Manager;
 using UnityEngine;
@@ -11,33 +12,23 @@ public class StarLevelUpDialog : MonoBehaviour
 	public Text rankNameText;
 	public Animator rankAnimator;
 
-	private static StarLevelUpDialog s_Instance;
-
-	void Awake()
+	private static StarLevelUpDialog Instance
 	{
-		s_Instance = this;
-	}
-
-	void OnDestroy()
-	{
-		if (s_Instance == this)
-		{
-			s_Instance = null;
-		}
+		get { return gtStaticComponent<StarLevelUpDialog>.Instance; }
 	}
 
 	public static void playRankEAnimation(QuestEventData eventData)
 	{
-		if (s_Instance == null)
+		if (Instance == null)
 		{
 			return;
 		}
 		List<string> ranks = StarUtilities.FameRanksName;
-		Safe.SetText(s_Instance.rankNameText, ranks.Count > 0 ? ranks[0] : string.Empty);
-		Safe.SetActive(s_Instance.window, true);
-		if (s_Instance.rankAnimator != null)
+		Safe.SetText(Instance.rankNameText, ranks.Count > 0 ? ranks[0] : string.Empty);
+		Safe.SetActive(Instance.window, true);
+		if (Instance.rankAnimator != null)
 		{
-			s_Instance.rankAnimator.SetTrigger("rank_e");
+			Instance.rankAnimator.SetTrigger("rank_e");
 		}
 	}
 

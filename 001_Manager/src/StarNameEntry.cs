@@ -1,3 +1,4 @@
+using gtUnity.Objects;
 using gtUnity.Manager;
 using UnityEngine;
 using UnityEngine.UI;
@@ -10,28 +11,18 @@ public class StarNameEntry : MonoBehaviour
 	public InputField firstNameField;
 	public InputField lastNameField;
 
-	private static StarNameEntry s_Instance;
-
-	void Awake()
+	private static StarNameEntry Instance
 	{
-		s_Instance = this;
-	}
-
-	void OnDestroy()
-	{
-		if (s_Instance == this)
-		{
-			s_Instance = null;
-		}
+		get { return gtStaticComponent<StarNameEntry>.Instance; }
 	}
 
 	public static void enterName(QuestEventData eventData)
 	{
-		if (s_Instance != null)
+		if (Instance != null)
 		{
-			s_Instance.firstNameField.text = StarPlayerInfo.Instance.m_CharacterFirstName;
-			s_Instance.lastNameField.text = StarPlayerInfo.Instance.m_CharacterLastName;
-			Safe.SetActive(s_Instance.window, true);
+			Instance.firstNameField.text = StarPlayerInfo.Instance.m_CharacterFirstName;
+			Instance.lastNameField.text = StarPlayerInfo.Instance.m_CharacterLastName;
+			Safe.SetActive(Instance.window, true);
 		}
 	}
 

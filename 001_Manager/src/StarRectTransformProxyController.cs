@@ -1,29 +1,17 @@
+using gtUnity.Objects;
 using UnityEngine;
 
 // Makes the decorations of an album holdable by the selection widget (StarRectTransformProxy).
 public class StarRectTransformProxyController : MonoBehaviour
 {
-	private static StarRectTransformProxyController s_Instance;
-
 	public static StarRectTransformProxyController Instance
 	{
-		get { return s_Instance; }
+		get { return gtStaticComponent<StarRectTransformProxyController>.Instance; }
 	}
 
 	public static bool Exists()
 	{
-		return s_Instance != null;
-	}
-
-	void Awake()
-	{
-		s_Instance = this;
-	}
-
-	void OnDestroy()
-	{
-		if (s_Instance == this)
-			s_Instance = null;
+		return gtStaticComponent<StarRectTransformProxyController>.Exists();
 	}
 
 	// Decorations that have a proxy already keep it.

@@ -1,3 +1,4 @@
+using gtUnity.Objects;
 using UnityEngine;
 using gtUnity;
 
@@ -6,31 +7,18 @@ using gtUnity;
 // is handed to the selection widget while selected.
 public class StarSelectionHandler : MonoBehaviour
 {
-	private static StarSelectionHandler s_Instance;
-
 	public gtEventHandler eventHandler = new gtEventHandler();
 
 	public StarSelectableObj selectedObj { get; private set; }
 
 	public static StarSelectionHandler Instance
 	{
-		get { return s_Instance; }
+		get { return gtStaticComponent<StarSelectionHandler>.Instance; }
 	}
 
 	public static bool Exists()
 	{
-		return s_Instance != null;
-	}
-
-	void Awake()
-	{
-		s_Instance = this;
-	}
-
-	void OnDestroy()
-	{
-		if (s_Instance == this)
-			s_Instance = null;
+		return gtStaticComponent<StarSelectionHandler>.Exists();
 	}
 
 	public void Select(StarSelectableObj obj)

@@ -1,3 +1,4 @@
+using gtUnity.Objects;
 using gtUnity;
 using gtUnity.Manager;
 using UnityEngine;
@@ -10,35 +11,25 @@ public class StarTipBar : MonoBehaviour
 	public GameObject bar;
 	public Text tipText;
 
-	private static StarTipBar s_Instance;
-
-	void Awake()
+	private static StarTipBar Instance
 	{
-		s_Instance = this;
-	}
-
-	void OnDestroy()
-	{
-		if (s_Instance == this)
-		{
-			s_Instance = null;
-		}
+		get { return gtStaticComponent<StarTipBar>.Instance; }
 	}
 
 	public static void enableTip(QuestEventData eventData)
 	{
-		if (s_Instance != null)
+		if (Instance != null)
 		{
-			Safe.SetText(s_Instance.tipText, gtVariableTable.GetString(eventData.eventParams[0]));
-			Safe.SetActive(s_Instance.bar, true);
+			Safe.SetText(Instance.tipText, gtVariableTable.GetString(eventData.eventParams[0]));
+			Safe.SetActive(Instance.bar, true);
 		}
 	}
 
 	public static void disableTip(QuestEventData eventData)
 	{
-		if (s_Instance != null)
+		if (Instance != null)
 		{
-			Safe.SetActive(s_Instance.bar, false);
+			Safe.SetActive(Instance.bar, false);
 		}
 	}
 }

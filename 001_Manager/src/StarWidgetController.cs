@@ -1,3 +1,4 @@
+using gtUnity.Objects;
 using UnityEngine;
 
 // The selection widget of the album maker. EnableWidget takes a decoration under the widget and
@@ -5,29 +6,16 @@ using UnityEngine;
 // undo to; DisableWidget hides them and puts the decoration back.
 public class StarWidgetController : MonoBehaviour
 {
-	private static StarWidgetController s_Instance;
-
 	private StarRectTransformProxy m_Held;
 
 	public static StarWidgetController Instance
 	{
-		get { return s_Instance; }
+		get { return gtStaticComponent<StarWidgetController>.Instance; }
 	}
 
 	public static bool Exists()
 	{
-		return s_Instance != null;
-	}
-
-	void Awake()
-	{
-		s_Instance = this;
-	}
-
-	void OnDestroy()
-	{
-		if (s_Instance == this)
-			s_Instance = null;
+		return gtStaticComponent<StarWidgetController>.Exists();
 	}
 
 	public void EnableWidget(StarRectTransformProxy proxy)
