@@ -10,8 +10,7 @@ public class StarFindUserBaseInfoProcess
     public static bool InProgress = false;
 
     /// <summary>
-    /// Holds only the ids from the most recent successful request, because each success clears it
-    /// first.
+    /// Every player looked up so far; a later reply updates the players it holds.
     /// </summary>
     static Dictionary<string,UserBaseInfo> userBaseInfoDictionary = new Dictionary<string, UserBaseInfo>();
 
@@ -45,8 +44,6 @@ public class StarFindUserBaseInfoProcess
         InProgress = false;
 
         // remember the user base info of the friends the user has with the zenmetorIDs for later
-        userBaseInfoDictionary.Clear();
-
         string msg = "SuccessFindUserInfo: ";
         foreach (UserBaseInfo userBaseInfo in restFindUserBaseInfo.PayloadReply.userBaseInfos)
         {

@@ -93,8 +93,7 @@ public class StarNoticeProcess : MonoBehaviour
         notificationUser.senderId = NetworkUserProxy.Instance.ZenmetorId;
         notificationUser.source = AppProtos.SourceType.ORIGINAL;
 
-        // This field is in milliseconds. Invites send seconds times 1000, and the album broadcast
-        // sends plain seconds.
+        // This field is in milliseconds. Invites send seconds times 1000.
         notificationUser.dateCreated = gtHelpers.GetCurrentTimeMilliSeconds();
         notificationUser.senderName = StarGameManager.Instance.m_Player.m_CharacterFirstName + " " + StarGameManager.Instance.m_Player.m_CharacterLastName;
         // Style points travel as the notification title text.
@@ -133,7 +132,7 @@ public class StarNoticeProcess : MonoBehaviour
         notificationUserAlbumBroadcast.senderId = NetworkUserProxy.Instance.ZenmetorId;
         notificationUserAlbumBroadcast.source = AppProtos.SourceType.ORIGINAL;
 
-        notificationUserAlbumBroadcast.dateCreated = gtHelpers.GetCurrentTimeSeconds();
+        notificationUserAlbumBroadcast.dateCreated = gtHelpers.GetCurrentTimeMilliSeconds();
         notificationUserAlbumBroadcast.senderName = StarGameManager.Instance.m_Player.m_CharacterFirstName + " " + StarGameManager.Instance.m_Player.m_CharacterLastName;
         notificationUserAlbumBroadcast.title = songName;
 
@@ -212,6 +211,7 @@ public class StarNoticeProcess : MonoBehaviour
 
         notificationUserGiftGive.receiverIds.Add(zenmetorID);
         notificationUserGiftGive.senderId = NetworkUserProxy.Instance.ZenmetorId;
+        notificationUserGiftGive.giftIds.Add(giftID);
 
         notificationRequest.notificationUserGiftGives.Add(notificationUserGiftGive);
 
@@ -230,6 +230,7 @@ public class StarNoticeProcess : MonoBehaviour
 
         notificationUserGuildInvite.receiverIds.Add(zenmetorID);
         notificationUserGuildInvite.senderId = NetworkUserProxy.Instance.ZenmetorId;
+        notificationUserGuildInvite.guildId = guildID;
 
         notificationRequest.notificationUserGuildInvites.Add(notificationUserGuildInvite);
 

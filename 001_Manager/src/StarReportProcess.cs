@@ -18,10 +18,11 @@ public class StarReportProcess
     }
 
     /// <summary>
-    /// A failure shows no dialog, and InProgress stays true.
+    /// A failure shows no dialog.
     /// </summary>
     public static void FailureReportZenmetorID(Error error)
     {
+        InProgress = false;
         string message = string.Empty;
         if (error != null)
             message = error.message.ToString();
