@@ -72,7 +72,7 @@ namespace GamePlayer
                 typeof(StarEvergreenManager), typeof(StarNotificationManager), typeof(StarSFXManager), typeof(StarIAPValidator),
                 typeof(StarVideoAds), typeof(StarInterstitialAds), typeof(HelpShiftHandler), typeof(StarGameDataDownload),
                 typeof(BackKeyManager), typeof(StarAlbumRenderer), typeof(StarGigsManager), typeof(StarNoticeProcess),
-                typeof(StarSharedAssetLoader), typeof(StarObjectPool), typeof(StarNPCPrefabManager) })
+                typeof(StarSharedAssetLoader), typeof(StarObjectPool), typeof(StarNPCPrefabManager), typeof(StarOneTimeSaleManager) })
             {
                 manager.AddComponent(type);
             }

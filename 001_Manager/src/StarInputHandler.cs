@@ -64,8 +64,8 @@ public class StarInputHandler : MonoBehaviour
 
     public void RegisterWindow(string name, UnityEvent closeFunction)
     {
-        // Windows are keyed by the hash of their name.
-        functions.Add(gtHelpers.Hash(name), closeFunction);
+        // Windows are keyed by the hash of their name; a window opened again under its name takes it over.
+        functions[gtHelpers.Hash(name)] = closeFunction;
     }
 
     public void EnableAll()

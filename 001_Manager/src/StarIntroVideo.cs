@@ -32,7 +32,7 @@ public class StarIntroVideo : MonoBehaviour
 		}
 		// Marks the video as seen so GetCurrentVideo skips it next time; with no video this sets
 		// the empty-named variable.
-		gtVariableTable.SetValue(currentVideo.videoName, 1);
+		gtVariableTable.SetValue(currentVideo.videoName.ToLower(), 1);
 		// Must run after playback so loading resumes only once the video has finished.
 		StarProjectLoadScene.NextLoadStage(null);
 		yield break;
@@ -48,6 +48,7 @@ public class StarIntroVideo : MonoBehaviour
 		if (videoName == string.Empty)
 		{
 			gtStaticComponent<StarDialogManager>.Instance.SetupOkayDialog(string.Empty, "Sorry, no videos were found.", -1, -1f, null);
+			gtStaticComponent<StarDialogManager>.Instance.Show();
 			yield break;
 		}
 		if (lastVideo.videoName != string.Empty)
@@ -81,8 +82,7 @@ public class StarIntroVideo : MonoBehaviour
 			text = gtVariableTable.ListManager.GetItemAtIndex(gtHelpers.Hash("video_feed:video_name"), i);
 			text2 = gtVariableTable.ListManager.GetItemAtIndex(gtHelpers.Hash("video_feed:video_date"), i);
 			text3 = gtVariableTable.ListManager.GetItemAtIndex(gtHelpers.Hash("video_feed:video_url"), i);
-			// Watched flags are read under the lowercased name, but PlayIntroVideo sets them under
-			// the name as listed, so mixed-case names may never match.
+			// Watched flags are kept under the lowercased name.
 			if (gtVariableTable.GetValue(text.ToLower()) == 1)
 			{
 				text = string.Empty;

@@ -329,6 +329,8 @@ public class ProjectManager : MonoBehaviour
 
     void OnLevelWasLoaded( int level )
     {
+        // The empty scene between two scenes is not a scene of the game: nothing happens in it.
+        if( Application.loadedLevelName == gtGameManager.kLoadLevelScene ) return;
         foreach( ProjectInstance project in m_projects.FindAll( p => p.basicData.stage == (int)EProjectStage.WaitForWorkingFinished ) )
         {
             CompleteProject( project );

@@ -210,6 +210,7 @@ public abstract class gtGameManager : MonoBehaviour
             m_startupLoading = true;
             m_nextScene = sceneName;
             m_fadeCallback = null;
+            m_fade = 1f;
             transitionType = TransitionType.Loading;
             ShowCover();
         }
