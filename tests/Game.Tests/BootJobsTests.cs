@@ -196,11 +196,14 @@ namespace Game.Tests
             StartServer();
             Boot();
             Player.m_Cash = 1234;
+            gtVariableTable.SetValue("met_manager", 1);
             StarGameManager.Instance.DemandSave(true);
             UnityHost.RunFrames(75);
 
+            gtVariableTable.RemoveValue("met_manager");
             Boot();
             Assert.Equal(1234, Player.m_Cash);
+            Assert.Equal(1, gtVariableTable.GetValue("met_manager"));
             Player.m_Prem = 77;
             StarGameManager.Instance.DemandSave();
             UnityHost.Frame();

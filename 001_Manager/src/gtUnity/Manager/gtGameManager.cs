@@ -125,7 +125,7 @@ public abstract class gtGameManager : MonoBehaviour
         }
     }
 
-    /// <summary> Run by the loader's LoadGameData stage, at every start and restart: the quest catalogue and the chat trees' store, then the managers. </summary>
+    /// <summary> Run by the loader's LoadGameData stage, at every start and restart: the quest catalogue, the chat trees' store and the saved variables, then the managers. </summary>
     public IEnumerator LoadManagersCo()
     {
         // One frame first, so the loader's text is up before the managers start.
@@ -133,6 +133,7 @@ public abstract class gtGameManager : MonoBehaviour
         gtSingleton< QuestDataManager >.Create();
         QuestDataLoader.LoadQuests( gtSingleton< QuestDataManager >.Instance );
         gtSingleton< ChatDataManager >.Create();
+        gtVariableTable.RegisterSaveData();
         OnLoadTimeStartup();
     }
 

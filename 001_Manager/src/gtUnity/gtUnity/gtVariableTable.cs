@@ -39,6 +39,7 @@ public static partial class gtVariableTable
     public static void SetValue( int nameHash, int value )
     {
         s_values[ nameHash ] = value;
+        s_save.markForSave = true;
     }
 
     public static bool ValueExists( string name )
@@ -49,6 +50,7 @@ public static partial class gtVariableTable
     public static void RemoveValue( string name )
     {
         s_values.Remove( gtHelpers.Hash( name ) );
+        s_save.markForSave = true;
     }
 
     #endregion Values
