@@ -112,10 +112,11 @@ public abstract class gtGameManager : MonoBehaviour
         OnUpdate( IsLoading );
     }
 
-    /// <summary> Once for each manager, in play: it outlives the scenes, and after a wipe it starts without the old save files. </summary>
+    /// <summary> Once for each manager, in play: it outlives the scenes, starts the native plug-ins, and after a wipe it starts without the old save files. </summary>
     protected virtual void OnFirstTimeStartup()
     {
         DontDestroyOnLoad( gameObject );
+        APluginManager.InitPluginsInAwake();
         if( wipeSave )
         {
             foreach( string file in Directory.GetFiles( Application.persistentDataPath, "*" + StarProtoBufSerialization.kFileExtension ) )
