@@ -31,11 +31,8 @@ public class StarInitProcess
         if (!success)
         {
             // At boot Retry runs the load stage again, which starts a new init.
-            if (atLoadStage && StarDialogManager.Instance != null)
-            {
-                StarDialogManager.Instance.SetupDialog(string.Empty, "Init Fail \n" + error.message.ToString(), "Retry", StarProjectLoadScene.Instance.DialogOkayRestart);
-                StarDialogManager.Instance.Show();
-            }
+            if (atLoadStage)
+                StarGameManager.Instance.SetupDialogError(string.Empty, "Init Fail \n" + error.message.ToString(), "Retry", StarProjectLoadScene.Instance.DialogOkayRestart, null);
             return;
         }
 

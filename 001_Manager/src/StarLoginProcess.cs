@@ -37,19 +37,19 @@ public class StarLoginProcess
         if (!success || response.payloadSecurity == null)
         {
             string message = error != null ? error.message.ToString() : string.Empty;
-            if (StarDialogManager.Instance != null)
-            {
-                // At boot Retry runs the load stage again, which logs in again.
-                if (atLoadStage)
-                    StarDialogManager.Instance.SetupDialog(string.Empty, "Login Fail \n" + message, "Retry", StarProjectLoadScene.Instance.DialogOkayRestart);
-                else
-                    StarDialogManager.Instance.SetupDialog(string.Empty, "Login Fail \n" + message, "Okay", DialogOkay);
-                StarDialogManager.Instance.Show();
-            }
+            // At boot Retry runs the load stage again, which logs in again.
+            if (atLoadStage)
+                StarGameManager.Instance.SetupDialogError(string.Empty, "Login Fail \n" + message, "Retry", StarProjectLoadScene.Instance.DialogOkayRestart, null);
+            else
+                StarGameManager.Instance.SetupDialogError(string.Empty, "Login Fail \n" + message, "Okay", DialogOkay, null);
             return;
         }
 
         SetUser(response.payloadSecurity);
+
+        // The device's push token goes to the server once the user is known.
+        if (!string.IsNullOrEmpty(APluginManager.gcmToken))
+            StarRegPushProcess.RegPushNotification("android", APluginManager.gcmToken);
 
         // The inbox waiting on the server
         StarSyncProcess.Sync();

@@ -17,11 +17,7 @@ public class StarMergeProcess
             if (!success || response.payloadSecurity == null)
             {
                 string message = error != null ? error.message.ToString() : string.Empty;
-                if (StarDialogManager.Instance != null)
-                {
-                    StarDialogManager.Instance.SetupDialog(string.Empty, "Merge Fail \n" + message, "Okay", DialogOkay);
-                    StarDialogManager.Instance.Show();
-                }
+                StarGameManager.Instance.SetupDialogError(string.Empty, "Merge Fail \n" + message, "Okay", DialogOkay, null);
                 return;
             }
 
