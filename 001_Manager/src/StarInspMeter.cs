@@ -217,7 +217,7 @@ public class StarInspMeter : MonoBehaviour {
                 fill_icon_rect.anchoredPosition = new Vector2(Math.Min(122f, fill_image.fillAmount * m_fill_meter.GetComponent<RectTransform>().sizeDelta.x - (fill_icon_rect.sizeDelta.x + 15f)), fill_icon_rect.anchoredPosition.y);
             }
         }
-        else if(inSongLoop && !recording)
+        else if(!inSongLoop)
         {
             inSongLoop = recording;
             creationObject.SetActive(false);

@@ -40,11 +40,11 @@ public class StarPlatformObject : MonoBehaviour
       // if the platform type is correct then leave the object active
       if ( platformIsCurrent || abilityIsNoneWithNoProject || abilityIsNoneWhileWorking )
       {
-        // With onlyDuringWorking set, a match still ends with the object disabled when the project
-        // is Complete, unless a later entry returns first.
+        // With onlyDuringWorking set, a match keeps the object active only while the project is
+        // Working, unless a later entry returns first.
         if (this.onlyDuringWorking)
         {
-          if (gtUnity.gtVariableTable.GetValue(gtHelpers.Hash("has_project")) != 0 && gtStaticComponent<gtUnity.Manager.ProjectManager>.Instance.CurrActiveProject.basicData.stage == (int)gtUnity.GameSystems.EProjectStage.WaitForWorkingFinished)
+          if (gtUnity.gtVariableTable.GetValue(gtHelpers.Hash("has_project")) != 0 && gtStaticComponent<gtUnity.Manager.ProjectManager>.Instance.CurrActiveProject.basicData.stage == (int)gtUnity.GameSystems.EProjectStage.Working)
           {
             return;
           }

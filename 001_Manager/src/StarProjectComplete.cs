@@ -131,6 +131,12 @@ public class StarProjectComplete : MonoBehaviour
             gtVariableTable.SetValue(var.First, var.Second);
         }
 
+        //Fire the project's finish events
+        foreach (QuestEventData finishEvent in m_Events)
+        {
+            StarQuestEventHandler.QuestEvent(finishEvent);
+        }
+
         //Give Rewards
         foreach (Pair<string, int> reward in m_Rewards)
         {
@@ -293,6 +299,10 @@ public class StarProjectComplete : MonoBehaviour
         isDialogOpened = true;
 
         m_Project = p_Project;
+        // The lists hold this project's payout only, not the last one's.
+        m_Rewards.Clear();
+        m_Vars.Clear();
+        m_Events.Clear();
         StarNPCManager npcManager = StarGameManager.Instance.GetComponent<StarNPCManager>();
         SProjectDef t_projectDef = gtStaticComponent<ProjectManager>.Instance.GetProjectDefByName(gtHelpers.Hash(m_Project.m_ProjectDefName));
         SProjectRole t_projectRole = gtStaticComponent<ProjectManager>.Instance.GetRoleById(t_projectDef.roleName);

@@ -197,18 +197,19 @@ public class StarProjectController : DefaultProjectController
 
 	public override bool SelectRandomRole( SProjectRole role, int minTime, float fameModifier )
 	{
-		int curLevel = 1; // curlevel
-        float curFame = 0; // curPercent
+		int curLevel = StarGameManager.Instance.m_Player.m_CurLevel;
+        float curFame = StarGameManager.Instance.m_Player.m_CurFame;
+        // A fameMax of 0 means no upper limit.
         return curLevel >= role.levelReq && role.timeSeconds >= minTime && (curFame + fameModifier) >= role.fameMin &&
-            (role.fameMax != 0 || (curFame + fameModifier) <= role.fameMax);
+            (role.fameMax == 0 || (curFame + fameModifier) <= role.fameMax);
 	}
 
     public override bool SelectRandomPrefix(SProjectPrefix prefix, float fameModifier)
     {
-        int curLevel = 1; // curlevel
-        float curFame = 0; // curPercent
+        int curLevel = StarGameManager.Instance.m_Player.m_CurLevel;
+        float curFame = StarGameManager.Instance.m_Player.m_CurFame;
         return curLevel >= prefix.levelReq && (curFame + fameModifier) >= prefix.fameMin &&
-            (prefix.fameMax != 0 || (curFame + fameModifier) <= prefix.fameMax);
+            (prefix.fameMax == 0 || (curFame + fameModifier) <= prefix.fameMax);
     }
 
     public override bool HandleAuditionThreshold( SAuditionThreshold auditionThreshold, SProjectDef projectDef, ref int minProficiency, ref int maxProficiency)

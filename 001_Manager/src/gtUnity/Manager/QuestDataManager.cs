@@ -309,9 +309,8 @@ public class QuestDataManager : gtSingleton<QuestDataManager>
         }
 
         // Relinks each loaded quest to its definition by goal position. Quests whose data is gone
-        // are removed, and the index is stepped back so the next quest is not skipped. A quest
-        // with more saved goals than its definition has would index past the definition's goal
-        // list.
+        // are removed, and the index is stepped back so the next quest is not skipped. Saved goals
+        // past the end of the definition's goal list (the data lost goals since) are dropped.
         for( int findex = 0; findex < m_activeQuests.Count; findex++ )
         {
             ActiveQuest active = m_activeQuests[ findex ];
@@ -334,6 +333,7 @@ public class QuestDataManager : gtSingleton<QuestDataManager>
                     {
                         questFound = true;
                         active.linkedQuest = m_quests[ qindex ];
+                        if( active.activeGoals.Count > m_quests[ qindex ].questGoals.Count ) active.activeGoals.RemoveRange( m_quests[ qindex ].questGoals.Count, active.activeGoals.Count - m_quests[ qindex ].questGoals.Count );
                         for( int g = 0; g < active.activeGoals.Count; g++ )
                             active.activeGoals[ g ].linkedGoal = m_quests[ qindex ].questGoals[ g ];
                         SetGoalInfo( active );
@@ -808,6 +808,7 @@ public class QuestDataManager : gtSingleton<QuestDataManager>
             // parameter.
             if( inst.m_activeQuests[ activeIdx ].linkedQuest.fileName == qname ) 
             {
+                m_saveData.markForSave = true;
                 inst.m_activeQuests.RemoveAt( activeIdx );
                 return;
             }
@@ -983,10 +984,9 @@ public class QuestDataManager : gtSingleton<QuestDataManager>
     {
         if( goal == null ) return uint.MaxValue;
         if( goal.currentStatus == GoalStatus.Complete || !goal.linkedGoal.goalTypeName.Equals( "time" ) ) return uint.MaxValue;
-        // Time is measured from StartTime, which callers pass as the quest's start time. If the
-        // clock reads earlier than StartTime, the unsigned subtraction wraps to a huge value, so
-        // the goal reports 0 remaining.
-        uint curTime = gtHelpers.GetCurrentTimeSeconds() - StartTime;
+        // Time is measured from StartTime, which callers pass as the quest's start time. A clock
+        // that reads earlier than StartTime (put back) counts as no time passed.
+        uint curTime = ( gtHelpers.GetCurrentTimeSeconds() > StartTime ) ? gtHelpers.GetCurrentTimeSeconds() - StartTime : 0;
 
         uint t1 = 0;
         if( uint.TryParse( goal.linkedGoal.goalHashValue1, out t1 ) )

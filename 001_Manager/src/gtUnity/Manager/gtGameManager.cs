@@ -117,6 +117,14 @@ public abstract class gtGameManager : MonoBehaviour
     {
         DontDestroyOnLoad( gameObject );
         APluginManager.InitPluginsInAwake();
+        // The quest manager is made here, before the managers' Start (StarRewardManager adds its
+        // reward callback there), with the game's handlers of quest variable changes and events.
+        if( !gtSingleton< QuestDataManager >.Exists() )
+        {
+            gtSingleton< QuestDataManager >.Create();
+            gtSingleton< QuestDataManager >.Instance.AddVariableAdjustCallback( StarQuestEventHandler.VarChange );
+            gtSingleton< QuestDataManager >.Instance.AddEventCallback( StarQuestEventHandler.QuestEvent );
+        }
         if( wipeSave )
         {
             foreach( string file in Directory.GetFiles( Application.persistentDataPath, "*" + StarProtoBufSerialization.kFileExtension ) )

@@ -1,0 +1,363 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using gtUnity.GameSystems;
+using gtUnity.Manager;
+using gtUnity.Objects;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Jobs Q1-Q10: the quest manager as the booted game holds it (quest files loaded by the game
+    // manager, the project manager's definitions, the quest HUD list), against the server stand-in.
+    public class QuestJobsTests : IClassFixture<QuestJobsTests.Server>
+    {
+        public sealed class Server : IDisposable
+        {
+            public readonly GameServerStandIn.GameServer Game;
+            public readonly string DataPath = Path.Combine(Path.GetTempPath(), "questjobs-" + Guid.NewGuid().ToString("N"));
+
+            public Server()
+            {
+                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                Game = new GameServerStandIn.GameServer(port);
+                Game.Start();
+            }
+
+            public void Dispose()
+            {
+                Game.Dispose();
+                if (Directory.Exists(DataPath)) Directory.Delete(DataPath, true);
+            }
+        }
+
+        readonly Server m_Server;
+
+        public QuestJobsTests(Server server)
+        {
+            m_Server = server;
+            Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Game.Url);
+            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", server.DataPath);
+        }
+
+        static QuestDataManager Quests => gtSingleton<QuestDataManager>.Instance;
+        static int Hash(string name) => gtHelpers.Hash(name);
+        static ActiveQuest Active(string file) => Quests.GetActiveQuestById(Hash(file));
+
+        // The program's boot up to its first scene; without keepSaves a new player starts.
+        void Boot(bool keepSaves = false)
+        {
+            if (!keepSaves && Directory.Exists(m_Server.DataPath)) Directory.Delete(m_Server.DataPath, true);
+            gtSingleton<QuestDataManager>.Destroy();
+            UnityHost.Reset("loadscene", gtGameManager.kLoadLevelScene, GamePlayer.Program.k_FirstScene);
+            GamePlayer.Program.BuildLoadScene();
+            AuthorDoober(Resources.Load<GameObject>("Doober"));
+            Assert.True(GamePlayer.Program.RunUntilScene(30 * 60));
+            GameObject camera = new GameObject("SceneCamera");
+            camera.tag = "MainCamera";
+            camera.AddComponent<Camera>();
+            camera.AddComponent<SceneCamera>().UnitySceneBackground = new GameObject("Background");
+        }
+
+        // What the editor gives the reward prefab ("doober") beside its StarRewardObject.
+        static void AuthorDoober(GameObject doober)
+        {
+            doober.AddComponent<RectTransform>();
+            doober.AddComponent<Canvas>();
+            doober.AddComponent<GraphicRaycaster>();
+            doober.AddComponent<Animator>();
+            GameObject icon = new GameObject("Icon");
+            icon.transform.SetParent(doober.transform);
+            icon.AddComponent<Image>();
+            icon.AddComponent<StarUIImage>();
+            StarRewardObject reward = doober.GetComponent<StarRewardObject>();
+            reward.RewardIcons = new StarRewardObject.RewardGraphics[0];
+            reward.idleParticles = Child(doober, "Idle").AddComponent<ParticleSystem>();
+            reward.tappedParticles = Child(doober, "Tapped").AddComponent<ParticleSystem>();
+            reward.m_TextValue = Child(doober, "Value").AddComponent<Text>();
+        }
+
+        static GameObject Child(GameObject parent, string name)
+        {
+            GameObject child = new GameObject(name);
+            child.transform.SetParent(parent.transform);
+            return child;
+        }
+
+        static QuestGoalData Goal(string type, string hash1, int reveal = -1)
+        {
+            return new QuestGoalData { goalName = hash1, goalTypeName = type, goalHashValue1 = hash1, goalCompletionRequirement = 1, goalRevealIndex = reveal };
+        }
+
+        static QuestData Quest(string name, string file, params QuestGoalData[] goals)
+        {
+            QuestData quest = new QuestData { questName = name, fileName = file };
+            quest.questGoals.AddRange(goals);
+            return quest;
+        }
+
+        static void Event(string type, params string[] args)
+        {
+            StarQuestEventHandler.QuestEvent(new QuestEventData { eventType = type, eventParams = args.ToList() });
+        }
+
+        static void SetVar(string name, int value)
+        {
+            StarQuestEventHandler.VarChange(new QuestVarChangeData(name, value, VarChangeType.Set));
+        }
+
+        static GoalStatus[] Statuses(ActiveQuest quest) => quest.activeGoals.Select(g => g.currentStatus).ToArray();
+
+        [Fact]
+        public void Q1_QuestCatalogue_TakesTheQuestFilesAndRejectsBrokenQuests()
+        {
+            Boot();
+            Assert.Equal(new[] { "evergreen_social", "first_quest" }, Quests.GetQuests().Select(q => q.fileName).OrderBy(f => f));
+            QuestData first = Quests.GetQuests().Single(q => q.fileName == "first_quest");
+            Assert.Equal("manager_contract", first.questGoals[1].goalCompletionOutcome.outcomeVarChanges[0].variableName);
+
+            QuestGoalData badRange = Goal("var", "fans");
+            badRange.goalValueRangeMin = 5;
+            badRange.goalValueRangeMax = 4;
+            QuestData badFail = Quest("bad_fail", "bad_fail", Goal("var", "a"));
+            badFail.failOutcome.outcomeVarChanges.Add(new QuestVarChangeData("", 1, VarChangeType.Set));
+            QuestData[] broken = {
+                Quest("", "blank", Goal("var", "a")),
+                Quest("first_quest", "first_quest", Goal("var", "a")),
+                Quest("empty", "empty"),
+                Quest("no_type", "no_type", Goal("", "a")),
+                Quest("no_hash", "no_hash", Goal("var", "")),
+                Quest("late", "late", Goal("var", "a"), Goal("var", "b", 1)),
+                Quest("range", "range", badRange),
+                badFail };
+            foreach (QuestData quest in broken) Quests.AddQuestDataToList(quest);
+            Assert.Equal(2, Quests.GetQuests().Count);
+
+            Quests.AddQuestDataToList(Quest("first_quest", "first_quest"), true);
+            Assert.Same(first, Quests.GetQuests().Single(q => q.fileName == "first_quest"));
+            QuestData newer = Quest("first_quest", "first_quest", Goal("var", "met_manager"));
+            Quests.AddQuestDataToList(newer, true);
+            Assert.Same(newer, Quests.GetQuests().Single(q => q.fileName == "first_quest"));
+        }
+
+        [Fact]
+        public void Q2_QuestSave_RelinksSavedQuestsAfterTheDataChanged()
+        {
+            Boot();
+            SetVar("met_manager", 0);
+            Quests.StartQuest(Hash("first_quest"));
+            SetVar("met_manager", 1);
+            // Saved by an older version of the data: a goal more than first_quest has now, and a
+            // quest whose file is gone.
+            Active("first_quest").activeGoals.Add(new ActiveGoal { currentStatus = GoalStatus.Incomplete });
+            Quests.GetActiveQuests().Add(new ActiveQuest { idHash = Hash("retired_quest") });
+            StarProtoBufSerialization.Instance.SaveAll();
+
+            Boot(keepSaves: true);
+            ActiveQuest quest = Active("first_quest");
+            Assert.Equal(new[] { GoalStatus.Complete, GoalStatus.Incomplete }, Statuses(quest));
+            Assert.Equal(1, quest.activeGoals[0].progressCount);
+            Assert.Equal("sign_contract", quest.activeGoals[1].linkedGoal.goalName);
+            Assert.Same(Quests.GetQuests().Single(q => q.fileName == "first_quest"), quest.linkedQuest);
+            Assert.Null(Active("retired_quest"));
+        }
+
+        [Fact]
+        public void Q3_StartAndRemoveQuest_ByTodoEventsKeyedByFileAndSaved()
+        {
+            Boot();
+            Quests.AddQuestDataToList(Quest("Studio Tour", "studio_tour", Goal("var", "tour_a"), Goal("var", "tour_b", 0)));
+            Event("TODO", "Studio Tour");
+            ActiveQuest tour = Active("studio_tour");
+            Assert.Equal(new[] { GoalStatus.Incomplete, GoalStatus.Hidden }, Statuses(tour));
+            Assert.Contains(gtSingleton<QuestUIManager>.Instance.m_goals, e => e.goalData == tour);
+            Quests.StartQuest(Hash("studio_tour"));
+            Quests.StartQuest(Hash("no_such_quest"));
+            Assert.Single(Quests.GetActiveQuests());
+
+            SetVar("tour_a", 1);
+            Quests.reStartQuest(0);
+            Assert.NotSame(tour, Active("studio_tour"));
+            Assert.Equal(new[] { GoalStatus.Incomplete, GoalStatus.Hidden }, Statuses(Active("studio_tour")));
+
+            Event("TODO", "first_quest");
+            StarProtoBufSerialization.Instance.SaveAll();
+            Event("clear_todo", "first_quest");
+            Assert.Null(Active("first_quest"));
+            StarProtoBufSerialization.Instance.SaveAll();
+            Boot(keepSaves: true);
+            Assert.Null(Active("first_quest"));
+        }
+
+        [Fact]
+        public void Q4_GoalProgress_OnlyTheFirstOpenGoalCountsAndOutcomesApply()
+        {
+            Boot();
+            SetVar("manager_contract", 0);
+            Quests.StartQuest(Hash("first_quest"));
+            ActiveQuest quest = Active("first_quest");
+            ActiveQuest completed = null;
+            Quests.AddQuestCompleteCallback(q => completed = q);
+
+            SetVar("contract_signed", 1);
+            Assert.Equal(0, quest.activeGoals[1].progressCount);
+            SetVar("met_manager", 1);
+            Assert.Equal(new[] { GoalStatus.Complete, GoalStatus.Incomplete }, Statuses(quest));
+            SetVar("contract_signed", 1);
+            Assert.Equal(new[] { GoalStatus.Complete, GoalStatus.Complete }, Statuses(quest));
+            Assert.Equal(1, gtUnity.gtVariableTable.GetValue("manager_contract"));
+            Assert.Same(quest, completed);
+
+            Quests.ResetGoal(quest.idHash, Hash("var"), Hash("contract_signed"));
+            Assert.Equal(GoalStatus.Incomplete, quest.activeGoals[1].currentStatus);
+            Assert.Equal(0, quest.activeGoals[1].progressCount);
+
+            QuestGoalData fans = Goal("var", "fan_count");
+            fans.goalValueRangeMin = 5;
+            fans.goalValueRangeMax = 10;
+            Quests.AddQuestDataToList(Quest("fans", "fans", fans));
+            Quests.StartQuest(Hash("fans"));
+            SetVar("fan_count", 11);
+            Assert.Equal(GoalStatus.Incomplete, Active("fans").activeGoals[0].currentStatus);
+            SetVar("fan_count", 7);
+            Assert.Equal(GoalStatus.Complete, Active("fans").activeGoals[0].currentStatus);
+        }
+
+        [Fact]
+        public void Q5_CollectQuest_PaysTheSuccessOutcomeOnceEveryGoalIsDone()
+        {
+            Boot();
+            Quests.StartQuest(Hash("first_quest"));
+            int cash = StarPlayerInfo.Instance.m_Cash;
+            Quests.CollectQuest(Hash("first_quest"));
+            Assert.NotNull(Active("first_quest"));
+
+            SetVar("met_manager", 1);
+            SetVar("contract_signed", 1);
+            Quests.CollectQuest(Hash("first_quest"));
+            Assert.Null(Active("first_quest"));
+            Assert.Empty(gtSingleton<QuestUIManager>.Instance.m_goals);
+            gtRewardManager.Instance.TriggerAllRewards();
+            Assert.Equal(cash + 100, StarPlayerInfo.Instance.m_Cash);
+        }
+
+        [Fact]
+        public void Q6_QuestTimers_TimeGoalsWaitOutTheirTimeAndExpiredQuestsFail()
+        {
+            Boot();
+            QuestGoalData wait = Goal("time", "3600");
+            wait.goalHashValue2 = "phone_call";
+            Quests.AddQuestDataToList(Quest("callback", "callback", wait, Goal("var", "called_back")));
+            Quests.StartQuest(Hash("callback"));
+            ActiveQuest callback = Active("callback");
+            Assert.Equal(uint.MaxValue, Quests.GetQuestTimeRemaining(callback));
+            Assert.InRange(Quests.GetGoalTimeRemaining(callback.activeGoals[0], callback.startTime), 3598u, 3600u);
+
+            // The device clock is put back a minute after the start.
+            callback.startTime += 60;
+            Quests.CheckTimeGoals();
+            Assert.Equal(GoalStatus.Incomplete, callback.activeGoals[0].currentStatus);
+            callback.startTime -= 60 + 3600;
+            Quests.CheckTimeGoals();
+            Assert.Equal(GoalStatus.Complete, callback.activeGoals[0].currentStatus);
+            Assert.Equal(1, gtUnity.gtVariableTable.GetValue("callback_call"));
+
+            QuestData timed = Quest("timed", "timed", Goal("var", "never_set"));
+            timed.failTime = 60;
+            timed.failOutcome.outcomeVarChanges.Add(new QuestVarChangeData("timed_failed", 1, VarChangeType.Set));
+            Quests.AddQuestDataToList(timed);
+            Quests.StartQuest(Hash("timed"));
+            Assert.InRange(Quests.GetQuestTimeRemaining(Active("timed")), 58u, 60u);
+            Active("timed").startTime -= 61;
+            Quests.CheckQuestExpiries();
+            Assert.Null(Active("timed"));
+            Assert.Equal(1, gtUnity.gtVariableTable.GetValue("timed_failed"));
+            Assert.NotNull(Active("callback"));
+        }
+
+        [Fact]
+        public void Q7_ProjectTimeGoals_TakeTheRoleTimeInEachQuestAndKeepTheDefinition()
+        {
+            Boot();
+            QuestData studio = Quest("studio_day", "studio_day", Goal("time", "project_time"), Goal("project", "%studio_project%"));
+            Quests.AddQuestDataToList(studio);
+            gtUnity.gtVariableTable.SetString("studio_project", "date_house_player");
+            Quests.StartQuest(Hash("studio_day"));
+            Assert.Equal(new[] { "3600", "date_house_player" }, Active("studio_day").activeGoals.Select(g => g.linkedGoal.goalHashValue1));
+            Assert.Equal(new[] { "project_time", "%studio_project%" }, studio.questGoals.Select(g => g.goalHashValue1));
+
+            Quests.reStartQuest(0);
+            Assert.Equal(new[] { "3600", "date_house_player" }, Active("studio_day").activeGoals.Select(g => g.linkedGoal.goalHashValue1));
+        }
+
+        [Fact]
+        public void Q8_FixBrokenPromo_DropsAPromoQuestWhoseProjectIsGone()
+        {
+            Boot();
+            GameObject hud = new GameObject("GoalsHud");
+            StarGoalsHud goals = hud.AddComponent<StarGoalsHud>();
+            goals.m_QuestName = Child(hud, "Quest").AddComponent<Text>();
+            goals.m_GoalName = Child(hud, "Goal").AddComponent<Text>();
+            goals.m_GoalBar = Child(hud, "Bar").AddComponent<Image>();
+            Quests.AddQuestDataToList(Quest("promo", "promo", Goal("var", "promo_a"), Goal("var", "promo_b"), Goal("project", "procedural_promo_project_1")));
+            Quests.StartQuest(Hash("promo"));
+            ActiveQuest promo = Active("promo");
+
+            Quests.FixBrokenPromo(promo);
+            Assert.Same(promo, Active("promo"));
+            SetVar("promo_a", 1);
+            SetVar("promo_b", 1);
+            Quests.FixBrokenPromo(promo);
+            Assert.Null(Active("promo"));
+            Assert.Empty(gtSingleton<QuestUIManager>.Instance.m_goals);
+            Assert.Equal(0f, goals.m_GoalBar.fillAmount);
+        }
+
+        [Fact]
+        public void Q9_EvergreenReminder_IsScheduledTenMinutesBeforeTheUnlockOnPause()
+        {
+            Boot();
+            uint unlock = gtHelpers.GetCurrentTimeSeconds() + 7200;
+            QuestData meetup = Quest("evergreen_meetup", "evergreen_meetup", Goal("time", unlock.ToString()));
+            meetup.absoluteTime = true;
+            QuestData broken = Quest("evergreen_broken", "evergreen_broken", Goal("time", "soon"));
+            broken.absoluteTime = true;
+            Quests.AddQuestDataToList(meetup);
+            Quests.AddQuestDataToList(broken);
+            Quests.StartQuest(Hash("evergreen_meetup"));
+            Quests.StartQuest(Hash("evergreen_broken"));
+
+            UnityHost.Pause(true);
+            StarNotificationManager.Notification reminder = StarGameManager.Instance.GetComponent<StarNotificationManager>().m_Notifications.Single(n => n.type == "evergreen");
+            Assert.Equal(unlock - 600, reminder.fireTime);
+        }
+
+        [Fact]
+        public void Q10_Rewards_GiveRewardEventPaysAndInspirationWaitsWhileRecording()
+        {
+            Boot();
+            StarPlayerInfo player = StarPlayerInfo.Instance;
+            int cash = player.m_Cash;
+            Event("give_reward", "cash", "25");
+            gtRewardManager.Instance.TriggerAllRewards();
+            Assert.Equal(cash + 25, player.m_Cash);
+
+            player.m_CurInsp = 0;
+            gtUnity.gtVariableTable.SetValue("recording_started", 1);
+            Event("give_reward", "inspiration", "10");
+            gtRewardManager.Instance.TriggerAllRewards();
+            Assert.Equal(0, player.m_CurInsp);
+            gtUnity.gtVariableTable.SetValue("recording_started", 0);
+            Event("give_reward", "inspiration", "10");
+            gtRewardManager.Instance.TriggerAllRewards();
+            Assert.Equal(10, player.m_CurInsp);
+        }
+    }
+}
