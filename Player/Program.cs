@@ -76,9 +76,20 @@ namespace GamePlayer
             {
                 manager.AddComponent(type);
             }
+            // The reward prefab ("doober"), as the editor authors it.
             GameObject doober = new GameObject("Doober");
             UnityHost.RegisterResource("Doober", doober);
-            manager.GetComponent<StarRewardManager>().rewardPrefab = doober.AddComponent<StarRewardObject>();
+            StarRewardObject reward = doober.AddComponent<StarRewardObject>();
+            doober.AddComponent<RectTransform>();
+            doober.AddComponent<Canvas>();
+            doober.AddComponent<GraphicRaycaster>();
+            doober.AddComponent<Animator>();
+            Child<Image>(doober, "Icon").gameObject.AddComponent<StarUIImage>();
+            reward.RewardIcons = new StarRewardObject.RewardGraphics[0];
+            reward.idleParticles = Child<ParticleSystem>(doober, "Idle");
+            reward.tappedParticles = Child<ParticleSystem>(doober, "Tapped");
+            reward.m_TextValue = Child<Text>(doober, "Value");
+            manager.GetComponent<StarRewardManager>().rewardPrefab = reward;
 
             StarDialogManager dialogs = manager.AddComponent<StarDialogManager>();
             dialogs.dialogWindow = new GameObject("DialogWindow");

@@ -61,7 +61,6 @@ namespace Game.Tests
             gtSingleton<QuestDataManager>.Destroy();
             UnityHost.Reset("loadscene", gtGameManager.kLoadLevelScene, GamePlayer.Program.k_FirstScene);
             GamePlayer.Program.BuildLoadScene();
-            AuthorDoober(Resources.Load<GameObject>("Doober"));
             Assert.True(GamePlayer.Program.RunUntilScene(30 * 60));
             foreach (string name in new[] { "allow_date_chain", "date_chain_progress", "date_chain_chat_open", "date_chain_npc", "recording_started" })
                 gtVariableTable.SetValue(name, 0);
@@ -86,19 +85,6 @@ namespace Game.Tests
             bounds.sizeDelta = new Vector2(1000, 600);
         }
 
-        static void AuthorDoober(GameObject doober)
-        {
-            doober.AddComponent<RectTransform>();
-            doober.AddComponent<Canvas>();
-            doober.AddComponent<GraphicRaycaster>();
-            doober.AddComponent<Animator>();
-            Child(doober, "Icon").AddComponent<Image>().gameObject.AddComponent<StarUIImage>();
-            StarRewardObject reward = doober.GetComponent<StarRewardObject>();
-            reward.RewardIcons = new StarRewardObject.RewardGraphics[0];
-            reward.idleParticles = Child(doober, "Idle").AddComponent<ParticleSystem>();
-            reward.tappedParticles = Child(doober, "Tapped").AddComponent<ParticleSystem>();
-            reward.m_TextValue = Child(doober, "Value").AddComponent<Text>();
-        }
 
         static GameObject Child(GameObject parent, string name)
         {

@@ -58,7 +58,6 @@ namespace Game.Tests
             gtSingleton<QuestDataManager>.Destroy();
             UnityHost.Reset("loadscene", gtGameManager.kLoadLevelScene, GamePlayer.Program.k_FirstScene);
             GamePlayer.Program.BuildLoadScene();
-            AuthorDoober(Resources.Load<GameObject>("Doober"));
             Assert.True(GamePlayer.Program.RunUntilScene(30 * 60));
             GameObject camera = new GameObject("SceneCamera");
             camera.tag = "MainCamera";
@@ -66,23 +65,6 @@ namespace Game.Tests
             camera.AddComponent<SceneCamera>().UnitySceneBackground = new GameObject("Background");
         }
 
-        // What the editor gives the reward prefab ("doober") beside its StarRewardObject.
-        static void AuthorDoober(GameObject doober)
-        {
-            doober.AddComponent<RectTransform>();
-            doober.AddComponent<Canvas>();
-            doober.AddComponent<GraphicRaycaster>();
-            doober.AddComponent<Animator>();
-            GameObject icon = new GameObject("Icon");
-            icon.transform.SetParent(doober.transform);
-            icon.AddComponent<Image>();
-            icon.AddComponent<StarUIImage>();
-            StarRewardObject reward = doober.GetComponent<StarRewardObject>();
-            reward.RewardIcons = new StarRewardObject.RewardGraphics[0];
-            reward.idleParticles = Child(doober, "Idle").AddComponent<ParticleSystem>();
-            reward.tappedParticles = Child(doober, "Tapped").AddComponent<ParticleSystem>();
-            reward.m_TextValue = Child(doober, "Value").AddComponent<Text>();
-        }
 
         static GameObject Child(GameObject parent, string name)
         {
