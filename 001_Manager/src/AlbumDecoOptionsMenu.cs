@@ -84,9 +84,8 @@ public class AlbumDecoOptionsMenu : MonoBehaviour
 		RectTransform buttonRect = genericCreateButton.GetComponent<RectTransform>();
 		float xShift = buttonRect.sizeDelta.x + spacing;
 		float yShift = -1.0f * (buttonRect.sizeDelta.y + spacing);
-		// Integer division; a panel narrower than one button gives 0 here, and the modulo below
-		// then throws.
-		int optionsPerRow = (int)(panelRect.sizeDelta.x/xShift);
+		// Integer division; a panel narrower than one button still gets one button per row.
+		int optionsPerRow = Mathf.Max(1, (int)(panelRect.sizeDelta.x/xShift));
 
 		// Example: a 100-wide button with 10 spacing gives xShift 110 and a first x of 105.
 		float xShiftOffset = xShift - (spacing/2.0f);

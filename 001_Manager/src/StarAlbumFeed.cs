@@ -142,6 +142,11 @@ public class StarAlbumFeed : MonoBehaviour
 		{
 			HideCurrentAlbum(currentAlbum);
 
+			// The queued image, which holds the fetched album, becomes the shown one.
+			RawImage shownAlbum = currentAlbum;
+			currentAlbum = queuedAlbum;
+			queuedAlbum = shownAlbum;
+
 			currentAlbumInfo = queuedAlbumInfo;
 			ShowInfo();
 			FillInInformation();
@@ -328,8 +333,8 @@ public class StarAlbumFeed : MonoBehaviour
 		if (StarAlbumRenderer.Exists())
 		{
 			StarAlbumRenderer.Instance.Reset();
-			// Renders into currentAlbum; FinishedLoading only marks the queued album ready.
-			StarAlbumRenderer.Instance.RenderAlbum(queuedAlbumInfo.content, currentAlbum, TextureRenderer.RenderQuality.HIGH_RES, false, null, FinishedLoading);
+			// Renders into queuedAlbum, off screen; FinishedLoading marks it ready to be swapped in.
+			StarAlbumRenderer.Instance.RenderAlbum(queuedAlbumInfo.content, queuedAlbum, TextureRenderer.RenderQuality.HIGH_RES, false, null, FinishedLoading);
 		}
 	}
 

@@ -653,7 +653,8 @@ public class StarContactsWindow : gtUIObject
                 }
             }
 
-            if (ExcludeFriend(zenmetorID))
+            // A friend removed while the lookup was out is no longer given a row.
+            if (ExcludeFriend(zenmetorID) || !StarPlayerInfo.Instance.LocalFriendPlayerZenmetorIDs.Contains(zenmetorID))
             {
                 add = false;
             }
@@ -850,12 +851,12 @@ public class StarContactsWindow : gtUIObject
             // flag.
             if (isDeletingFriend == false)
             {
-                isDeletingFriend = true;
                 StarHudContactsFacebookListEntry entry = contactsListRectTransform.GetChild(index).GetComponent<StarHudContactsFacebookListEntry>();
                 if (entry != null)
                 {
                     if (!string.IsNullOrEmpty(entry.ZenmetorID))
                     {
+                        isDeletingFriend = true;
                         StarNoticeProcess.NotificationFriendInvite(entry.ZenmetorID, SourceType.FOLLOWUP, 
                         (RestNotice restNotice) =>
                         {

@@ -17,8 +17,10 @@ public class StarProjectInviteButton : MonoBehaviour
 
 	public void OnClick()
 	{
-		StarContactsWindow.Instance.SetAnchor(Anchor());
-		StarContactsWindow.Instance.CreateContactsWindow(StarContactsWindow.Context.CallProject);
+		// The window has no Instance until it opens, and opening clears its anchor.
+		StarContactsWindow window = Object.FindObjectOfType<StarContactsWindow>();
+		window.CreateContactsWindow(StarContactsWindow.Context.CallProject);
+		window.SetAnchor(Anchor());
 	}
 
 	public void Initialize()

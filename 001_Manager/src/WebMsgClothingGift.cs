@@ -89,12 +89,10 @@ public class WebMsgClothingGift : WebInboxMessage
 
 	public string FindThumbnailImageName()
 	{
-		string gender = StarPlayerInfo.Instance.m_isBoy ? "male" : "female";
-		string tableName = gender + "_clothing_" + slotName;
 		// Looks up the full recordKey in the name column of a table such as
-		// "female_clothing_<slot>"; this throws if no record is found.
-		ClothingSchema schema = gtVariableTable.ListManager.GetRecord<ClothingSchema>(tableName, "name", this.recordKey);
-		return schema.thumbnail;
+		// "female_clothing_<slot>"; an item with no record has no thumbnail.
+		ClothingSchema schema = StarPlayerInfo.GetClothingInfo(slotName + ":" + this.recordKey);
+		return schema != null ? schema.thumbnail : string.Empty;
 	}
 	#endregion
 }

@@ -1,0 +1,372 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using AppProtos;
+using gtUnity.Manager;
+using gtUnity.Objects;
+using gtUnity.UI;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+using Environment = System.Environment;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// Jobs A3, A6, A10 and A12 (album maker and album feed): the game booted as the program boots it
+    /// against a server stand-in, the album scenes' objects built with the fields the editor sets.
+    /// Other players are other devices logged in to the same server.
+    /// </summary>
+    public class AlbumJobsTests : IDisposable
+    {
+        readonly GameServerStandIn.GameServer server;
+        readonly string dataPath = Path.Combine(Path.GetTempPath(), "albumjobs-" + Guid.NewGuid().ToString("N"));
+
+        public AlbumJobsTests()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            server = new GameServerStandIn.GameServer(port);
+            server.Start();
+            Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Url);
+            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dataPath);
+        }
+
+        public void Dispose()
+        {
+            server.Dispose();
+            Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
+            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
+            if (Directory.Exists(dataPath))
+            {
+                Directory.Delete(dataPath, true);
+            }
+        }
+
+        #region Helpers
+
+        static void Boot()
+        {
+            StarSyncProcess.InProgress = false;
+            UnityHost.Reset("loadscene", gtGameManager.kLoadLevelScene, GamePlayer.Program.k_FirstScene);
+            GamePlayer.Program.BuildLoadScene();
+            Assert.True(GamePlayer.Program.RunUntilScene(30 * 60));
+            GameObject camera = new GameObject("Main Camera");
+            camera.tag = "MainCamera";
+            camera.AddComponent<Camera>();
+            camera.AddComponent<SceneCamera>();
+        }
+
+        static void Run(Func<bool> done, int frames = 30)
+        {
+            Assert.True(UnityHost.RunUntil(done, frames));
+        }
+
+        static T Child<T>(GameObject parent, string name) where T : Component
+        {
+            GameObject child = new GameObject(name);
+            child.transform.SetParent(parent.transform);
+            return child.AddComponent<T>();
+        }
+
+        static GameObject Child(GameObject parent, string name)
+        {
+            return Child<RectTransform>(parent, name).gameObject;
+        }
+
+        static GameObject Prefab(string path)
+        {
+            GameObject prefab = new GameObject(path.Substring(path.LastIndexOf('/') + 1));
+            UnityHost.RegisterResource(path, prefab);
+            prefab.AddComponent<RectTransform>();
+            return prefab;
+        }
+
+        static TResponse Post<TRequest, TResponse>(TRequest request, string path, PayloadSecurity player = null) where TResponse : class, new()
+        {
+            bool done = false;
+            GenericRestCall<TRequest, TResponse> call = new GenericRestCall<TRequest, TResponse>(request, path, (r, s, e) => done = true);
+            PayloadSecurity mine = NetworkUserProxy.Instance.PayloadSecurity;
+            NetworkUserProxy.Instance.PayloadSecurity = player ?? mine;
+            NetworkManager.Instance.StartCoroutine(NetworkManager.Instance.RestCall(call));
+            NetworkUserProxy.Instance.PayloadSecurity = mine;
+            Run(() => done);
+            return call.PayloadReply;
+        }
+
+        static PayloadSecurity LogInOther(string device)
+        {
+            return Post<LoginRequest, LoginResponse>(new LoginRequest { unityId = device }, "/api/login").payloadSecurity;
+        }
+
+        static string Me
+        {
+            get { return NetworkUserProxy.Instance.ZenmetorId; }
+        }
+
+        static StarDialogManager Dialog
+        {
+            get { return StarDialogManager.Instance; }
+        }
+
+        static byte[] Bytes(PlayerSave.AlbumSave album)
+        {
+            MemoryStream stream = new MemoryStream();
+            StarProtoBufSerialization.PlayerSerializer.Serialize(stream, album);
+            return stream.ToArray();
+        }
+
+        /// <summary>
+        /// The album prefabs the renderer makes decorations from, the character prefab and the
+        /// renderer's main image and spine renderer as the album scenes hold them.
+        /// </summary>
+        static void AlbumPrefabs()
+        {
+            GameObject background = Prefab("Prefabs/Albums/AlbumBackground");
+            background.AddComponent<Image>();
+            background.AddComponent<StarAlbumBackground>();
+            GameObject sticker = Prefab("Prefabs/Albums/AlbumSticker");
+            sticker.AddComponent<Image>();
+            sticker.AddComponent<StarAlbumSticker>();
+            GameObject text = Prefab("Prefabs/Albums/AlbumText");
+            StarAlbumText albumText = text.AddComponent<StarAlbumText>();
+            albumText.inputField = Child<InputField>(text, "Input");
+            albumText.inputField.textComponent = Child<Text>(albumText.inputField.gameObject, "Text");
+            Font font = new Font();
+            font.name = "Marker";
+            UnityHost.RegisterResource("Fonts/Marker", font);
+            GameObject character = Prefab("Prefabs/Albums/AlbumCharacter");
+            character.AddComponent<RawImage>();
+            character.AddComponent<StarAlbumCharacter>();
+
+            GameObject girl = new GameObject("npc_girl");
+            UnityHost.RegisterResource("Characters/npc_girl", girl);
+            girl.AddComponent<StarSpineComponent>();
+            StarGameManager.Instance.GetComponent<StarNPCPrefabManager>().npcPrefabs.Add(new StarNPCPrefabManager.NPCPrefab { npcId = "npc_girl", prefab = girl });
+
+            GameObject albumImage = new GameObject("AlbumImage");
+            albumImage.AddComponent<RectTransform>().sizeDelta = new Vector2(600, 600);
+            StarAlbumRenderer.Instance.mainDisplayImage = albumImage.AddComponent<RawImage>();
+            StarAlbumRenderer.Instance.spineRenderer = new GameObject("SpineRenderer").AddComponent<StarSpineRenderer>();
+        }
+
+        #endregion
+
+        static StarPurchaseBanner Banner(GameObject parent)
+        {
+            StarPurchaseBanner banner = Child<StarPurchaseBanner>(parent, "Banner");
+            banner.bannerText = Child<Text>(banner.gameObject, "Text");
+            banner.costIcon = Child<StarOptionIconContainer>(banner.gameObject, "Cost");
+            banner.costIcon.amountText = Child<Text>(banner.costIcon.gameObject, "Amount").gameObject.AddComponent<gtUIText>();
+            banner.costIcon.prem = Child(banner.costIcon.gameObject, "Prem");
+            banner.buyButton = Child<Button>(banner.gameObject, "Buy");
+            return banner;
+        }
+
+        [Fact]
+        public void A3_DecorationOptions_LaysItsButtonsOutInRowsEvenOnAPanelNarrowerThanAButton()
+        {
+            UnityHost.Reset();
+            GameObject button = Prefab("Prefabs/Albums/GenericButton");
+            button.GetComponent<RectTransform>().sizeDelta = new Vector2(100, 100);
+            button.AddComponent<Button>();
+            List<Vector2> Layout(float panelWidth)
+            {
+                GameObject panel = new GameObject("Options");
+                panel.AddComponent<RectTransform>().sizeDelta = new Vector2(panelWidth, 300);
+                panel.AddComponent<AlbumDecoOptionsMenu>().maxNumOptions = 6;
+                UnityHost.Frame();
+                return Enumerable.Range(0, panel.transform.childCount).Select(i => panel.transform.GetChild(i).GetComponent<RectTransform>().anchoredPosition).ToList();
+            }
+
+            Assert.Equal(new[] { new Vector2(105, -55), new Vector2(215, -55), new Vector2(325, -55), new Vector2(435, -55), new Vector2(105, -165), new Vector2(215, -165) }, Layout(500));
+            Assert.Equal(new[] { -55f, -165f, -275f, -385f, -495f, -605f }, Layout(80).Select(p => p.y));
+        }
+
+        [Fact]
+        public void A6_BuyStickerPack_SpendsItsPriceAndUnlocksThePack()
+        {
+            Boot();
+            GameObject menu = new GameObject("PurchaseMenu");
+            AlbumDecoPurchaseMenu purchase = menu.AddComponent<AlbumDecoPurchaseMenu>();
+            purchase.purchaseWindow = Child(menu, "Window");
+            purchase.purchaseBanner = Banner(purchase.purchaseWindow);
+            purchase.previewImage = Child<Image>(purchase.purchaseWindow, "Preview").gameObject.AddComponent<StarSpriteBundleLoader>();
+            purchase.menuTitle = Child<Text>(purchase.purchaseWindow, "Title");
+            purchase.description = Child<Text>(purchase.purchaseWindow, "Description");
+            GameObject pack = new GameObject("SummerPack");
+            AlbumStickerCategoryButton category = pack.AddComponent<AlbumStickerCategoryButton>();
+            category.categoryNameUI = Child<Text>(pack, "Name");
+            category.buyBanner = Banner(pack);
+            category.thisButton = Child<Button>(pack, "Button");
+            UnityHost.Frame();
+            category.Init(null, "summer", "Summer Fun", "prem:5", 1);
+            Assert.False(category.thisButton.interactable);
+
+            category.buyBanner.buyButton.onClick.Invoke();
+            Assert.True(purchase.purchaseWindow.activeSelf);
+            Assert.Equal("2 stickers", purchase.description.text);
+
+            StarPlayerInfo.Instance.m_Prem = 4;
+            purchase.purchaseBanner.buyButton.onClick.Invoke();
+            Assert.True(purchase.purchaseWindow.activeSelf);
+            Assert.Equal(0, gtUnity.gtVariableTable.GetValue("summer_owned"));
+            Assert.False(category.thisButton.interactable);
+
+            StarPlayerInfo.Instance.m_Prem = 12;
+            purchase.purchaseBanner.buyButton.onClick.Invoke();
+            Assert.Equal(7, StarPlayerInfo.Instance.m_Prem);
+            Assert.Equal(1, gtUnity.gtVariableTable.GetValue("summer_owned"));
+            Assert.False(purchase.purchaseWindow.activeSelf);
+            Assert.True(category.thisButton.interactable);
+            Assert.Equal("Summer Fun", category.buyBanner.bannerText.text);
+        }
+
+        [Fact]
+        public void A10_AlbumSave_AnAlbumLoadedIntoTheEditorIsSavedBackAsItWas()
+        {
+            Boot();
+            AlbumPrefabs();
+            StarSelectionHandler selection = new GameObject("Selection").AddComponent<StarSelectionHandler>();
+            StarAlbumEditor editor = new GameObject("AlbumEditor").AddComponent<StarAlbumEditor>();
+            editor.previewImage = Child<RawImage>(editor.gameObject, "Preview");
+            PlayerSave.AlbumSave saved = new PlayerSave.AlbumSave
+            {
+                backgroundData = new PlayerSave.AlbumBackground { backgroundName = "bg_beach", anchoredPositionX = 12, anchoredPositionY = -8, sizeDeltaX = 900, sizeDeltaY = 600 },
+            };
+            saved.stickerDataList.Add(new PlayerSave.AlbumSticker { bundleName = "summer", stickerName = "sun", anchoredPositionX = 40, anchoredPositionY = 60, sizeDeltaX = 120, sizeDeltaY = 80, orderInLayer = 1, scaleX = -1 });
+            saved.textDataList.Add(new PlayerSave.AlbumText { textString = "Neon Hearts", fontName = "Marker", orderInLayer = 2, anchoredPositionX = -30, anchoredPositionY = 100, sizeDeltaX = 300, sizeDeltaY = 60, fontColorR = 1, fontColorG = 0.5f, fontColorB = 0.25f, fontColorA = 1, scaleX = 1 });
+            PlayerSave.AlbumCharacter character = new PlayerSave.AlbumCharacter { prefabCharacterName = "npc_girl", poseName = "Pose_Wave", orderInLayer = 3, anchoredPositionX = -100, anchoredPositionY = -50, sizeDeltaX = 200, sizeDeltaY = 400, scaleX = 1 };
+            character.characterCustomizations = new PlayerSave.ListCustomizations();
+            character.characterCustomizations.customizations.Add(StarSpineInfo.ConvertCustomizationNameToPlayerInfo("girl", "top", "crop_top", "").ToProtoForm());
+            saved.characterDataList.Add(character);
+            StarPlayerInfo.Instance.SetSavedAlbum(0, saved);
+            SelectAlbumOption option = new GameObject("Album0").AddComponent<SelectAlbumOption>();
+            option.albumIndex = 0;
+            option.albumSave = saved;
+            option.selectedBorder = Child(option.gameObject, "Border");
+            UnityHost.Frame();
+
+            // Selecting the album shows it; its decorations are then edited on the main image.
+            selection.Select(option);
+            Run(() => !StarAlbumEditor.isLoading);
+            Assert.Equal(4, editor.previewImage.transform.childCount);
+            bool built = false;
+            StarAlbumRenderer.Instance.RenderAlbumToMain(saved, true, () => built = true);
+            Run(() => built);
+            UnityHost.RunFrames(2);
+
+            editor.SaveOverCurrentLoadedAlbum();
+            Assert.NotSame(saved, option.albumSave);
+            Assert.Equal(Bytes(saved), Bytes(option.albumSave));
+        }
+
+        /// <summary>
+        /// Another player makes, publishes and shares an album whose cover has one background.
+        /// </summary>
+        static Album ShareAlbum(PayloadSecurity player, string creator, string song, string background, long baseSales)
+        {
+            PlayerSave.AlbumSave cover = new PlayerSave.AlbumSave { backgroundData = new PlayerSave.AlbumBackground { backgroundName = background, sizeDeltaX = 600, sizeDeltaY = 600 } };
+            Album album = new Album { songName = song, genre = "pop", baseSales = baseSales, creatorName = creator };
+            album.content.Add(Bytes(cover));
+            UpsertAlbumsRequest upsert = new UpsertAlbumsRequest();
+            upsert.albums.Add(album);
+            album = Post<UpsertAlbumsRequest, UpsertAlbumsResponse>(upsert, "/api/upsertalbums", player).albums[0];
+            PublishAlbumsRequest publish = new PublishAlbumsRequest();
+            publish.albums.Add(new Album { id = album.id });
+            album = Post<PublishAlbumsRequest, PublishAlbumsResponse>(publish, "/api/publishalbums", player).albums[0];
+            NotificationRequest share = new NotificationRequest();
+            NotificationUserAlbumBroadcast broadcast = new NotificationUserAlbumBroadcast { title = song, senderName = creator };
+            broadcast.albumIds.Add(album.id);
+            share.notificationUserAlbumBroadcasts.Add(broadcast);
+            Post<NotificationRequest, NotificationResponse>(share, "/api/notification", player);
+            return album;
+        }
+
+        static T Part<T>(GameObject parent, string name) where T : Component
+        {
+            T part = Child<T>(parent, name);
+            part.gameObject.AddComponent<gtImage>();
+            return part;
+        }
+
+        static string[] Backgrounds(RawImage image)
+        {
+            return image.GetComponentsInChildren<StarAlbumBackground>().Select(b => b.ProtoExport().backgroundName).ToArray();
+        }
+
+        [Fact]
+        public void A12_AlbumFeed_ShowsSharedAlbumsOneByOneAndLikesResharesAndAcksThem()
+        {
+            Boot();
+            AlbumPrefabs();
+            PayloadSecurity zoe = LogInOther("device-zoe");
+            PayloadSecurity bob = LogInOther("device-bob");
+            Album first = ShareAlbum(zoe, "Zoe Quinn", "Neon Hearts", "bg_beach", 2000);
+            Album second = ShareAlbum(bob, "Bob Marsh", "Night Drive", "bg_city", 1000);
+            StarSyncProcess.Sync();
+            Run(() => !StarSyncProcess.InProgress);
+            Assert.Equal(2, NetworkManager.Instance.userInfo.albumMsgs.Count);
+
+            GameObject root = new GameObject("AlbumFeed");
+            root.AddComponent<RectTransform>();
+            StarAlbumFeed feed = root.AddComponent<StarAlbumFeed>();
+            foreach (string text in new[] { "userName", "userGuild", "songName", "songGenre", "sales", "promoter" })
+            {
+                typeof(StarAlbumFeed).GetField(text).SetValue(feed, Child<Text>(root, text));
+            }
+            feed.likeButton = Child<Button>(root, "Like");
+            feed.shareButton = Child<Button>(root, "Share");
+            feed.skipButton = Child<Button>(root, "Skip");
+            feed.profileButton = Child<Button>(root, "Profile");
+            feed.promotionBar = Part<RectTransform>(root, "PromotionBar").gameObject;
+            feed.songBar = Part<RectTransform>(root, "SongBar").gameObject;
+            feed.hideButtonImage = Part<RectTransform>(root, "HideButton").gameObject;
+            feed.songSales = Part<RectTransform>(root, "SongSales").gameObject;
+            feed.nameBar = Part<RectTransform>(root, "NameBar").gameObject;
+            feed.message = Child(root, "NoAlbums");
+            feed.waitMessage = Child(root, "Wait");
+            feed.currentAlbum = Part<RawImage>(root, "CurrentAlbum");
+            feed.previousAlbum = Part<RawImage>(root, "PreviousAlbum");
+            feed.queuedAlbum = Part<RawImage>(root, "QueuedAlbum");
+            RawImage[] images = { feed.currentAlbum, feed.previousAlbum, feed.queuedAlbum };
+            UnityHost.Frame();
+            feed.Open();
+
+            Run(() => feed.likeButton.interactable, 60);
+            Assert.Equal(("Neon Hearts", "pop", "2000", "Zoe Quinn"), (feed.songName.text, feed.songGenre.text, feed.sales.text, feed.userName.text));
+            Assert.Equal(new[] { "bg_beach" }, Backgrounds(feed.currentAlbum));
+            Assert.Equal(0f, feed.currentAlbum.GetComponent<RectTransform>().anchoredPosition.x);
+
+            // A like votes, then the feed acks the album and moves on. The album sliding out keeps
+            // what it showed: the next one is drawn on another image.
+            feed.OnLikeButtonClicked();
+            Assert.Equal("2100", feed.sales.text);
+            Run(() => images.Any(i => Backgrounds(i).Contains("bg_city")));
+            RawImage leaving = images.Single(i => i.GetComponent<RectTransform>().anchoredPosition.x < 0f);
+            Assert.DoesNotContain("bg_city", Backgrounds(leaving));
+            Run(() => feed.likeButton.interactable, 60);
+            Assert.Equal(("Night Drive", "1000", "Bob Marsh"), (feed.songName.text, feed.sales.text, feed.userName.text));
+            Assert.Equal(new[] { "bg_city" }, Backgrounds(feed.currentAlbum));
+            Assert.Equal(0f, feed.currentAlbum.GetComponent<RectTransform>().anchoredPosition.x);
+            RankLeaderboardRequest rank = new RankLeaderboardRequest();
+            rank.rankLeaderboard.Add(new RankLeaderboard { key = first.globalKey });
+            rank.rankLeaderboard[0].albumIds.Add(first.id);
+            Assert.Equal(2100, Post<RankLeaderboardRequest, RankLeaderboardResponse>(rank, "/api/rankleaderboard").rankLeaderboardList[0].leaderboardEntries[0].score);
+            Assert.Equal(new[] { second.id }, Post<SyncRequest, SyncResponse>(new SyncRequest(), "/api/sync").notificationUserAlbumBroadcasts.SelectMany(b => b.albumIds));
+
+            // A reshare shares the album with the others and likes it; then nothing is left.
+            feed.OnPromoteButtonClicked();
+            Run(() => feed.message.activeSelf, 60);
+            NotificationUserAlbumBroadcast reshared = Post<SyncRequest, SyncResponse>(new SyncRequest(), "/api/sync", zoe).notificationUserAlbumBroadcasts.Single(b => b.senderId == Me);
+            Assert.Equal(new[] { second.id }, reshared.albumIds);
+            Assert.Empty(NetworkManager.Instance.userInfo.albumMsgs);
+            Assert.Empty(Post<SyncRequest, SyncResponse>(new SyncRequest(), "/api/sync").notificationUserAlbumBroadcasts);
+        }
+    }
+}

@@ -1,0 +1,780 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using AppProtos;
+using gtUnity.GameSystems;
+using gtUnity.Manager;
+using gtUnity.Objects;
+using gtUnity.UI;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+using Environment = System.Environment;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// Jobs C3–C9, C12, C13, C19, C25 (contacts, friends, social) and I4–I8 (inbox, through the
+    /// contacts window's message rows): the game booted as the program boots it against a server
+    /// stand-in, the contacts window built as the HUD scene holds it. Other players are other
+    /// devices logged in to the same server.
+    /// </summary>
+    public class ContactJobsTests : IDisposable
+    {
+        readonly GameServerStandIn.GameServer server;
+        readonly string dataPath = Path.Combine(Path.GetTempPath(), "contactjobs-" + Guid.NewGuid().ToString("N"));
+
+        public ContactJobsTests()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            server = new GameServerStandIn.GameServer(port);
+            server.Start();
+            Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Url);
+            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dataPath);
+        }
+
+        public void Dispose()
+        {
+            server.Dispose();
+            Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
+            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
+            if (Directory.Exists(dataPath))
+            {
+                Directory.Delete(dataPath, true);
+            }
+        }
+
+        #region Helpers
+
+        static void Boot()
+        {
+            StarSyncProcess.InProgress = false;
+            UnityHost.Reset("loadscene", gtGameManager.kLoadLevelScene, GamePlayer.Program.k_FirstScene);
+            GamePlayer.Program.BuildLoadScene();
+            Assert.True(GamePlayer.Program.RunUntilScene(30 * 60));
+            GameObject camera = new GameObject("Main Camera");
+            camera.tag = "MainCamera";
+            camera.AddComponent<Camera>();
+            camera.AddComponent<SceneCamera>().UnitySceneBackground = new GameObject("Background");
+        }
+
+        static void Run(Func<bool> done, int frames = 30)
+        {
+            Assert.True(UnityHost.RunUntil(done, frames));
+        }
+
+        static T Child<T>(GameObject parent, string name) where T : Component
+        {
+            GameObject child = new GameObject(name);
+            child.transform.SetParent(parent.transform);
+            return child.AddComponent<T>();
+        }
+
+        static GameObject Child(GameObject parent, string name)
+        {
+            return Child<RectTransform>(parent, name).gameObject;
+        }
+
+        static gtUIText Label(GameObject parent, string name)
+        {
+            gtUIText label = Child<Text>(parent, name).gameObject.AddComponent<gtUIText>();
+            label.text = label.GetComponent<Text>();
+            return label;
+        }
+
+        // A row prefab as the editor makes it: 100 high, with its selection looks and texts.
+        static T Plain<T>(string path) where T : gtUIObject
+        {
+            GameObject prefab = new GameObject(path);
+            UnityHost.RegisterResource(path, prefab);
+            prefab.AddComponent<RectTransform>().sizeDelta = new Vector2(600, 100);
+            return prefab.AddComponent<T>();
+        }
+
+        static T Row<T>(string path) where T : StarHudContactsListEntry
+        {
+            T row = Plain<T>(path);
+            GameObject prefab = row.gameObject;
+            row.selectedBackground = Child<Image>(prefab, "Selected");
+            row.unselectedBackground = Child<Image>(prefab, "Unselected");
+            row.selectedInfoBar = Child<Image>(prefab, "SelectedBar");
+            row.unselectedInfoBar = Child<Image>(prefab, "UnselectedBar");
+            row.nameText = Label(prefab, "Name");
+            row.professionText = Label(prefab, "Profession");
+            row.fansText = Label(prefab, "Fans");
+            row.styleText = Label(prefab, "Style");
+            row.relationshipMeter = Child<Image>(prefab, "Meter").gameObject;
+            row.relationshipMeterBG = Child<Image>(prefab, "MeterBG").gameObject;
+            row.professionalIcon = Child(prefab, "Briefcase");
+            row.romanticIcon = Child(prefab, "Heart");
+            row.unavailableImage = Child(prefab, "Busy");
+            return row;
+        }
+
+        static StarHudInboxMessageButtonGroup ButtonGroup(GameObject parent, string name)
+        {
+            StarHudInboxMessageButtonGroup group = Child<StarHudInboxMessageButtonGroup>(parent, name);
+            for (int i = 0; i < 2; i++)
+            {
+                Button button = Child<Button>(group.gameObject, "Button" + i);
+                Child<Text>(button.gameObject, "Label");
+                group.buttons.Add(button);
+            }
+            return group;
+        }
+
+        /// <summary>
+        /// The HUD's contacts window ("ContactsWindow") with its list, display panel, tabs and row
+        /// prefabs, and the NPC character prefabs its avatar is made from.
+        /// </summary>
+        static StarContactsWindow ContactsWindow()
+        {
+            foreach (string npc in new[] { "npc_girl", "npc_boy" })
+            {
+                GameObject prefab = new GameObject(npc);
+                UnityHost.RegisterResource("Characters/" + npc, prefab);
+                prefab.AddComponent<StarSpineComponent>();
+                prefab.AddComponent<Renderer>();
+                StarGameManager.Instance.GetComponent<StarNPCPrefabManager>().npcPrefabs.Add(new StarNPCPrefabManager.NPCPrefab { npcId = npc, prefab = prefab });
+            }
+
+            GameObject root = new GameObject("ContactsWindow");
+            root.SetActive(false);
+            root.AddComponent<RectTransform>();
+            StarContactsWindow window = root.AddComponent<StarContactsWindow>();
+            root.AddComponent<StarInputHandlerWindow>().windowName = "contacts";
+            window.contactsList = Child(root, "List");
+            window.contactsListMask = Child<ScrollRect>(root, "Mask").gameObject;
+            window.displayWindow = Child(root, "Display");
+            GameObject character = Child(window.displayWindow, "Character");
+            Child(character, "CharButton");
+            Child(character, "DisplayNPC");
+            foreach (string panel in new[] { "Call", "Gift", "Busy", "Delete", "CallingParty", "Close", "Frame" })
+            {
+                Child(window.displayWindow, panel);
+            }
+            GameObject busy = window.displayWindow.transform.GetChild(3).gameObject;
+            Child(busy, "Icon");
+            Child(busy, "Label");
+            Child<Text>(busy, "Time");
+            window.defaultFacebookMessage = Child(root, "FacebookMessage");
+            window.noFriendsGroup = Child(root, "NoFriends");
+            window.noInboxMessagesGroup = Child(root, "NoMessages");
+            window.titleText = Child<Text>(root, "Title");
+            window.rankingText = Child<Text>(root, "Ranking");
+            window.titles = new[] { "contacts_title_npcs", "contacts_title_friends", "contacts_title_messages" };
+            window.tabs = new List<StarHudListTab>();
+            foreach (string tab in new[] { "NPCsTab", "FriendsTab", "MessagesTab" })
+            {
+                StarHudListTab listTab = Child<StarHudListTab>(root, tab);
+                listTab.selectedGroup = Child(listTab.gameObject, "On");
+                listTab.unselectedGroup = Child(listTab.gameObject, "Off");
+                window.tabs.Add(listTab);
+            }
+
+            window.npcContactPrefab = Row<StarHudContactsListEntry>("Hud/ContactRow");
+            window.emptyContactPrefab = Plain<StarHudContactsListEntry>("Hud/EmptyContactRow");
+            // The increase row: its sixth child holds the price in its second child.
+            window.increaseContactPrefab = Plain<StarHudContactsListEntry>("Hud/IncreaseContactRow");
+            GameObject increase = window.increaseContactPrefab.gameObject;
+            for (int i = 0; i < 5; i++)
+            {
+                Child(increase, "Part" + i);
+            }
+            GameObject cost = Child(increase, "Cost");
+            Child<Image>(cost, "Icon");
+            window.increaseContactPrefab.addContactSlotPriceText = Child<Text>(cost, "Amount");
+            window.facebookFriendContactPrefab = Row<StarHudContactsFacebookListEntry>("Hud/FriendRow");
+
+            StarHudInboxMessageListEntry messageRow = Plain<StarHudInboxMessageListEntry>("Hud/MessageRow");
+            GameObject message = messageRow.gameObject;
+            messageRow.headerText = Child<Text>(message, "Header");
+            messageRow.bodyText = Child<Text>(message, "Body");
+            messageRow.waitingOnServerAckGroup = Child(message, "Waiting");
+            messageRow.buttonGroups.Add(ButtonGroup(message, "OneButton"));
+            messageRow.buttonGroups.Add(ButtonGroup(message, "TwoButtons"));
+            window.inboxMessagePrefab = messageRow;
+
+            root.SetActive(true);
+            UnityHost.Frame();
+            return window;
+        }
+
+        static List<Transform> Rows(StarContactsWindow window)
+        {
+            return Enumerable.Range(0, window.contactsList.transform.childCount).Select(i => window.contactsList.transform.GetChild(i)).ToList();
+        }
+
+        static string RowName(Transform row)
+        {
+            return row.GetComponent<StarHudContactsListEntry>().nameText.text.text;
+        }
+
+        static void AddContact(string fullName, bool romantic = false)
+        {
+            QuestEventData quest = new QuestEventData();
+            quest.eventParams.Add(fullName);
+            quest.eventParams.Add(romantic ? "romantic" : "professional");
+            StarContactManager.addContactSilent(quest);
+        }
+
+        static StarContactManager Contacts
+        {
+            get { return StarGameManager.Instance.GetComponent<StarContactManager>(); }
+        }
+
+        /// <summary>
+        /// Sends the request as another player (their session), runs until the reply is in.
+        /// </summary>
+        static TResponse Post<TRequest, TResponse>(TRequest request, string path, PayloadSecurity player = null) where TResponse : class, new()
+        {
+            bool done = false;
+            GenericRestCall<TRequest, TResponse> call = new GenericRestCall<TRequest, TResponse>(request, path, (r, s, e) => done = true);
+            PayloadSecurity mine = NetworkUserProxy.Instance.PayloadSecurity;
+            NetworkUserProxy.Instance.PayloadSecurity = player ?? mine;
+            NetworkManager.Instance.StartCoroutine(NetworkManager.Instance.RestCall(call));
+            NetworkUserProxy.Instance.PayloadSecurity = mine;
+            Run(() => done);
+            return call.PayloadReply;
+        }
+
+        static PayloadSecurity LogInOther(string device)
+        {
+            return Post<LoginRequest, LoginResponse>(new LoginRequest { unityId = device }, "/api/login").payloadSecurity;
+        }
+
+        static string Me
+        {
+            get { return NetworkUserProxy.Instance.ZenmetorId; }
+        }
+
+        /// <summary>
+        /// Another player sends a friend invite (which also makes their name known to the server).
+        /// </summary>
+        static void InviteFrom(PayloadSecurity player, string name, string to)
+        {
+            NotificationRequest request = new NotificationRequest();
+            NotificationUserFriendInvite invite = new NotificationUserFriendInvite { senderName = name, source = SourceType.ORIGINAL };
+            invite.receiverIds.Add(to);
+            request.notificationUserFriendInvites.Add(invite);
+            Assert.NotNull(Post<NotificationRequest, NotificationResponse>(request, "/api/notification", player));
+        }
+
+        static SyncResponse SyncAs(PayloadSecurity player)
+        {
+            return Post<SyncRequest, SyncResponse>(new SyncRequest(), "/api/sync", player);
+        }
+
+        static void SyncInbox()
+        {
+            StarSyncProcess.Sync();
+            Run(() => !StarSyncProcess.InProgress);
+        }
+
+        static StarDialogManager Dialog
+        {
+            get { return StarDialogManager.Instance; }
+        }
+
+        static void Click(Transform row)
+        {
+            row.GetComponent<StarHudContactsListEntry>().OnPointerClick(new UnityEngine.EventSystems.PointerEventData(null));
+        }
+
+        static GameObject Panel(StarContactsWindow window, int index)
+        {
+            return window.displayWindow.transform.GetChild(index).gameObject;
+        }
+
+        /// <summary>
+        /// Two other players, known to the server by name, are the player's friends; the friends tab
+        /// is open once both rows show their profiles, sorted.
+        /// </summary>
+        static (StarContactsWindow, PayloadSecurity zoe, PayloadSecurity bob) FriendsTab()
+        {
+            PayloadSecurity zoe = LogInOther("device-zoe");
+            PayloadSecurity bob = LogInOther("device-bob");
+            InviteFrom(zoe, "Zoe Quinn", Me);
+            InviteFrom(bob, "Bob Marsh", Me);
+            StarPlayerInfo.Instance.AddLocalFriendPlayerId(zoe.zenmetorId);
+            StarPlayerInfo.Instance.AddLocalFriendPlayerId(bob.zenmetorId);
+            StarContactsWindow window = ContactsWindow();
+            window.CreateContactsWindow(StarContactsWindow.Context.None, (int)StarContactsWindow.TabType.Friends);
+            Run(() => Rows(window).Select(RowName).SequenceEqual(new[] { "Bob Marsh", "Zoe Quinn" }));
+            return (window, zoe, bob);
+        }
+
+        static StarContactsWindow MessagesTab()
+        {
+            StarContactsWindow window = ContactsWindow();
+            window.CreateContactsWindow(StarContactsWindow.Context.None, (int)StarContactsWindow.TabType.Messages);
+            UnityHost.Frame();
+            return window;
+        }
+
+        static StarHudInboxMessageListEntry MessageRow(StarContactsWindow window, int index)
+        {
+            return Rows(window)[index].GetComponent<StarHudInboxMessageListEntry>();
+        }
+
+        /// <summary>
+        /// Runs until the acked message has left the inbox and its row is gone.
+        /// </summary>
+        static void Answer(StarContactsWindow window, int row, int button)
+        {
+            int messages = NetworkManager.Instance.userInfo.userInbox.Count;
+            MessageRow(window, row).OnButtonPressed(button);
+            Run(() => NetworkManager.Instance.userInfo.userInbox.Count == messages - 1);
+            UnityHost.Frame();
+        }
+
+        /// <summary>
+        /// Another player's gift (items, style points in the title), as the server hands it out.
+        /// </summary>
+        static NotificationUserGiftGive GiftFrom(PayloadSecurity player, string giftId, int stylePoints)
+        {
+            NotificationRequest request = new NotificationRequest();
+            NotificationUserGiftGive gift = new NotificationUserGiftGive { title = stylePoints.ToString(), source = SourceType.ORIGINAL };
+            gift.receiverIds.Add(Me);
+            gift.giftIds.Add(giftId);
+            request.notificationUserGiftGives.Add(gift);
+            Post<NotificationRequest, NotificationResponse>(request, "/api/notification", player);
+            return Post<SyncRequest, SyncResponse>(new SyncRequest(), "/api/sync").notificationUserGiftGives.Last();
+        }
+
+        #endregion
+
+        [Fact]
+        public void C3_CallContact_IntoTheProjectAtTheInviteSpotOrOnADate()
+        {
+            Boot();
+            AddContact("Mia Torres", true);
+            AddContact("Leo Park");
+            AddContact("Ava Brooks");
+            AddContact("Sam Reed", true);
+            ProjectManager projects = ProjectManager.Instance;
+            ProjectInstance project = projects.CreateProjectInstance(projects.GetProjectDefByName(gtHelpers.Hash("date_house_player")), null, 0f);
+            projects.BeginProject(project);
+            StarPlayerInfo.Instance.AddGuest(new StarPlayerInfo.InvitedGuest { entityName = "npc_specific_1", projectId = project.basicData.uniqueId });
+            GameObject spot = new GameObject("GuestSpot");
+            StarProjectInviteButton invite = Child<StarProjectInviteButton>(spot, "InviteButton");
+            invite.inviteGroup = Child(invite.gameObject, "Invite");
+            invite.invitedGroup = Child(invite.gameObject, "Invited");
+            StarContactsWindow window = ContactsWindow();
+
+            // The project call lists only contacts that are no guest yet and whose profession the
+            // platform ("date": models, and musicians as any may) allows; no free slots.
+            invite.OnClick();
+            UnityHost.RunFrames(2);
+            Assert.Equal(new[] { "Mia Torres" }, Rows(window).Select(RowName));
+            window.OnCallContactClicked();
+            Assert.InRange(Contacts.TimeUntilContactIsAvailable(Contacts.FindContactIndex(0)), 14390, 14400);
+            StarPlayerInfo.InvitedGuest guest = StarPlayerInfo.Instance.m_Guests.Last();
+            Assert.Equal(("npc_specific_0", "GuestSpot", project.basicData.uniqueId), (guest.entityName, guest.anchor, guest.projectId));
+            Assert.True(invite.invitedGroup.activeSelf);
+            Assert.False(invite.inviteGroup.activeSelf);
+            Assert.Equal(Vector3.zero, window.rectTransform.localScale);
+
+            // A romantic contact called for a date starts the scene's date project.
+            window.CreateContactsWindow(StarContactsWindow.Context.CallDate);
+            UnityHost.RunFrames(2);
+            Assert.Equal(new[] { "Sam Reed", "Ava Brooks" }, Rows(window).Select(RowName));
+            window.OnCallContactClicked();
+            ProjectInstance date = projects.CurrActiveProject;
+            Assert.NotSame(project, date);
+            Assert.Equal("date_house_player", date.projectDef.name);
+            Assert.Equal(gtHelpers.Hash("date_house_player"), projects.GetNextProjectID());
+            Assert.Equal(("npc_specific_3", date.basicData.uniqueId), (StarPlayerInfo.Instance.m_Guests.Last().entityName, StarPlayerInfo.Instance.m_Guests.Last().projectId));
+            Assert.True(gtGameManager.instance.IsLoading);
+        }
+
+        [Fact]
+        public void C4_RushContact_BillsTheTiersOfTheBusyTimeInPrem()
+        {
+            Boot();
+            AddContact("Sam Reed");
+            Contacts.MakeContactUnavailable(0);
+            StarPlayerInfo.Instance.m_Prem = 20;
+            StarContactsWindow window = ContactsWindow();
+            window.CreateContactsWindow(StarContactsWindow.Context.None);
+            UnityHost.RunFrames(2);
+
+            // 14400 s busy: the first tier (3600 s) in full for 2, then 10800 of 36000 s of 36 = 10.8.
+            window.OnHurryContactClicked();
+            Assert.True(Dialog.isOpened);
+            Assert.Equal("12", gtUnity.gtVariableTable.GetString("contacts_rush_cost"));
+            Dialog.secondButton.onClick.Invoke();
+            Assert.False(Dialog.isOpened);
+            Assert.Equal(8, StarPlayerInfo.Instance.m_Prem);
+            Assert.Equal(0, Contacts.TimeUntilContactIsAvailable(0));
+
+            Contacts.MakeContactUnavailable(0);
+            UnityHost.Frame();
+            window.OnHurryContactClicked();
+            Dialog.secondButton.onClick.Invoke();
+            Assert.False(Dialog.isOpened);
+            Assert.Equal(8, StarPlayerInfo.Instance.m_Prem);
+            Assert.True(Contacts.TimeUntilContactIsAvailable(0) > 0);
+        }
+
+        [Fact]
+        public void C5_DeleteContact_FreesItsSlotAndMovesTheRowsUp()
+        {
+            Boot();
+            AddContact("Mia Torres", true);
+            AddContact("Leo Park");
+            AddContact("Sam Reed");
+            StarContactsWindow window = ContactsWindow();
+            window.CreateContactsWindow(StarContactsWindow.Context.None);
+            UnityHost.RunFrames(2);
+
+            // The first NPC of the game can never be deleted.
+            Click(Rows(window)[1]);
+            Assert.False(Panel(window, 4).activeSelf);
+            Click(Rows(window)[2]);
+            Assert.True(Panel(window, 4).activeSelf);
+            window.OnDeleteContactClicked();
+            Dialog.secondButton.onClick.Invoke();
+            UnityHost.Frame();
+
+            Assert.Equal(new[] { 0, 3, -1, -1, -1 }, Contacts.contactsList.Select(c => c.npcIndex));
+            List<Transform> rows = Rows(window);
+            Assert.Equal(6, rows.Count);
+            Assert.Equal(new[] { "Sam Reed", "Mia Torres" }, rows.Take(2).Select(RowName));
+            Assert.Equal(new[] { 0f, -100f, -200f, -300f, -400f, -500f }, rows.Select(r => r.GetComponent<RectTransform>().anchoredPosition.y));
+            Assert.Equal(window.increaseContactPrefab.name + "(Clone)", rows[5].name);
+            Assert.False(window.displayWindow.activeSelf);
+            Assert.False(Dialog.isOpened);
+        }
+
+        [Fact]
+        public void C6_BuyContactSlot_AddsAFreeSlotAtTheNextPrice()
+        {
+            Boot();
+            StarPlayerInfo.Instance.m_Prem = 12;
+            StarContactsWindow window = ContactsWindow();
+            window.CreateContactsWindow(StarContactsWindow.Context.None);
+            UnityHost.RunFrames(2);
+            Assert.Equal(6, Rows(window).Count);
+
+            Click(Rows(window).Last());
+            Assert.True(Dialog.isOpened);
+            Dialog.secondButton.onClick.Invoke();
+            UnityHost.Frame();
+            Assert.False(Dialog.isOpened);
+            Assert.Equal(7, StarPlayerInfo.Instance.m_Prem);
+            Assert.Equal((6, 1), (Contacts.contactsList.Count, Contacts.GetBoughtContactSlots()));
+            List<Transform> rows = Rows(window);
+            Assert.Equal(7, rows.Count);
+            Assert.Equal(-600f, rows.Last().GetComponent<RectTransform>().anchoredPosition.y);
+            Assert.Equal("10", rows.Last().GetChild(5).GetChild(1).GetComponent<Text>().text);
+
+            // The next slot costs 10: not affordable, so nothing is offered.
+            Click(rows.Last());
+            Assert.False(Dialog.isOpened);
+            Assert.Equal(6, Contacts.contactsList.Count);
+        }
+
+        [Fact]
+        public void C7_GiftContact_OpensTheStoreForTheSelectedNPCUnlessGiftingIsBanned()
+        {
+            Boot();
+            AddContact("Leo Park");
+            StarContactsWindow window = ContactsWindow();
+            window.CreateContactsWindow(StarContactsWindow.Context.Gift);
+            UnityHost.RunFrames(2);
+            Assert.True(Panel(window, 2).activeSelf);
+
+            StarGameManager.Instance.giftBan = true;
+            window.OnGiftContactClicked();
+            Assert.True(Dialog.isOpened);
+            Assert.False(gtGameManager.instance.IsLoading);
+            Dialog.singleButton.onClick.Invoke();
+
+            StarGameManager.Instance.giftBan = false;
+            window.OnGiftContactClicked();
+            Assert.Equal((StarGameManager.EStoreType.NPC, 1), (StarGameManager.Instance.m_storeType, StarGameManager.Instance.m_storeCharacterIndex));
+            Assert.True(GamePlayer.Program.RunUntilScene(300));
+            Assert.Equal("store", SceneManager.GetActiveScene().name);
+        }
+
+        [Fact]
+        public void C8_FriendsList_ShowsTheLocalFriendsByNameAndLeavesPartyGuestsOut()
+        {
+            Boot();
+            (StarContactsWindow window, PayloadSecurity zoe, PayloadSecurity bob) = FriendsTab();
+            List<Transform> rows = Rows(window);
+            Assert.Equal(new[] { bob.zenmetorId, zoe.zenmetorId }, rows.Select(r => r.GetComponent<StarHudContactsFacebookListEntry>().ZenmetorID));
+            Assert.Equal(new[] { 0f, -100f }, rows.Select(r => r.GetComponent<RectTransform>().anchoredPosition.y));
+            Assert.False(window.noFriendsGroup.activeSelf);
+
+            // Asking friends to a party leaves out the one already in a party slot.
+            window.Close();
+            gtUnity.gtVariableTable.SetValue("partyslot1_friend", gtHelpers.Hash(zoe.zenmetorId));
+            window.CreateContactsWindow(StarContactsWindow.Context.CallParty, (int)StarContactsWindow.TabType.Friends);
+            Run(() => Rows(window).Count == 1 && RowName(Rows(window)[0]) == "Bob Marsh");
+            UnityHost.RunFrames(5);
+            Assert.Single(Rows(window));
+        }
+
+        [Fact]
+        public void C9_RemoveFriend_UnfriendsOnTheServerAndDropsTheRow()
+        {
+            Boot();
+            (StarContactsWindow window, PayloadSecurity zoe, PayloadSecurity bob) = FriendsTab();
+
+            // A removal asked for a row that is not there (the inbox's ack passes its own row index
+            // in whatever tab is open) must not hold up the next one.
+            try
+            {
+                window.DeleteContact(2);
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+            }
+            Click(Rows(window)[1]);
+            window.OnDeleteContactClicked();
+            Dialog.secondButton.onClick.Invoke();
+            Run(() => Dialog.isOpened);
+            UnityHost.RunFrames(5);
+
+            Assert.Equal(new[] { bob.zenmetorId }, StarPlayerInfo.Instance.LocalFriendPlayerZenmetorIDs);
+            Assert.Contains(zoe.zenmetorId, StarPlayerInfo.Instance.m_Unfriends);
+            Assert.Equal(new[] { "Bob Marsh" }, Rows(window).Select(RowName));
+            NotificationUserFriendInvite notice = SyncAs(zoe).notificationUserFriendInvites.Single();
+            Assert.True(notice.unfriend);
+            Assert.Equal(Me, notice.senderId);
+        }
+
+        [Fact]
+        public void I4_ClothingGift_AcceptedGivesTheItemAndItsStyleAndAnUnlistedItemKeepsTheInbox()
+        {
+            Boot();
+            PayloadSecurity zoe = LogInOther("device-zoe");
+            InviteFrom(zoe, "Zoe Quinn", Me);
+            // The inbox makes a message of each gift: "slot:record", style points in the title.
+            foreach (NotificationUserGiftGive gift in new[] { GiftFrom(zoe, "hat:crown", 5), GiftFrom(zoe, "top:crop_top", 25) })
+            {
+                string[] item = gift.giftIds[0].Split(':');
+                WebMsgClothingGift message = new WebMsgClothingGift(AckEntry.NotificationType.NotificationUserGiftGive, gift.id, "inbox_body_gift", null, "inbox_title_gift", item[0], item[1], gift.dateCreated);
+                message.AddExtraParam("stylePoints", int.Parse(gift.title));
+                NetworkManager.Instance.userInfo.userInbox.Add(message);
+            }
+            SyncInbox();
+            new GameObject("CameraBounds").AddComponent<RectTransform>();
+            StarContactsWindow window = MessagesTab();
+
+            // A gift of an item the clothing lists do not have still lets every message get its row.
+            Assert.Equal(3, Rows(window).Count);
+            Assert.Equal("inbox_title_user_friend_invite_ORIGINAL", MessageRow(window, 2).headerText.text);
+
+            Answer(window, 1, 0);
+            Assert.True(StarPlayerInfo.Instance.OwnsCustomization(StarSpineInfo.ConvertCustomizationNameToPlayerInfo("girl", "top", "crop_top", "")));
+            gtUnity.Objects.gtStaticComponent<gtRewardManager>.Instance.TriggerAllRewards();
+            Assert.Equal(25, StarPlayerInfo.Instance.m_CurStyle);
+            Assert.Equal(2, Rows(window).Count);
+        }
+
+        [Fact]
+        public void I5_CurrencyGift_AcceptedCreditsTheAmount()
+        {
+            Boot();
+            PayloadSecurity zoe = LogInOther("device-zoe");
+            NotificationUserGiftGive gift = GiftFrom(zoe, "cash", 0);
+            WebMsgCurrencyGift message = new WebMsgCurrencyGift(AckEntry.NotificationType.NotificationUserGiftGive, gift.id, "inbox_body_currency_gift", null, "inbox_title_currency_gift", "cash", 250, gift.dateCreated);
+            NetworkManager.Instance.userInfo.userInbox.Add(message);
+            int cash = StarPlayerInfo.Instance.m_Cash;
+            StarContactsWindow window = MessagesTab();
+
+            Answer(window, 0, 0);
+            Assert.Equal(cash + 250, StarPlayerInfo.Instance.m_Cash);
+            Assert.Empty(NetworkManager.Instance.userInfo.userInbox);
+            Assert.Empty(Rows(window));
+            Assert.True(window.noInboxMessagesGroup.activeSelf);
+        }
+
+        [Fact]
+        public void I6_FriendInvite_AcceptedMakesAFriendAndAnswersDeclinedDoesNot()
+        {
+            Boot();
+            PayloadSecurity zoe = LogInOther("device-zoe");
+            PayloadSecurity bob = LogInOther("device-bob");
+            InviteFrom(zoe, "Zoe Quinn", Me);
+            InviteFrom(bob, "Bob Marsh", Me);
+            StarPlayerInfo.Instance.m_Unfriends.Add(zoe.zenmetorId);
+            SyncInbox();
+            StarContactsWindow window = MessagesTab();
+            Assert.True(MessageRow(window, 0).buttonGroups[1].gameObject.activeSelf);
+
+            Answer(window, 0, 1);
+            Answer(window, 0, 0);
+            Assert.Equal(new[] { zoe.zenmetorId }, StarPlayerInfo.Instance.LocalFriendPlayerZenmetorIDs);
+            Assert.DoesNotContain(zoe.zenmetorId, StarPlayerInfo.Instance.m_Unfriends);
+            Assert.Empty(Rows(window));
+            NotificationUserFriendInvite answer = SyncAs(zoe).notificationUserFriendInvites.Single();
+            Assert.Equal((SourceType.FOLLOWUP, Me, false), (answer.source, answer.senderId, answer.unfriend));
+            Assert.Empty(SyncAs(bob).notificationUserFriendInvites);
+            Assert.Empty(Post<SyncRequest, SyncResponse>(new SyncRequest(), "/api/sync").notificationUserFriendInvites);
+        }
+
+        [Fact]
+        public void I7_PartyInvite_AcceptedGivesThePerfumeAndAnswersTheHost()
+        {
+            Boot();
+            PayloadSecurity zoe = LogInOther("device-zoe");
+            NotificationRequest request = new NotificationRequest();
+            NotificationUserPartyInvite invite = new NotificationUserPartyInvite { source = SourceType.ORIGINAL, senderName = "Zoe Quinn", choice = (int)StarConsumableManager.ConsumableType.Date, msgType = NotificationUserPartyInvite.MsgType.REQUEST };
+            invite.receiverIds.Add(Me);
+            request.notificationUserPartyInvites.Add(invite);
+            Post<NotificationRequest, NotificationResponse>(request, "/api/notification", zoe);
+            SyncInbox();
+            StarContactsWindow window = MessagesTab();
+
+            Answer(window, 0, 1);
+            Assert.True(Dialog.isOpened);
+            gtUnity.Objects.gtStaticComponent<gtRewardManager>.Instance.TriggerAllRewards();
+            Assert.Equal(1, StarPlayerInfo.Instance.NumConsumables(StarConsumableManager.ConsumableType.Date));
+            NotificationUserPartyInvite answer = SyncAs(zoe).notificationUserPartyInvites.Single();
+            Assert.Equal((SourceType.FOLLOWUP, NotificationUserPartyInvite.MsgType.RESPONSE, (int)StarConsumableManager.ConsumableType.Date, Me),
+                (answer.source, answer.msgType, answer.choice, answer.senderId));
+        }
+
+        [Fact]
+        public void I8_VotesReceived_TellsTheSongsVotesAndSalesAndIsAcknowledgedHere()
+        {
+            Boot();
+            StarPlayerInfo.Instance.m_SongInfo.Add(new StarPlayerInfo.SongInfo { m_SongName = "Neon Hearts", m_AlbumID = "album-1" });
+            PlayerSave.SongVoteReceivedMessage saved = new PlayerSave.SongVoteReceivedMessage { albumID = "album-1", dateCreated = 1700000000000, newVotes = 3, currentVotes = 7, currentServerSalesFromVotes = 1200 };
+            ClientMsgVotesReceived message = new ClientMsgVotesReceived(new SongVoteReceivedMessageSaveData(saved));
+            gtUnity.gtVariableTable.SetString("inbox_body_votes_received", "%single_song_title%: %num_new_votes% new of %total_num_votes% votes, %song_sales_from_votes% of %total_song_sales_from_votes% sales");
+            Assert.Equal("Neon Hearts: 3 new of 7 votes, 1200 of 1200 sales", message.LocalizedBody);
+            saved.songExpired = true;
+            Assert.Equal("inbox_body_votes_received_songFinalized", new ClientMsgVotesReceived(new SongVoteReceivedMessageSaveData(saved)).LocalizedBody);
+
+            NetworkManager.Instance.userInfo.userInbox.Add(message);
+            StarContactsWindow window = MessagesTab();
+            Answer(window, 0, 0);
+            Assert.True(saved.acknowledged);
+            Assert.Empty(Rows(window));
+        }
+
+        [Fact]
+        public void C12_Facebook_LinksANewAccountOrLoadsTheProfileAlreadyLinked()
+        {
+            Boot();
+            foreach (string key in new[] { "social_failed", "social_success", "social_firsttime" })
+            {
+                gtUnity.gtVariableTable.SetString(key, key);
+            }
+            gtUnity.gtVariableTable.SetString("social_reconnect", "Load {0}?");
+            FB.Logout();
+            StarFacebookManager facebook = new GameObject("Facebook").AddComponent<StarFacebookManager>();
+            UnityHost.Frame();
+
+            // Nobody signed in to Facebook: the login fails.
+            facebook.LoginToFB();
+            Assert.Equal("social_failed", Dialog.bodyText.text);
+
+            // An account no profile has: attached to this one, which logs in with it.
+            FB.SetLoggedIn("fb-new", "token-new");
+            facebook.facebook.Login();
+            Run(() => Dialog.bodyText.text == "social_firsttime");
+            Dialog.secondButton.onClick.Invoke();
+            Run(() => !StarLoginProcess.InProgress);
+            Assert.Equal("fb-new", NetworkUserProxy.Instance.FacebookLoginId);
+            PayloadSecurity zoe = LogInOther("device-zoe");
+            FindZenmetorIdsRequest find = new FindZenmetorIdsRequest();
+            find.socialIds.Add(new SocialId { id = "fb-new", type = SocialId.SocialIdTypeEnum.FACEBOOK });
+            Assert.Equal(Me, Post<FindZenmetorIdsRequest, FindZenmetorIdsResponse>(find, "/api/findids", zoe).socialIdZenmetorIds.Single().zenmetorId);
+
+            // An account another profile has: offered by that profile's name, then taken over.
+            PayloadSecurity owner = Post<LoginRequest, LoginResponse>(new LoginRequest { unityId = "device-owner", facebookId = "fb-owner" }, "/api/login").payloadSecurity;
+            InviteFrom(owner, "Ann Owner", zoe.zenmetorId);
+            FB.SetLoggedIn("fb-owner", "token-owner");
+            facebook.facebook.Login();
+            Run(() => Dialog.bodyText.text == "Load Ann Owner?");
+            Dialog.secondButton.onClick.Invoke();
+            Run(() => NetworkUserProxy.Instance.ZenmetorId == owner.zenmetorId);
+            Assert.Equal("fb-owner", NetworkUserProxy.Instance.FacebookLoginId);
+            Assert.True(gtGameManager.wipeSave);
+        }
+
+        [Fact]
+        public void C13_QQ_SignInLogsInWithTheAccountAndSignOutForgetsIt()
+        {
+            Boot();
+            gtUnity.gtVariableTable.SetString("general_log_out", "Log out");
+            StarQQLogin qq = new GameObject("QQLogin").AddComponent<StarQQLogin>();
+            qq.loginStatus = Child<Text>(qq.gameObject, "Label");
+            UnityHost.Frame();
+            Assert.Equal("QQ", qq.loginStatus.text);
+
+            // The QQ SDK's answer: the account is kept and the player logs in with it.
+            qq.LoginSuccessCallback("openID:qq-1;authToken:qq-token");
+            Assert.Equal("Log out", qq.loginStatus.text);
+            Run(() => !StarLoginProcess.InProgress);
+            Assert.Equal(Me, Post<LoginRequest, LoginResponse>(new LoginRequest { unityId = "device-other", qqOpenid = "qq-1" }, "/api/login").payloadSecurity.zenmetorId);
+
+            qq.Click();
+            Dialog.secondButton.onClick.Invoke();
+            Assert.False(StarQQLogin.isLoggedIn);
+            Assert.Equal(("", "", ""), (NetworkUserProxy.Instance.ZenmetorId, NetworkUserProxy.Instance.ClientLoginId, NetworkUserProxy.Instance.FacebookLoginId));
+            Assert.True(gtGameManager.wipeSave);
+        }
+
+        [Fact]
+        public void C19_ShareAlbum_SharesTheMainAlbumThroughTheSystemOrFacebook()
+        {
+            Boot();
+            FB.Logout();
+            AJavaTools.Util.SharedImages.Clear();
+            StarSocialShareImage share = new GameObject("ShareButton").AddComponent<StarSocialShareImage>();
+
+            share.callShareMainAlbum();
+            Assert.Empty(AJavaTools.Util.SharedImages);
+            Assert.False(Dialog.isOpened);
+
+            string album = StarAlbumRenderer.GetMainAlbumTextureFilePath();
+            File.WriteAllBytes(album, new byte[] { 0x89, 0x50, 0x4E, 0x47 });
+            share.callShareMainAlbum();
+            Assert.Equal(new[] { album }, AJavaTools.Util.SharedImages);
+
+            FB.SetLoggedIn("fb-1", "token");
+            share.callShareMainAlbum();
+            Assert.True(Dialog.isOpened);
+            Dialog.thirdButton.onClick.Invoke();
+            Assert.False(Dialog.isOpened);
+            Assert.Equal(album, ASocialManager.Instance.PostedPhotos.Last());
+            Assert.Single(AJavaTools.Util.SharedImages);
+            FB.Logout();
+        }
+
+        [Fact]
+        public void C25_ChatRoom_KeepsTheLast50MessagesWithoutMutedPlayers()
+        {
+            ChatRoom room = new ChatRoom(EChatType.Label);
+            for (int i = 0; i < 50; i++)
+            {
+                room.OnRecieveMessage(new ChatMessage { playerId = i % 5 == 0 ? "troll" : "fan", message = "m" + i });
+            }
+            room.UpdateMessageCount();
+
+            room.OnRecieveMessage(new ChatMessage { playerId = "fan", message = "m50" });
+            Assert.Equal(50, room.GetMessages().Count);
+            Assert.Equal("m1", room.GetMessages()[0].message);
+            Assert.Equal(1, room.GetMessages().Count - room.PreviousMessageCount());
+
+            room.MutePlayer("troll");
+            room.OnRecieveMessage(new ChatMessage { playerId = "troll", message = "m51" });
+            Assert.Equal(41, room.GetMessages().Count);
+            Assert.DoesNotContain(room.GetMessages(), m => m.playerId == "troll");
+        }
+    }
+}
