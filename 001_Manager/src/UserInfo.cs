@@ -31,8 +31,8 @@ public class UserInfo
     }
 
     /// <summary>
-    /// Friend and party invites go to the inbox, shared albums (one entry per album) to the album
-    /// feed. An unfriend notice is not shown: the friend is dropped and the notice acked.
+    /// Friend and party invites and gifts go to the inbox, shared albums (one entry per album) to the
+    /// album feed. An unfriend notice is not shown: the friend is dropped and the notice acked.
     /// </summary>
     public void AddNotifications(SyncResponse syncResponse)
     {
@@ -62,6 +62,12 @@ public class UserInfo
                 userInbox.Add(new WebMsgPartyInvite((StarConsumableManager.ConsumableType)invite.choice, invite.source, invite.id, invite.senderId, invite.senderName, invite.dateCreated));
         }
 
+        foreach (NotificationUserGiftGive gift in syncResponse.notificationUserGiftGives)
+        {
+            if (gift.giftIds.Count > 0 && !userInbox.Exists(x => x.msgID == gift.id))
+                userInbox.Add(GiftMessage(gift));
+        }
+
         foreach (NotificationUserAlbumBroadcast broadcast in syncResponse.notificationUserAlbumBroadcasts)
         {
             foreach (string albumId in broadcast.albumIds)
@@ -74,5 +80,27 @@ public class UserInfo
                     albumMsgs.AddLast(new AlbumFeedMsg(broadcast.id, broadcast.senderId, albumId, AlbumFeedMsg.DeliveryType.ServerMessage));
             }
         }
+    }
+
+    /// <summary>
+    /// A gift of "currency:amount" (a currency of the game) credits the amount; any other gift is the
+    /// clothing "slot:record[:subrecord]", with the style points it brings as the notice's title.
+    /// </summary>
+    static InboxMessage GiftMessage(NotificationUserGiftGive gift)
+    {
+        string giftId = gift.giftIds[0];
+        int colon = giftId.IndexOf(':');
+        string first = colon < 0 ? giftId : giftId.Substring(0, colon);
+        string rest = colon < 0 ? string.Empty : giftId.Substring(colon + 1);
+        List<string> bodyParams = new List<string> { gift.senderName };
+        int amount;
+        if (System.Array.IndexOf(gtUnity.Manager.gtGameManager.instance.currencyTypes, first) >= 0 && int.TryParse(rest, out amount))
+            return new WebMsgCurrencyGift(AckEntry.NotificationType.NotificationUserGiftGive, gift.id, "inbox_body_currency_gift", bodyParams, "inbox_title_currency_gift", first, amount, gift.dateCreated);
+
+        WebMsgClothingGift message = new WebMsgClothingGift(AckEntry.NotificationType.NotificationUserGiftGive, gift.id, "inbox_body_gift", bodyParams, "inbox_title_gift", first, rest, gift.dateCreated);
+        int stylePoints;
+        if (int.TryParse(gift.title, out stylePoints))
+            message.AddExtraParam("stylePoints", stylePoints);
+        return message;
     }
 }

@@ -560,22 +560,17 @@ namespace Game.Tests
             PayloadSecurity zoe = LogInOther("device-zoe");
             InviteFrom(zoe, "Zoe Quinn", Me);
             // The inbox makes a message of each gift: "slot:record", style points in the title.
-            foreach (NotificationUserGiftGive gift in new[] { GiftFrom(zoe, "hat:crown", 5), GiftFrom(zoe, "top:crop_top", 25) })
-            {
-                string[] item = gift.giftIds[0].Split(':');
-                WebMsgClothingGift message = new WebMsgClothingGift(AckEntry.NotificationType.NotificationUserGiftGive, gift.id, "inbox_body_gift", null, "inbox_title_gift", item[0], item[1], gift.dateCreated);
-                message.AddExtraParam("stylePoints", int.Parse(gift.title));
-                NetworkManager.Instance.userInfo.userInbox.Add(message);
-            }
+            GiftFrom(zoe, "hat:crown", 5);
+            GiftFrom(zoe, "top:crop_top", 25);
             SyncInbox();
             new GameObject("CameraBounds").AddComponent<RectTransform>();
             StarContactsWindow window = MessagesTab();
 
             // A gift of an item the clothing lists do not have still lets every message get its row.
             Assert.Equal(3, Rows(window).Count);
-            Assert.Equal("inbox_title_user_friend_invite_ORIGINAL", MessageRow(window, 2).headerText.text);
+            Assert.Equal("inbox_title_user_friend_invite_ORIGINAL", MessageRow(window, 0).headerText.text);
 
-            Answer(window, 1, 0);
+            Answer(window, 2, 0);
             Assert.True(StarPlayerInfo.Instance.OwnsCustomization(StarSpineInfo.ConvertCustomizationNameToPlayerInfo("girl", "top", "crop_top", "")));
             gtUnity.Objects.gtStaticComponent<gtRewardManager>.Instance.TriggerAllRewards();
             Assert.Equal(25, StarPlayerInfo.Instance.m_CurStyle);
@@ -587,9 +582,8 @@ namespace Game.Tests
         {
             Boot();
             PayloadSecurity zoe = LogInOther("device-zoe");
-            NotificationUserGiftGive gift = GiftFrom(zoe, "cash", 0);
-            WebMsgCurrencyGift message = new WebMsgCurrencyGift(AckEntry.NotificationType.NotificationUserGiftGive, gift.id, "inbox_body_currency_gift", null, "inbox_title_currency_gift", "cash", 250, gift.dateCreated);
-            NetworkManager.Instance.userInfo.userInbox.Add(message);
+            GiftFrom(zoe, "cash:250", 0);
+            SyncInbox();
             int cash = StarPlayerInfo.Instance.m_Cash;
             StarContactsWindow window = MessagesTab();
 
