@@ -87,13 +87,12 @@ public class AIAPManager
 
 			if (e.ResponseOrigin == ResponseOrigin.PurchaseResponse)
 			{
-                // These events are raised without a null check, so a receipt arriving with no
-                // subscriber throws.
-                onTransactionCompleted(receipt.Sku, 1, receipt.Token, receipt.Data);
+                // A receipt arriving before anyone listens stays pending until the next restore.
+                onTransactionCompleted?.Invoke(receipt.Sku, 1, receipt.Token, receipt.Data);
 			}
 			else if (e.ResponseOrigin == ResponseOrigin.RestoreResponse)
 			{
-                onTransactionRestored(receipt.Sku, 1, receipt.Token, receipt.Data);
+                onTransactionRestored?.Invoke(receipt.Sku, 1, receipt.Token, receipt.Data);
 			}
 			else // Unknown ResponseOrigin encountered
 			{

@@ -405,8 +405,8 @@ public class DailySpinManager : MonoBehaviour
 
     /// <summary>
     /// Shows a loading icon first, then tries the asset bundle, and falls back to a Resources
-    /// sprite under path if that fails. The spinSlot copy is refreshed on success because it was
-    /// filled before the load finished.
+    /// sprite under path if that fails. The spinSlot copy is refreshed with the sprite found because
+    /// it was filled before the load finished.
     /// </summary>
     private IEnumerator SetupThumbnail(SpinSlot spinSlot, GameObject sceneSlot, SpinSlot slot, string path, string iconName)
     {
@@ -437,6 +437,8 @@ public class DailySpinManager : MonoBehaviour
             slot.thumbnail = (Sprite)Resources.Load(slot.thumbnailPath, typeof(Sprite));
             if (slot.thumbnail != null)
             {
+                if (spinSlot != null)
+                    spinSlot.ReplaceSlot(slot);
                 if (sceneSlot != null)
                     sceneSlot.transform.GetChild(1).GetComponent<Image>().sprite = slot.thumbnail;
             }

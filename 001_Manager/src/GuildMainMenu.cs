@@ -162,6 +162,7 @@ public class GuildMainMenu : MonoBehaviour
 
     public void OnEnable()
     {
+        HasBeenDestroyed = false;
         string guildId = StarPlayerInfo.Instance.m_GuildId;
         if (string.IsNullOrEmpty(guildId))
         {
@@ -215,7 +216,7 @@ public class GuildMainMenu : MonoBehaviour
     public void OnDisable()
     {
         // Every server callback checks this flag and returns without touching the UI. This covers
-        // replies that arrive after the screen has been disabled.
+        // replies that arrive while the screen is disabled; OnEnable clears it.
         HasBeenDestroyed = true;
 
         BackKeyManager.Instance.RemoveFromStack(base.gameObject);
@@ -338,7 +339,7 @@ public class GuildMainMenu : MonoBehaviour
 		ApplicantsGroup.SetActive(false);
         if (null != ApplicantsButton)
         {
-			ApplicantsButton.color = selectedButtonColor;
+			ApplicantsButton.color = notSelectedButtonColor;
 		}
 
 		TriggerGigsRefresh();
@@ -615,6 +616,7 @@ public class GuildMainMenu : MonoBehaviour
                 }
 
                 Safe.SetActive( EditButton, OurLevel >= Member.ELevel.CEO );
+                RefreshTabButtons();
 
 				// cache out to player save and set variables
 				StarPlayerInfo.Instance.m_GuildDesc = response.guild.desc;
@@ -1278,8 +1280,8 @@ public class GuildMainMenu : MonoBehaviour
                     }
                 }
 
-                // Once the applicant info arrives, the member panels are redrawn.
-                foreach( GuildMainMenu_MemberPanel panel in memberPanels )
+                // Once the applicant info arrives, the applicant panels are redrawn.
+                foreach( GuildMainMenu_ApplicantPanel panel in applicantPanels )
                 {
                     panel.UpdateVisuals();
                 }

@@ -30,6 +30,7 @@ public class GuildMenuPickNewCEO : GuildPopupMenuBase
 		ClearCurrentResults();
 		SetAsNewCEOButton.interactable = false;
 		CancelButton.interactable = true;
+		allowButtons = true;
 		// Any request already in flight now belongs to an older generation and will not hide
 		// popups or show dialogs.
 		++requestInt;
@@ -184,8 +185,7 @@ public class GuildMenuPickNewCEO : GuildPopupMenuBase
 		
 		SetAsNewCEOButton.interactable = false;
 		CancelButton.interactable = false;
-		// Locks both buttons for the rest of this popup's life; allowButtons is never set back to
-		// true here.
+		// Locks both buttons until the popup is opened again (OnEnable).
 		allowButtons = false;
 		
 		GuildUtilityRequest request = new GuildUtilityRequest();

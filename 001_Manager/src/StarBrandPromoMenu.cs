@@ -163,8 +163,8 @@ public class StarBrandPromoMenu : MonoBehaviour
 			{
 				foreach (string option in options)
 				{
-					// Options are compared in lower case, so the cancel key after
-					// "cancelbuttonloc:" is lower-cased as well.
+					// Options are compared in lower case; the cancel key after
+					// "CancelButtonLoc:" keeps its case.
 					string currentOption = option.ToLowerInvariant();
 					if (currentOption == "hidestorebutton")
 					{
@@ -176,7 +176,7 @@ public class StarBrandPromoMenu : MonoBehaviour
 					}
 					else if (currentOption.StartsWith("cancelbuttonloc:"))
 					{
-						cancelLocKey = currentOption.Substring("cancelbuttonloc:".Length);
+						cancelLocKey = option.Substring("cancelbuttonloc:".Length);
 					}
 				}
 			}

@@ -203,12 +203,11 @@ public class StarOneTimeSaleMenu : MonoBehaviour
             }
             else
             {
-                // If the store has no valid product for this country's IAP id, the sale is removed
-                // and the popup destroyed before any price is shown. Nothing after this return
-                // runs for that popup.
+                // If the store has no valid product (yet) for this country's IAP id, the popup is
+                // destroyed before any price is shown; the sale stays for a later offer. Nothing
+                // after this return runs for that popup.
                 if (!AIAPManager.Instance.ValidProducts.ContainsKey(currentEvent.GetIapId(gtDevice.GetDeviceCountryCode())))
                 {
-                    StarOneTimeSaleManager.Instance.RemoveOneTimeSale(currentEvent);
                     Destroy(gameObject);
                     return;
                 }

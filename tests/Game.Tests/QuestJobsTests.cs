@@ -101,7 +101,7 @@ namespace Game.Tests
         public void Q1_QuestCatalogue_TakesTheQuestFilesAndRejectsBrokenQuests()
         {
             Boot();
-            Assert.Equal(new[] { "evergreen_social", "first_quest" }, Quests.GetQuests().Select(q => q.fileName).OrderBy(f => f));
+            Assert.Equal(new[] { "evergreen_social", "first_quest", "gig_duet_3hr_date" }, Quests.GetQuests().Select(q => q.fileName).OrderBy(f => f));
             QuestData first = Quests.GetQuests().Single(q => q.fileName == "first_quest");
             Assert.Equal("manager_contract", first.questGoals[1].goalCompletionOutcome.outcomeVarChanges[0].variableName);
 
@@ -120,7 +120,7 @@ namespace Game.Tests
                 Quest("range", "range", badRange),
                 badFail };
             foreach (QuestData quest in broken) Quests.AddQuestDataToList(quest);
-            Assert.Equal(2, Quests.GetQuests().Count);
+            Assert.Equal(3, Quests.GetQuests().Count);
 
             Quests.AddQuestDataToList(Quest("first_quest", "first_quest"), true);
             Assert.Same(first, Quests.GetQuests().Single(q => q.fileName == "first_quest"));

@@ -86,7 +86,8 @@ public abstract class gtGameManager : MonoBehaviour
 
     /// <summary>
     /// The first manager stays; a copy that comes with a reloaded first scene is removed. The
-    /// first scene starts under the cover, which OnStart fades away.
+    /// first scene starts under the cover, which OnStart fades away. The native plug-ins start
+    /// here, before the first-time startup reads them.
     /// </summary>
     void Awake()
     {
@@ -99,6 +100,7 @@ public abstract class gtGameManager : MonoBehaviour
         currentLocation = new Location( SceneManager.GetActiveScene().name );
         transitionType = TransitionType.Loading;
         ShowCover();
+        APluginManager.InitPluginsInAwake();
         OnFirstTimeStartup();
     }
 
@@ -112,11 +114,10 @@ public abstract class gtGameManager : MonoBehaviour
         OnUpdate( IsLoading );
     }
 
-    /// <summary> Once for each manager, in play: it outlives the scenes, starts the native plug-ins, and after a wipe it starts without the old save files. </summary>
+    /// <summary> Once for each manager, in play: it outlives the scenes, and after a wipe it starts without the old save files. </summary>
     protected virtual void OnFirstTimeStartup()
     {
         DontDestroyOnLoad( gameObject );
-        APluginManager.InitPluginsInAwake();
         // The quest manager is made here, before the managers' Start (StarRewardManager adds its
         // reward callback there), with the game's handlers of quest variable changes and events.
         if( !gtSingleton< QuestDataManager >.Exists() )

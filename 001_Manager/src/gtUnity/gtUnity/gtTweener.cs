@@ -25,7 +25,8 @@ public static class gtTweener
     /// </summary>
     public static gtTweenObject AddTween( gtImage target, int duration, EProgressStyle style, bool realTime = false, bool replaceTweens = false )
     {
-        if( replaceTweens ) s_tweens.RemoveAll( t => t.target == target );
+        // Tweens of images destroyed since (a scene change) are dropped.
+        s_tweens.RemoveAll( t => t.target == null || ( replaceTweens && t.target == target ) );
 
         gtTweenObject tween = new gtTweenObject( target, duration / 1000f, style, realTime );
         s_tweens.Add( tween );
