@@ -2,16 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using AppProtos;
-using gtUnity.Manager;
-using gtUnity.Objects;
 using gtUnity.UI;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
-using Environment = System.Environment;
 
 namespace Game.Tests
 {
@@ -20,58 +15,14 @@ namespace Game.Tests
     /// against a server stand-in, the album scenes' objects built with the fields the editor sets.
     /// Other players are other devices logged in to the same server.
     /// </summary>
-    public class AlbumJobsTests : IDisposable
+    public class AlbumJobsTests : ServerJobsBase
     {
-        readonly GameServerStandIn.GameServer server;
-        readonly string dataPath = Path.Combine(Path.GetTempPath(), "albumjobs-" + Guid.NewGuid().ToString("N"));
-
-        public AlbumJobsTests()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            server = new GameServerStandIn.GameServer(port);
-            server.Start();
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Url);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dataPath);
-        }
-
-        public void Dispose()
-        {
-            server.Dispose();
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
-            if (Directory.Exists(dataPath))
-            {
-                Directory.Delete(dataPath, true);
-            }
-        }
-
         #region Helpers
 
-        static void Boot()
+        new static void Boot()
         {
-            StarSyncProcess.InProgress = false;
-            UnityHost.Reset("loadscene", gtGameManager.kLoadLevelScene, GamePlayer.Program.k_FirstScene);
-            GamePlayer.Program.BuildLoadScene();
-            Assert.True(GamePlayer.Program.RunUntilScene(30 * 60));
-            GameObject camera = new GameObject("Main Camera");
-            camera.tag = "MainCamera";
-            camera.AddComponent<Camera>();
-            camera.AddComponent<SceneCamera>();
-        }
-
-        static void Run(Func<bool> done, int frames = 30)
-        {
-            Assert.True(UnityHost.RunUntil(done, frames));
-        }
-
-        static T Child<T>(GameObject parent, string name) where T : Component
-        {
-            GameObject child = new GameObject(name);
-            child.transform.SetParent(parent.transform);
-            return child.AddComponent<T>();
+            ServerJobsBase.Boot();
+            AddCamera("Main Camera");
         }
 
         static GameObject Child(GameObject parent, string name)
@@ -85,28 +36,6 @@ namespace Game.Tests
             UnityHost.RegisterResource(path, prefab);
             prefab.AddComponent<RectTransform>();
             return prefab;
-        }
-
-        static TResponse Post<TRequest, TResponse>(TRequest request, string path, PayloadSecurity player = null) where TResponse : class, new()
-        {
-            bool done = false;
-            GenericRestCall<TRequest, TResponse> call = new GenericRestCall<TRequest, TResponse>(request, path, (r, s, e) => done = true);
-            PayloadSecurity mine = NetworkUserProxy.Instance.PayloadSecurity;
-            NetworkUserProxy.Instance.PayloadSecurity = player ?? mine;
-            NetworkManager.Instance.StartCoroutine(NetworkManager.Instance.RestCall(call));
-            NetworkUserProxy.Instance.PayloadSecurity = mine;
-            Run(() => done);
-            return call.PayloadReply;
-        }
-
-        static PayloadSecurity LogInOther(string device)
-        {
-            return Post<LoginRequest, LoginResponse>(new LoginRequest { unityId = device }, "/api/login").payloadSecurity;
-        }
-
-        static string Me
-        {
-            get { return NetworkUserProxy.Instance.ZenmetorId; }
         }
 
         static StarDialogManager Dialog
@@ -305,8 +234,8 @@ namespace Game.Tests
         {
             Boot();
             AlbumPrefabs();
-            PayloadSecurity zoe = LogInOther("device-zoe");
-            PayloadSecurity bob = LogInOther("device-bob");
+            PayloadSecurity zoe = LogInOther("device-zoe").Security;
+            PayloadSecurity bob = LogInOther("device-bob").Security;
             Album first = ShareAlbum(zoe, "Zoe Quinn", "Neon Hearts", "bg_beach", 2000);
             Album second = ShareAlbum(bob, "Bob Marsh", "Night Drive", "bg_city", 1000);
             StarSyncProcess.Sync();

@@ -1,5 +1,4 @@
 using System.Linq;
-using gtUnity.Manager;
 using Xunit;
 
 namespace Game.Tests
@@ -8,13 +7,6 @@ namespace Game.Tests
     public class AnalyticsJobTests : ServerJobsBase
     {
         static StarAnalytics.Event Last => StarAnalytics.s_Events.Last();
-
-        static void Event(string type, params string[] eventParams)
-        {
-            QuestEventData data = new QuestEventData { eventType = type };
-            data.eventParams.AddRange(eventParams);
-            StarQuestEventHandler.QuestEvent(data);
-        }
 
         [Fact]
         public void N1_AnalyticsEvents_CarryThePlayerStateAndSkipEmptyAmounts()

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using GamePlayer;
 using gtUnity;
@@ -17,45 +15,9 @@ namespace Game.Tests
 {
     // Jobs B1-B9 and S1-S10: the boot and the session, run through the program's own start
     // (Player/Program.cs) against the server stand-in, with the saves in a fresh folder per test.
-    public class BootJobsTests : IDisposable
+    public class BootJobsTests : ServerJobsBase
     {
         const int k_MaxFrames = 30 * 60;
-
-        readonly string m_Data = Path.Combine(Path.GetTempPath(), "boot-jobs-" + Guid.NewGuid().ToString("N"));
-        readonly string m_OldData = Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH");
-        readonly string m_OldUrl = Environment.GetEnvironmentVariable("GAME_SERVER_URL");
-        readonly int m_Port = FreePort();
-        GameServerStandIn.GameServer m_Server;
-
-        public BootJobsTests()
-        {
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", m_Data);
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + m_Port + "/");
-        }
-
-        public void Dispose()
-        {
-            UnityHost.Reset();
-            m_Server?.Dispose();
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", m_OldUrl);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", m_OldData);
-            Directory.Delete(m_Data, true);
-        }
-
-        static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
-        void StartServer()
-        {
-            m_Server = new GameServerStandIn.GameServer(m_Port);
-            m_Server.Start();
-        }
 
         // A new run of the program: the engine starts empty (what the last run left is only on disk),
         // so do the game's own statics that outlive a scene, and the first scene is built as Program.Main builds it.
@@ -70,7 +32,7 @@ namespace Game.Tests
             Program.BuildLoadScene();
         }
 
-        static void Boot()
+        new static void Boot()
         {
             StartProgram();
             Assert.True(Program.RunUntilScene(k_MaxFrames));
@@ -88,13 +50,6 @@ namespace Game.Tests
 
         static StarPlayerInfo Player => StarPlayerInfo.Instance;
 
-        static void GoTo(string scene)
-        {
-            gtGameManager.StartSceneTransition(scene);
-            Assert.True(Program.RunUntilScene(k_MaxFrames));
-            Assert.Equal(scene, Scene);
-        }
-
         static void GameEvent(string name, params string[] args)
         {
             StarGameManager.Instance.HandledGameEvent(name, new List<object>(args));
@@ -103,7 +58,6 @@ namespace Game.Tests
         [Fact]
         public void B1_B4_B6_B9_Boot_ReachesTheFirstSceneLoggedInWithTheManagersSetUp()
         {
-            StartServer();
             StartProgram();
             PlayerPrefs.SetString("prizeType", "cash");
             PlayerPrefs.SetString("prizeInfo", "250");
@@ -127,12 +81,13 @@ namespace Game.Tests
             Assert.Equal(5, StarGameManager.Instance.GetComponent<StarContactManager>().contactsList.Count);
             Assert.Equal(1, gtVariableTable.GetValue("delete_contacts_enabled"));
             Assert.Equal("V1.0.0 A0P", gtVariableTable.GetString("version_info"));
-            Assert.True(File.Exists(Path.Combine(m_Data, StarPlayerInfo.kSaveGroup + StarProtoBufSerialization.kFileExtension)));
+            Assert.True(File.Exists(Path.Combine(dataPath, StarPlayerInfo.kSaveGroup + StarProtoBufSerialization.kFileExtension)));
         }
 
         [Fact]
         public void B1_ServerRefusing_ShowsRetry_AndRetryFinishesTheBoot()
         {
+            server.Stop();
             StartProgram();
             StarDialogManager dialogs = StarDialogManager.Instance;
 
@@ -143,7 +98,7 @@ namespace Game.Tests
             UnityHost.RunFrames(60);
             Assert.Equal("loadscene", Scene);
 
-            StartServer();
+            server.Start();
             dialogs.singleButton.onClick.Invoke();
 
             Assert.True(Program.RunUntilScene(k_MaxFrames));
@@ -173,7 +128,6 @@ namespace Game.Tests
         public void B8_IntroVideo_PlaysOnce_AndTheOptionsReplayTheLastWatched()
         {
             gtVariableTable.RemoveValue("intro_welcome");
-            StartServer();
 
             Assert.Equal(1, IntroPlays(() =>
             {
@@ -193,7 +147,6 @@ namespace Game.Tests
         [Fact]
         public void S1_AutosaveAndDemandSave_AreReadBackByTheNextRun()
         {
-            StartServer();
             Boot();
             Player.m_Cash = 1234;
             gtVariableTable.SetValue("met_manager", 1);
@@ -216,7 +169,6 @@ namespace Game.Tests
         [Fact]
         public void S2_PauseSavesAndSchedulesNotifications_ResumeClears_QuitSaves()
         {
-            StartServer();
             Boot();
             string user = NetworkUserProxy.Instance.ZenmetorId;
             StarNotificationManager notifications = StarGameManager.Instance.GetComponent<StarNotificationManager>();
@@ -245,7 +197,6 @@ namespace Game.Tests
         [Fact]
         public void S3_S4_NextRunResumesAtTheLastLocation_OrBeforeASpecialScene()
         {
-            StartServer();
             Boot();
             GoTo("club");
             Assert.Equal(Program.k_FirstScene, StarGameManager.Instance.GetPreviousLocation());
@@ -264,7 +215,6 @@ namespace Game.Tests
         [Fact]
         public void S5_RestartKeepsTheSave_WipeStartsANewPlayer()
         {
-            StartServer();
             Boot();
             StarGameManager manager = StarGameManager.Instance;
             Player.m_Cash = 4321;
@@ -286,7 +236,6 @@ namespace Game.Tests
         [Fact]
         public void S7_S8_S9_GameEvents_RunTheirQuestEventHandlers()
         {
-            StartServer();
             Boot();
 
             GameEvent("set_string", "band_name", "The Stars");
@@ -337,7 +286,6 @@ namespace Game.Tests
         [Fact]
         public void S9_Boot_RegistersEveryQuestEventNameToItsOwnHandler()
         {
-            StartServer();
             Boot();
 
             var handlers = (Dictionary<int, StarQuestEventHandler.QuestEventCallback>)typeof(StarQuestEventHandler)

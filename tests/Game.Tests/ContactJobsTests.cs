@@ -2,18 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using AppProtos;
 using gtUnity.GameSystems;
 using gtUnity.Manager;
-using gtUnity.Objects;
 using gtUnity.UI;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
-using Environment = System.Environment;
 
 namespace Game.Tests
 {
@@ -23,58 +19,14 @@ namespace Game.Tests
     /// stand-in, the contacts window built as the HUD scene holds it. Other players are other
     /// devices logged in to the same server.
     /// </summary>
-    public class ContactJobsTests : IDisposable
+    public class ContactJobsTests : ServerJobsBase
     {
-        readonly GameServerStandIn.GameServer server;
-        readonly string dataPath = Path.Combine(Path.GetTempPath(), "contactjobs-" + Guid.NewGuid().ToString("N"));
-
-        public ContactJobsTests()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            server = new GameServerStandIn.GameServer(port);
-            server.Start();
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Url);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dataPath);
-        }
-
-        public void Dispose()
-        {
-            server.Dispose();
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", null);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
-            if (Directory.Exists(dataPath))
-            {
-                Directory.Delete(dataPath, true);
-            }
-        }
-
         #region Helpers
 
-        static void Boot()
+        new static void Boot()
         {
-            StarSyncProcess.InProgress = false;
-            UnityHost.Reset("loadscene", gtGameManager.kLoadLevelScene, GamePlayer.Program.k_FirstScene);
-            GamePlayer.Program.BuildLoadScene();
-            Assert.True(GamePlayer.Program.RunUntilScene(30 * 60));
-            GameObject camera = new GameObject("Main Camera");
-            camera.tag = "MainCamera";
-            camera.AddComponent<Camera>();
-            camera.AddComponent<SceneCamera>().UnitySceneBackground = new GameObject("Background");
-        }
-
-        static void Run(Func<bool> done, int frames = 30)
-        {
-            Assert.True(UnityHost.RunUntil(done, frames));
-        }
-
-        static T Child<T>(GameObject parent, string name) where T : Component
-        {
-            GameObject child = new GameObject(name);
-            child.transform.SetParent(parent.transform);
-            return child.AddComponent<T>();
+            ServerJobsBase.Boot();
+            AddCamera("Main Camera").UnitySceneBackground = new GameObject("Background");
         }
 
         static GameObject Child(GameObject parent, string name)
@@ -231,31 +183,6 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Sends the request as another player (their session), runs until the reply is in.
-        /// </summary>
-        static TResponse Post<TRequest, TResponse>(TRequest request, string path, PayloadSecurity player = null) where TResponse : class, new()
-        {
-            bool done = false;
-            GenericRestCall<TRequest, TResponse> call = new GenericRestCall<TRequest, TResponse>(request, path, (r, s, e) => done = true);
-            PayloadSecurity mine = NetworkUserProxy.Instance.PayloadSecurity;
-            NetworkUserProxy.Instance.PayloadSecurity = player ?? mine;
-            NetworkManager.Instance.StartCoroutine(NetworkManager.Instance.RestCall(call));
-            NetworkUserProxy.Instance.PayloadSecurity = mine;
-            Run(() => done);
-            return call.PayloadReply;
-        }
-
-        static PayloadSecurity LogInOther(string device)
-        {
-            return Post<LoginRequest, LoginResponse>(new LoginRequest { unityId = device }, "/api/login").payloadSecurity;
-        }
-
-        static string Me
-        {
-            get { return NetworkUserProxy.Instance.ZenmetorId; }
-        }
-
-        /// <summary>
         /// Another player sends a friend invite (which also makes their name known to the server).
         /// </summary>
         static void InviteFrom(PayloadSecurity player, string name, string to)
@@ -265,17 +192,6 @@ namespace Game.Tests
             invite.receiverIds.Add(to);
             request.notificationUserFriendInvites.Add(invite);
             Assert.NotNull(Post<NotificationRequest, NotificationResponse>(request, "/api/notification", player));
-        }
-
-        static SyncResponse SyncAs(PayloadSecurity player)
-        {
-            return Post<SyncRequest, SyncResponse>(new SyncRequest(), "/api/sync", player);
-        }
-
-        static void SyncInbox()
-        {
-            StarSyncProcess.Sync();
-            Run(() => !StarSyncProcess.InProgress);
         }
 
         static StarDialogManager Dialog
@@ -299,8 +215,8 @@ namespace Game.Tests
         /// </summary>
         static (StarContactsWindow, PayloadSecurity zoe, PayloadSecurity bob) FriendsTab()
         {
-            PayloadSecurity zoe = LogInOther("device-zoe");
-            PayloadSecurity bob = LogInOther("device-bob");
+            PayloadSecurity zoe = LogInOther("device-zoe").Security;
+            PayloadSecurity bob = LogInOther("device-bob").Security;
             InviteFrom(zoe, "Zoe Quinn", Me);
             InviteFrom(bob, "Bob Marsh", Me);
             StarPlayerInfo.Instance.AddLocalFriendPlayerId(zoe.zenmetorId);
@@ -548,7 +464,7 @@ namespace Game.Tests
             Assert.Equal(new[] { bob.zenmetorId }, StarPlayerInfo.Instance.LocalFriendPlayerZenmetorIDs);
             Assert.Contains(zoe.zenmetorId, StarPlayerInfo.Instance.m_Unfriends);
             Assert.Equal(new[] { "Bob Marsh" }, Rows(window).Select(RowName));
-            NotificationUserFriendInvite notice = SyncAs(zoe).notificationUserFriendInvites.Single();
+            NotificationUserFriendInvite notice = ServerSync(zoe).notificationUserFriendInvites.Single();
             Assert.True(notice.unfriend);
             Assert.Equal(Me, notice.senderId);
         }
@@ -557,12 +473,12 @@ namespace Game.Tests
         public void I4_ClothingGift_AcceptedGivesTheItemAndItsStyleAndAnUnlistedItemKeepsTheInbox()
         {
             Boot();
-            PayloadSecurity zoe = LogInOther("device-zoe");
+            PayloadSecurity zoe = LogInOther("device-zoe").Security;
             InviteFrom(zoe, "Zoe Quinn", Me);
             // The inbox makes a message of each gift: "slot:record", style points in the title.
             GiftFrom(zoe, "hat:crown", 5);
             GiftFrom(zoe, "top:crop_top", 25);
-            SyncInbox();
+            Sync();
             new GameObject("CameraBounds").AddComponent<RectTransform>();
             StarContactsWindow window = MessagesTab();
 
@@ -581,9 +497,9 @@ namespace Game.Tests
         public void I5_CurrencyGift_AcceptedCreditsTheAmount()
         {
             Boot();
-            PayloadSecurity zoe = LogInOther("device-zoe");
+            PayloadSecurity zoe = LogInOther("device-zoe").Security;
             GiftFrom(zoe, "cash:250", 0);
-            SyncInbox();
+            Sync();
             int cash = StarPlayerInfo.Instance.m_Cash;
             StarContactsWindow window = MessagesTab();
 
@@ -598,12 +514,12 @@ namespace Game.Tests
         public void I6_FriendInvite_AcceptedMakesAFriendAndAnswersDeclinedDoesNot()
         {
             Boot();
-            PayloadSecurity zoe = LogInOther("device-zoe");
-            PayloadSecurity bob = LogInOther("device-bob");
+            PayloadSecurity zoe = LogInOther("device-zoe").Security;
+            PayloadSecurity bob = LogInOther("device-bob").Security;
             InviteFrom(zoe, "Zoe Quinn", Me);
             InviteFrom(bob, "Bob Marsh", Me);
             StarPlayerInfo.Instance.m_Unfriends.Add(zoe.zenmetorId);
-            SyncInbox();
+            Sync();
             StarContactsWindow window = MessagesTab();
             Assert.True(MessageRow(window, 0).buttonGroups[1].gameObject.activeSelf);
 
@@ -612,9 +528,9 @@ namespace Game.Tests
             Assert.Equal(new[] { zoe.zenmetorId }, StarPlayerInfo.Instance.LocalFriendPlayerZenmetorIDs);
             Assert.DoesNotContain(zoe.zenmetorId, StarPlayerInfo.Instance.m_Unfriends);
             Assert.Empty(Rows(window));
-            NotificationUserFriendInvite answer = SyncAs(zoe).notificationUserFriendInvites.Single();
+            NotificationUserFriendInvite answer = ServerSync(zoe).notificationUserFriendInvites.Single();
             Assert.Equal((SourceType.FOLLOWUP, Me, false), (answer.source, answer.senderId, answer.unfriend));
-            Assert.Empty(SyncAs(bob).notificationUserFriendInvites);
+            Assert.Empty(ServerSync(bob).notificationUserFriendInvites);
             Assert.Empty(Post<SyncRequest, SyncResponse>(new SyncRequest(), "/api/sync").notificationUserFriendInvites);
         }
 
@@ -622,20 +538,20 @@ namespace Game.Tests
         public void I7_PartyInvite_AcceptedGivesThePerfumeAndAnswersTheHost()
         {
             Boot();
-            PayloadSecurity zoe = LogInOther("device-zoe");
+            PayloadSecurity zoe = LogInOther("device-zoe").Security;
             NotificationRequest request = new NotificationRequest();
             NotificationUserPartyInvite invite = new NotificationUserPartyInvite { source = SourceType.ORIGINAL, senderName = "Zoe Quinn", choice = (int)StarConsumableManager.ConsumableType.Date, msgType = NotificationUserPartyInvite.MsgType.REQUEST };
             invite.receiverIds.Add(Me);
             request.notificationUserPartyInvites.Add(invite);
             Post<NotificationRequest, NotificationResponse>(request, "/api/notification", zoe);
-            SyncInbox();
+            Sync();
             StarContactsWindow window = MessagesTab();
 
             Answer(window, 0, 1);
             Assert.True(Dialog.isOpened);
             gtUnity.Objects.gtStaticComponent<gtRewardManager>.Instance.TriggerAllRewards();
             Assert.Equal(1, StarPlayerInfo.Instance.NumConsumables(StarConsumableManager.ConsumableType.Date));
-            NotificationUserPartyInvite answer = SyncAs(zoe).notificationUserPartyInvites.Single();
+            NotificationUserPartyInvite answer = ServerSync(zoe).notificationUserPartyInvites.Single();
             Assert.Equal((SourceType.FOLLOWUP, NotificationUserPartyInvite.MsgType.RESPONSE, (int)StarConsumableManager.ConsumableType.Date, Me),
                 (answer.source, answer.msgType, answer.choice, answer.senderId));
         }
@@ -683,7 +599,7 @@ namespace Game.Tests
             Dialog.secondButton.onClick.Invoke();
             Run(() => !StarLoginProcess.InProgress);
             Assert.Equal("fb-new", NetworkUserProxy.Instance.FacebookLoginId);
-            PayloadSecurity zoe = LogInOther("device-zoe");
+            PayloadSecurity zoe = LogInOther("device-zoe").Security;
             FindZenmetorIdsRequest find = new FindZenmetorIdsRequest();
             find.socialIds.Add(new SocialId { id = "fb-new", type = SocialId.SocialIdTypeEnum.FACEBOOK });
             Assert.Equal(Me, Post<FindZenmetorIdsRequest, FindZenmetorIdsResponse>(find, "/api/findids", zoe).socialIdZenmetorIds.Single().zenmetorId);

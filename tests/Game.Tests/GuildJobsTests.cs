@@ -2,60 +2,32 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
-using System.Reflection;
-using Environment = System.Environment;
 using AppProtos;
 using gtUnity;
 using gtUnity.GameSystems;
 using gtUnity.Manager;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
 {
     // Jobs G1-G10: the record label (guild) screens of the booted game against the server stand-in;
     // a second user (and a third) talks to the same server over HTTP as another phone would.
-    public class GuildJobsTests : IDisposable
+    public class GuildJobsTests : ServerJobsBase
     {
         const string kGig = "gig_duet_3hr_date";
 
-        readonly string dataDir = Path.Combine(Path.GetTempPath(), "guildjobs-" + Guid.NewGuid().ToString("N"));
-        readonly string oldData = Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH");
-        readonly string oldUrl = Environment.GetEnvironmentVariable("GAME_SERVER_URL");
-        readonly GameServerStandIn.GameServer server;
         /// <summary>The player's own session: what the player did before the test (made a label, took members in).</summary>
         readonly Peer me;
 
-        public GuildJobsTests()
+        public GuildJobsTests() : base(new[] { kGig })
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            server = new GameServerStandIn.GameServer(port, new[] { kGig });
-            server.Start();
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Url);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dataDir);
-            UnityHost.Reset("loadscene", gtGameManager.kLoadLevelScene, GamePlayer.Program.k_FirstScene);
-            GamePlayer.Program.BuildLoadScene();
-            Assert.True(GamePlayer.Program.RunUntilScene(30 * 60));
+            Boot();
             StarPlayerInfo.Instance.m_CharacterFirstName = "Ann";
             StarPlayerInfo.Instance.m_CharacterLastName = "Lee";
             me = new Peer(server.Url, NetworkUserProxy.Instance.PayloadSecurity);
             RegisterPopups();
-        }
-
-        public void Dispose()
-        {
-            UnityHost.Reset();
-            server.Dispose();
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", oldUrl);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", oldData);
-            try { Directory.Delete(dataDir, true); } catch (IOException) { }
         }
 
         #region Helpers
@@ -126,38 +98,6 @@ namespace Game.Tests
         static void InGuild(string guildId)
         {
             StarPlayerInfo.Instance.m_GuildId = guildId;
-        }
-
-        static GameObject Node(GameObject parent, string name)
-        {
-            GameObject child = new GameObject(name);
-            child.transform.SetParent(parent.transform);
-            return child;
-        }
-
-        static T Child<T>(GameObject parent, string name) where T : Component
-        {
-            return Node(parent, name).AddComponent<T>();
-        }
-
-        /// <summary>What the editor sets: each unset public object field of c gets a child of that name holding its type.</summary>
-        static T Wire<T>(T c) where T : Component
-        {
-            foreach (FieldInfo field in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-            {
-                if ((field.GetValue(c) as UnityEngine.Object) != null)
-                    continue;
-                if (field.FieldType == typeof(GameObject))
-                    field.SetValue(c, Node(c.gameObject, field.Name));
-                else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
-                {
-                    Component part = Node(c.gameObject, field.Name).AddComponent(field.FieldType);
-                    if (part is Button)
-                        Child<Text>(part.gameObject, "Label");
-                    field.SetValue(c, part);
-                }
-            }
-            return c;
         }
 
         /// <summary>A popup prefab of the guild screen: the popup object holding Frame/name with the menu.</summary>

@@ -1,9 +1,4 @@
 using System;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using GamePlayer;
-using gtUnity.Manager;
 using gtUnity.Objects;
 using UnityEngine;
 using UnityEngine.UI;
@@ -13,40 +8,12 @@ namespace Game.Tests
 {
     // Job U4: scene objects register with the game manager's StarInputHandler in their Start, and the
     // handler switches the buttons, the blocker, the camera's scrolling and the named windows.
-    public class InputGatingTests : IDisposable
+    public class InputGatingTests : ServerJobsBase
     {
-        readonly string m_Data = Path.Combine(Path.GetTempPath(), "input-gating-" + Guid.NewGuid().ToString("N"));
-        readonly string m_OldData = Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH");
-        readonly string m_OldUrl = Environment.GetEnvironmentVariable("GAME_SERVER_URL");
-        readonly GameServerStandIn.GameServer m_Server = new GameServerStandIn.GameServer(FreePort());
-
         // The game as the program starts it, in its first scene.
         public InputGatingTests()
         {
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", m_Data);
-            m_Server.Start();
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", m_Server.Url);
-            UnityHost.Reset("loadscene", gtGameManager.kLoadLevelScene, Program.k_FirstScene);
-            Program.BuildLoadScene();
-            Assert.True(Program.RunUntilScene(30 * 60));
-        }
-
-        public void Dispose()
-        {
-            UnityHost.Reset();
-            m_Server.Dispose();
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", m_OldUrl);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", m_OldData);
-            Directory.Delete(m_Data, true);
-        }
-
-        static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
+            Boot();
         }
 
         static StarInputHandler Handler => StarGameManager.Instance.GetComponent<StarInputHandler>();

@@ -1,8 +1,5 @@
-using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using gtUnity;
 using gtUnity.GameSystems;
 using gtUnity.Manager;
@@ -17,51 +14,18 @@ namespace Game.Tests
     // Jobs P1-P15: projects, dates and the HUD play loop in the booted game (ProjectManager with
     // StarProjectController on the game manager, the game data lists), against the server stand-in.
     // The scene parts the editor would author are built here.
-    public class ProjectJobsTests : IClassFixture<ProjectJobsTests.Server>
+    public class ProjectJobsTests : ServerJobsBase
     {
-        public sealed class Server : IDisposable
-        {
-            public readonly GameServerStandIn.GameServer Game;
-            public readonly string DataPath = Path.Combine(Path.GetTempPath(), "projectjobs-" + Guid.NewGuid().ToString("N"));
-
-            public Server()
-            {
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                Game = new GameServerStandIn.GameServer(port);
-                Game.Start();
-            }
-
-            public void Dispose()
-            {
-                Game.Dispose();
-                if (Directory.Exists(DataPath)) Directory.Delete(DataPath, true);
-            }
-        }
-
-        readonly Server m_Server;
-
-        public ProjectJobsTests(Server server)
-        {
-            m_Server = server;
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Game.Url);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", server.DataPath);
-        }
-
         static ProjectManager Projects => ProjectManager.Instance;
         static StarPlayerInfo Player => StarPlayerInfo.Instance;
         static int Hash(string name) => gtHelpers.Hash(name);
 
         // The program's boot of a new player up to its first scene, and that scene's camera.
-        void Boot()
+        new void Boot()
         {
-            if (Directory.Exists(m_Server.DataPath)) Directory.Delete(m_Server.DataPath, true);
+            if (Directory.Exists(dataPath)) Directory.Delete(dataPath, true);
             gtSingleton<QuestDataManager>.Destroy();
-            UnityHost.Reset("loadscene", gtGameManager.kLoadLevelScene, GamePlayer.Program.k_FirstScene);
-            GamePlayer.Program.BuildLoadScene();
-            Assert.True(GamePlayer.Program.RunUntilScene(30 * 60));
+            ServerJobsBase.Boot();
             foreach (string name in new[] { "allow_date_chain", "date_chain_progress", "date_chain_chat_open", "date_chain_npc", "recording_started" })
                 gtVariableTable.SetValue(name, 0);
             SceneParts();
@@ -77,28 +41,11 @@ namespace Game.Tests
         // The scene's camera and play area.
         static void SceneParts()
         {
-            GameObject camera = new GameObject("SceneCamera");
-            camera.tag = "MainCamera";
-            camera.AddComponent<Camera>();
-            camera.AddComponent<SceneCamera>().UnitySceneBackground = new GameObject("Background");
+            AddCamera("SceneCamera").UnitySceneBackground = new GameObject("Background");
             RectTransform bounds = new GameObject("CameraBounds").AddComponent<RectTransform>();
             bounds.sizeDelta = new Vector2(1000, 600);
         }
 
-
-        static GameObject Child(GameObject parent, string name)
-        {
-            GameObject child = new GameObject(name);
-            child.transform.SetParent(parent.transform);
-            return child;
-        }
-
-        static T Child<T>(GameObject parent, string name) where T : Component => Child(parent, name).AddComponent<T>();
-
-        static void Event(string type, params string[] args)
-        {
-            StarQuestEventHandler.QuestEvent(new QuestEventData { eventType = type, eventParams = args.ToList() });
-        }
 
         // The project auditioned and at work; its role's time then passes.
         static ProjectInstance WorkedProject(string name)
@@ -114,12 +61,12 @@ namespace Game.Tests
         static StarConsumableManager ConsumableWindow()
         {
             StarDialogManager dialogs = StarDialogManager.Instance;
-            GameObject blocker = Child(dialogs.gameObject, "InputBlocker");
+            GameObject blocker = Node(dialogs.gameObject, "InputBlocker");
             dialogs.m_inputBlocker = blocker.AddComponent<StarInputBlocker>();
-            dialogs.m_inputBlocker.inputBlockerPanel = Child(blocker, "Panel");
-            GameObject root = Child(dialogs.gameObject, "ConsumableWindow");
+            dialogs.m_inputBlocker.inputBlockerPanel = Node(blocker, "Panel");
+            GameObject root = Node(dialogs.gameObject, "ConsumableWindow");
             StarConsumableManager window = root.AddComponent<StarConsumableManager>();
-            window.consumableWindowBox = Child(root, "Box");
+            window.consumableWindowBox = Node(root, "Box");
             window.consumableWindowBox.SetActive(false);
             window.inlineDescription = Child<Text>(root, "Inline");
             window.bannerDescription = Child<Text>(root, "Banner");
@@ -132,13 +79,13 @@ namespace Game.Tests
                 window.bottleIconLoaders[i] = Child<Image>(root, "Bottle" + i).gameObject.AddComponent<StarSpriteBundleLoader>();
                 window.logoIconLoaders[i] = Child<Image>(root, "Logo" + i).gameObject.AddComponent<StarSpriteBundleLoader>();
             }
-            GameObject icon = Child(root, "Notifier");
+            GameObject icon = Node(root, "Notifier");
             window.notifier = icon.AddComponent<ConsumableNotifier>();
             window.notifier.consumableManager = window;
             window.notifier.consumableIcon = Child<Image>(icon, "Icon");
             window.notifier.consumableIconLoader = window.notifier.consumableIcon.gameObject.AddComponent<StarSpriteBundleLoader>();
-            window.notifier.usedConsumableParticles = Child(icon, "Used");
-            window.notifier.appearConsumableParticles = Child(icon, "Appear");
+            window.notifier.usedConsumableParticles = Node(icon, "Used");
+            window.notifier.appearConsumableParticles = Node(icon, "Appear");
             dialogs.consumableWindow = window;
             UnityHost.Frame();
             return window;
@@ -210,22 +157,22 @@ namespace Game.Tests
 
             GameObject hud = new GameObject("ProjectComplete");
             StarProjectComplete popup = hud.AddComponent<StarProjectComplete>();
-            popup.projectCompletePopup = Child(hud, "Popup");
+            popup.projectCompletePopup = Node(hud, "Popup");
             popup.projectCompletePopup.AddComponent<gtImage>();
             popup.starsAdviceToolTip = Child<Text>(hud, "StarsAdvice");
             popup.npcsAdviceToolTip = Child<Text>(hud, "NpcsAdvice");
-            popup.cashRating = Child(hud, "CashRating");
+            popup.cashRating = Node(hud, "CashRating");
             popup.cashAddedText = Child<Text>(hud, "Cash");
             popup.xpAddedText = Child<Text>(hud, "Xp");
-            popup.assistance = Child(hud, "Assistance");
+            popup.assistance = Node(hud, "Assistance");
             popup.assistanceText = Child<Text>(hud, "AssistanceText");
-            popup.assistanceList = Child(hud, "AssistanceList");
-            popup.fans = Child(hud, "Fans");
+            popup.assistanceList = Node(hud, "AssistanceList");
+            popup.fans = Node(hud, "Fans");
             popup.relationshipText = Child<Text>(hud, "Relationship");
             foreach (string group in new[] { "stars", "hearts", "martinis" })
             {
-                GameObject icons = Child(hud, group);
-                for (int i = 0; i < 10; i++) Child(icons, group + i);
+                GameObject icons = Node(hud, group);
+                for (int i = 0; i < 10; i++) Node(icons, group + i);
                 typeof(StarProjectComplete).GetField(group).SetValue(popup, icons);
             }
             int cash = Player.m_Cash, xp = Player.m_CurXP;
@@ -390,8 +337,8 @@ namespace Game.Tests
             meter.m_fill_icon = Child<RectTransform>(root, "FillIcon").gameObject;
             meter.fullParticles = Child<ParticleSystem>(root, "Full");
             meter.fullParticlesBurst = Child<ParticleSystem>(root, "Burst");
-            meter.creationObject = Child(root, "Creation");
-            meter.promotionObject = Child(root, "Promotion");
+            meter.creationObject = Node(root, "Creation");
+            meter.promotionObject = Node(root, "Promotion");
             meter.albumImage = Child<RawImage>(root, "Album");
             meter.promotionSales = Child<Text>(root, "Sales");
             root.SetActive(true);

@@ -1,8 +1,5 @@
-using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using gtUnity.GameSystems;
 using gtUnity.Manager;
 using gtUnity.Objects;
@@ -14,39 +11,8 @@ namespace Game.Tests
 {
     // Jobs Q1-Q10: the quest manager as the booted game holds it (quest files loaded by the game
     // manager, the project manager's definitions, the quest HUD list), against the server stand-in.
-    public class QuestJobsTests : IClassFixture<QuestJobsTests.Server>
+    public class QuestJobsTests : ServerJobsBase
     {
-        public sealed class Server : IDisposable
-        {
-            public readonly GameServerStandIn.GameServer Game;
-            public readonly string DataPath = Path.Combine(Path.GetTempPath(), "questjobs-" + Guid.NewGuid().ToString("N"));
-
-            public Server()
-            {
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                Game = new GameServerStandIn.GameServer(port);
-                Game.Start();
-            }
-
-            public void Dispose()
-            {
-                Game.Dispose();
-                if (Directory.Exists(DataPath)) Directory.Delete(DataPath, true);
-            }
-        }
-
-        readonly Server m_Server;
-
-        public QuestJobsTests(Server server)
-        {
-            m_Server = server;
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Game.Url);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", server.DataPath);
-        }
-
         static QuestDataManager Quests => gtSingleton<QuestDataManager>.Instance;
         static int Hash(string name) => gtHelpers.Hash(name);
         static ActiveQuest Active(string file) => Quests.GetActiveQuestById(Hash(file));
@@ -54,23 +20,10 @@ namespace Game.Tests
         // The program's boot up to its first scene; without keepSaves a new player starts.
         void Boot(bool keepSaves = false)
         {
-            if (!keepSaves && Directory.Exists(m_Server.DataPath)) Directory.Delete(m_Server.DataPath, true);
+            if (!keepSaves && Directory.Exists(dataPath)) Directory.Delete(dataPath, true);
             gtSingleton<QuestDataManager>.Destroy();
-            UnityHost.Reset("loadscene", gtGameManager.kLoadLevelScene, GamePlayer.Program.k_FirstScene);
-            GamePlayer.Program.BuildLoadScene();
-            Assert.True(GamePlayer.Program.RunUntilScene(30 * 60));
-            GameObject camera = new GameObject("SceneCamera");
-            camera.tag = "MainCamera";
-            camera.AddComponent<Camera>();
-            camera.AddComponent<SceneCamera>().UnitySceneBackground = new GameObject("Background");
-        }
-
-
-        static GameObject Child(GameObject parent, string name)
-        {
-            GameObject child = new GameObject(name);
-            child.transform.SetParent(parent.transform);
-            return child;
+            ServerJobsBase.Boot();
+            AddCamera("SceneCamera").UnitySceneBackground = new GameObject("Background");
         }
 
         static QuestGoalData Goal(string type, string hash1, int reveal = -1)
@@ -83,11 +36,6 @@ namespace Game.Tests
             QuestData quest = new QuestData { questName = name, fileName = file };
             quest.questGoals.AddRange(goals);
             return quest;
-        }
-
-        static void Event(string type, params string[] args)
-        {
-            StarQuestEventHandler.QuestEvent(new QuestEventData { eventType = type, eventParams = args.ToList() });
         }
 
         static void SetVar(string name, int value)
@@ -285,9 +233,9 @@ namespace Game.Tests
             Boot();
             GameObject hud = new GameObject("GoalsHud");
             StarGoalsHud goals = hud.AddComponent<StarGoalsHud>();
-            goals.m_QuestName = Child(hud, "Quest").AddComponent<Text>();
-            goals.m_GoalName = Child(hud, "Goal").AddComponent<Text>();
-            goals.m_GoalBar = Child(hud, "Bar").AddComponent<Image>();
+            goals.m_QuestName = Node(hud, "Quest").AddComponent<Text>();
+            goals.m_GoalName = Node(hud, "Goal").AddComponent<Text>();
+            goals.m_GoalBar = Node(hud, "Bar").AddComponent<Image>();
             Quests.AddQuestDataToList(Quest("promo", "promo", Goal("var", "promo_a"), Goal("var", "promo_b"), Goal("project", "procedural_promo_project_1")));
             Quests.StartQuest(Hash("promo"));
             ActiveQuest promo = Active("promo");

@@ -2,10 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using Environment = System.Environment;
 using gtUnity;
 using gtUnity.Manager;
 using gtUnity.UI;
@@ -22,37 +19,20 @@ namespace Game.Tests
     // Jobs D1-D5 (the daily spin wheel, seeded) and the headless parts of M1-M6 (store, ads, support,
     // sale and promo popups) in the booted game; the store stand-in sells nothing unless the test
     // hands over a receipt.
-    public class SpinAndStoreJobsTests : IDisposable
+    public class SpinAndStoreJobsTests : ServerJobsBase
     {
-        readonly string dataDir = Path.Combine(Path.GetTempPath(), "spinstore-" + Guid.NewGuid().ToString("N"));
-        readonly string oldData = Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH");
-        readonly string oldUrl = Environment.GetEnvironmentVariable("GAME_SERVER_URL");
-        readonly GameServerStandIn.GameServer server;
-
         public SpinAndStoreJobsTests()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            server = new GameServerStandIn.GameServer(port);
-            server.Start();
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Url);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dataDir);
             NewAppRun();
             // The build's properties name its managed (non-consumable) store items.
             AJavaTools.Properties.SetProperty("IAP_MANAGED_ITEMS", "vip_pass");
             UnityHost.Reset("loadscene", gtGameManager.kLoadLevelScene, GamePlayer.Program.k_FirstScene);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             AJavaTools.Properties.SetProperty("BUILD_TYPE", "google");
-            UnityHost.Reset();
-            server.Dispose();
-            Environment.SetEnvironmentVariable("GAME_SERVER_URL", oldUrl);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", oldData);
-            try { Directory.Delete(dataDir, true); } catch (IOException) { }
+            base.Dispose();
         }
 
         #region Helpers
@@ -75,55 +55,17 @@ namespace Game.Tests
             ((IList)store.GetField("Owned", statics).GetValue(null)).Clear();
         }
 
-        static void Boot()
+        // The first scene was set up by the constructor (or the test, for a next start).
+        new static void Boot()
         {
             GamePlayer.Program.BuildLoadScene();
             Assert.True(GamePlayer.Program.RunUntilScene(30 * 60));
         }
 
-        static void GoTo(string scene)
-        {
-            gtGameManager.StartSceneTransition(scene);
-            Assert.True(GamePlayer.Program.RunUntilScene(30 * 20));
-            Assert.Equal(scene, SceneManager.GetActiveScene().name);
-        }
-
-        static GameObject Node(GameObject parent, string name)
-        {
-            GameObject child = new GameObject(name);
-            child.transform.SetParent(parent.transform);
-            return child;
-        }
-
-        static T Child<T>(GameObject parent, string name) where T : Component
-        {
-            return Node(parent, name).AddComponent<T>();
-        }
-
-        /// <summary>What the editor sets: each unset public object field of c gets a child of that name holding its type.</summary>
-        static T Wire<T>(T c) where T : Component
-        {
-            foreach (FieldInfo field in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-            {
-                if ((field.GetValue(c) as UnityEngine.Object) != null)
-                    continue;
-                if (field.FieldType == typeof(GameObject))
-                    field.SetValue(c, Node(c.gameObject, field.Name));
-                else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
-                {
-                    Component part = Node(c.gameObject, field.Name).AddComponent(field.FieldType);
-                    if (part is Button)
-                        Child<Text>(part.gameObject, "Label");
-                    field.SetValue(c, part);
-                }
-            }
-            return c;
-        }
-
         /// <summary>The daily_spin scene: the wheel with its six slots, the two characters, the popups.</summary>
         static DailySpinManager OpenDailySpin()
         {
-            GoTo("daily_spin");
+            GoTo("daily_spin", 30 * 20);
             GameObject root = new GameObject("DailySpin");
             root.SetActive(false);
             DailySpinManager spin = root.AddComponent<DailySpinManager>();
@@ -269,7 +211,7 @@ namespace Game.Tests
             Assert.Equal("top blouse", preview.slotName + " " + preview.customizationName);
 
             // Back from another scene without leaving the wheel: the same wheel is shown again.
-            GoTo(GamePlayer.Program.k_FirstScene);
+            GoTo(GamePlayer.Program.k_FirstScene, 30 * 20);
             Assert.Equal(wheel, Wheel(OpenDailySpin()));
         }
 
