@@ -109,7 +109,7 @@ namespace GameServerStandIn
                 {
                     Answer(context);
                 }
-                catch (Exception e) when (e is HttpListenerException || e is ObjectDisposedException || e is IOException)
+                catch (Exception e) when (e is HttpListenerException || e is ObjectDisposedException || e is IOException || e is InvalidOperationException)
                 {
                     Console.WriteLine("GameServer " + context.Request.Url.AbsolutePath + ": reply not sent: " + e.Message);
                 }
