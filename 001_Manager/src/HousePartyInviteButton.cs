@@ -15,7 +15,8 @@ public class HousePartyInviteButton : MonoBehaviour
 	public void OnClick()
 	{
 		gtVariableTable.SetValue("party_invite_slot", slotIndex);
-		StarContactsWindow.Instance.CreateContactsWindow(StarContactsWindow.Context.CallParty);
+		// The window has no Instance until it opens.
+		Object.FindObjectOfType<StarContactsWindow>().CreateContactsWindow(StarContactsWindow.Context.CallParty);
 	}
 
 	public static void SaveSlotInfo(int slot, string friendId, StarConsumableManager.ConsumableType type)
