@@ -16,7 +16,6 @@ public class StarBottomRightHud : MonoBehaviour
 	{
 		int count = NetworkManager.Instance != null ? NetworkManager.Instance.userInfo.userInbox.Count : 0;
 		Safe.SetActive(inboxBadge, count > 0);
-		if (inboxCountText != null)
-			inboxCountText.text = count.ToString();
+		Safe.SetText(inboxCountText, count.ToString());
 	}
 }
