@@ -484,7 +484,7 @@ namespace Game.Tests
 
             // A gift of an item the clothing lists do not have still lets every message get its row.
             Assert.Equal(3, Rows(window).Count);
-            Assert.Equal("inbox_title_user_friend_invite_ORIGINAL", MessageRow(window, 0).headerText.text);
+            Assert.Equal("Friend request", MessageRow(window, 0).headerText.text);
 
             Answer(window, 2, 0);
             Assert.True(StarPlayerInfo.Instance.OwnsCustomization(StarSpineInfo.ConvertCustomizationNameToPlayerInfo("girl", "top", "crop_top", "")));
@@ -563,10 +563,9 @@ namespace Game.Tests
             StarPlayerInfo.Instance.m_SongInfo.Add(new StarPlayerInfo.SongInfo { m_SongName = "Neon Hearts", m_AlbumID = "album-1" });
             PlayerSave.SongVoteReceivedMessage saved = new PlayerSave.SongVoteReceivedMessage { albumID = "album-1", dateCreated = 1700000000000, newVotes = 3, currentVotes = 7, currentServerSalesFromVotes = 1200 };
             ClientMsgVotesReceived message = new ClientMsgVotesReceived(new SongVoteReceivedMessageSaveData(saved));
-            gtUnity.gtVariableTable.SetString("inbox_body_votes_received", "%single_song_title%: %num_new_votes% new of %total_num_votes% votes, %song_sales_from_votes% of %total_song_sales_from_votes% sales");
-            Assert.Equal("Neon Hearts: 3 new of 7 votes, 1200 of 1200 sales", message.LocalizedBody);
+            Assert.Equal("Neon Hearts got 3 new votes (7 in all) and 1200 more sales (1200 in all).", message.LocalizedBody);
             saved.songExpired = true;
-            Assert.Equal("inbox_body_votes_received_songFinalized", new ClientMsgVotesReceived(new SongVoteReceivedMessageSaveData(saved)).LocalizedBody);
+            Assert.Equal("Voting on Neon Hearts is over: 7 votes brought 1200 sales.", new ClientMsgVotesReceived(new SongVoteReceivedMessageSaveData(saved)).LocalizedBody);
 
             NetworkManager.Instance.userInfo.userInbox.Add(message);
             StarContactsWindow window = MessagesTab();
@@ -579,23 +578,18 @@ namespace Game.Tests
         public void C12_Facebook_LinksANewAccountOrLoadsTheProfileAlreadyLinked()
         {
             Boot();
-            foreach (string key in new[] { "social_failed", "social_success", "social_firsttime" })
-            {
-                gtUnity.gtVariableTable.SetString(key, key);
-            }
-            gtUnity.gtVariableTable.SetString("social_reconnect", "Load {0}?");
             FB.Logout();
             StarFacebookManager facebook = new GameObject("Facebook").AddComponent<StarFacebookManager>();
             UnityHost.Frame();
 
             // Nobody signed in to Facebook: the login fails.
             facebook.LoginToFB();
-            Assert.Equal("social_failed", Dialog.bodyText.text);
+            Assert.Equal("Facebook login failed.", Dialog.bodyText.text);
 
             // An account no profile has: attached to this one, which logs in with it.
             FB.SetLoggedIn("fb-new", "token-new");
             facebook.facebook.Login();
-            Run(() => Dialog.bodyText.text == "social_firsttime");
+            Run(() => Dialog.bodyText.text == "Link this Facebook account to your game?");
             Dialog.secondButton.onClick.Invoke();
             Run(() => !StarLoginProcess.InProgress);
             Assert.Equal("fb-new", NetworkUserProxy.Instance.FacebookLoginId);
@@ -609,7 +603,7 @@ namespace Game.Tests
             InviteFrom(owner, "Ann Owner", zoe.zenmetorId);
             FB.SetLoggedIn("fb-owner", "token-owner");
             facebook.facebook.Login();
-            Run(() => Dialog.bodyText.text == "Load Ann Owner?");
+            Run(() => Dialog.bodyText.text == "This Facebook account has the profile of Ann Owner. Load it?");
             Dialog.secondButton.onClick.Invoke();
             Run(() => NetworkUserProxy.Instance.ZenmetorId == owner.zenmetorId);
             Assert.Equal("fb-owner", NetworkUserProxy.Instance.FacebookLoginId);
@@ -620,7 +614,6 @@ namespace Game.Tests
         public void C13_QQ_SignInLogsInWithTheAccountAndSignOutForgetsIt()
         {
             Boot();
-            gtUnity.gtVariableTable.SetString("general_log_out", "Log out");
             StarQQLogin qq = new GameObject("QQLogin").AddComponent<StarQQLogin>();
             qq.loginStatus = Child<Text>(qq.gameObject, "Label");
             UnityHost.Frame();

@@ -321,7 +321,7 @@ namespace Game.Tests
             create.OnCreateClick();
             Assert.False(create.createGuildButton.interactable);
             Frames();
-            Assert.EndsWith(": ALREADY_EXIST", Dialog().MainBodyText.text);
+            Assert.EndsWith(": A label with that name already exists.", Dialog().MainBodyText.text);
             Assert.True(create.createGuildButton.interactable);
             Assert.True(string.IsNullOrEmpty(StarPlayerInfo.Instance.m_GuildId));
             Dialog().OnButtonMiddleClick();

@@ -41,7 +41,7 @@ namespace Game.Tests
             Client friend = LogInOther("device-2");
 
             StarNoticeProcess.NotificationFriendInvite(friend.Id, SourceType.ORIGINAL);
-            Assert.Equal("friend_invite_has_been_sent", DialogText());
+            Assert.Equal("Your friend request was sent.", DialogText());
             PressDialogButton();
             Use(friend);
             Sync();
@@ -62,7 +62,7 @@ namespace Game.Tests
             Assert.Empty(ServerSync().notificationUserFriendInvites);
 
             StarNoticeProcess.NotificationFriendInvite(me.Id, SourceType.ORIGINAL);
-            Assert.Equal("friend_invite_cannot_send_to_self", DialogText());
+            Assert.Equal("You can't add yourself as a friend.", DialogText());
             Assert.False(StarNoticeProcess.InProgress);
         }
 

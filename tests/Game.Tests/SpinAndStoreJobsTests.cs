@@ -413,8 +413,6 @@ namespace Game.Tests
         [Fact]
         public void M5_OneTimeSale_ShowsTheStorePriceAndPaysOutOnlyForTheStoresReceipt()
         {
-            gtVariableTable.SetString("confirm_purchase_cancel", "Cancel");
-            gtVariableTable.SetString("confirm_purchase_buy", "Buy");
             // The store has not listed the sale's product yet: the popup closes, the sale stays for later.
             BootWithSales();
             Assert.Null(StarOneTimeSaleMenu.Instance);
@@ -456,8 +454,6 @@ namespace Game.Tests
         [Fact]
         public void M6_BrandPromo_ShowsItsOptionsBlocksInputAndItsStoreButtonOpensTheStore()
         {
-            gtVariableTable.SetString("contest_visit", "Enter now");
-            gtVariableTable.SetString("Contest_Rules", "Contest rules");
             BootWithSales();
             gtGameManager.StartSceneTransition(GamePlayer.Program.k_FirstScene);
             ArriveWithCamera(GamePlayer.Program.k_FirstScene);
@@ -465,7 +461,7 @@ namespace Game.Tests
             StarBrandPromoMenu promo = StarBrandPromoMenu.Instance;
             Assert.NotNull(promo);
             Assert.True(StarGameManager.Instance.GetComponent<StarInputHandler>().disabledButtons);
-            Assert.Equal("<missing event description>", promo.DescriptionText.text);
+            Assert.Equal("Enter the contest for a chance to win prizes!", promo.DescriptionText.text);
             Assert.Equal("Enter now", promo.ButtonVisitSiteText.text);
             Assert.False(promo.ButtonGoToStore.gameObject.activeSelf);
             Assert.Equal(new Vector3(300f, -400f, 0f), promo.ButtonVisitSite.transform.localPosition);
