@@ -62,10 +62,6 @@ public class AlbumDecoPurchaseMenu : MonoBehaviour {
 
 		previewImage.ClearImage(new Color(0f, 0f, 0f, 0f));
 
-		// The window opens before the lookup, so an unknown or free pack still shows it without a
-		// cost set up.
-		ShowWindow();
-
 		int sticker_idx = gtUnity.gtVariableTable.ListManager.Find("album_stickers:categories", stickerBundleName);
 		if (sticker_idx < 0) {
 			return;
@@ -74,7 +70,7 @@ public class AlbumDecoPurchaseMenu : MonoBehaviour {
 		string stickerName = gtUnity.gtVariableTable.ListManager.GetItemAtIndex("album_stickers:category_names", sticker_idx);
 		string stickerCost = gtUnity.gtVariableTable.ListManager.GetItemAtIndex("album_stickers:category_costs", sticker_idx);
 
-		// Free items get no buy button setup and keep the previous currCost.
+		// As for backgrounds, the window only opens for a pack that is found and not free.
 		if(stickerCost == "free") {
 			return;
 		}
@@ -88,6 +84,8 @@ public class AlbumDecoPurchaseMenu : MonoBehaviour {
 
 		currCost = new gtUnity.Manager.ChatCostItem(stickerCost);
 		purchaseBanner.SetupCost(currCost, purchase_callback);
+
+		ShowWindow();
 
 		int num_stickers = gtUnity.gtVariableTable.ListManager.GetListSize(gtHelpers.Hash("album_stickers:" + stickerBundleName));
 

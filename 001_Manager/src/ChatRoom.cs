@@ -64,6 +64,11 @@ public class ChatRoom
 			if (muteList.Contains(messages[i].playerId))
 			{
 				messages.RemoveAt(i);
+				// A read message going moves the marker down with it, so the unread stay unread.
+				if (i < previousMessageCount)
+				{
+					--previousMessageCount;
+				}
 			}
 		}
 	}
@@ -82,10 +87,10 @@ public class ChatRoom
 		// first removed.
 		if (messages.Count > k_MaxMessageHistory)
 		{
-			messages.RemoveRange(0, messages.Count - k_MaxMessageHistory);
-			// The offset of -1 keeps the previous-count marker aligned with messages after the
-			// oldest is dropped.
-			UpdateMessageCount(-1);
+			int dropped = messages.Count - k_MaxMessageHistory;
+			messages.RemoveRange(0, dropped);
+			// The marker moves down by the read messages dropped, so it stays on the same message.
+			previousMessageCount = Mathf.Max(0, previousMessageCount - dropped);
 		}
 	}
 

@@ -21,6 +21,13 @@ public class DecorationCategoryOption : MonoBehaviour {
 	void Update () {
 	}
 
+	// Hiding the menu (LoadMenu) stops the lock loop; it runs again when the menu is shown.
+	void OnEnable () {
+		if (savedType != null) {
+			StartCoroutine(updateLockedStatus());
+		}
+	}
+
 	public void Init(StarMenuController albumMenu, string nextMenuKey)
 	{
 		// Cache stuff

@@ -194,6 +194,8 @@ public class StarAlbumBackground : StarAlbumDecoration
 	
 	public override void OnSelect()
 	{
+		// Selected in the editor, the background follows a drag and a pinch.
+		EnableMovement();
 		if(StarAlbumMenuController.Exists())
 		{
 			StarAlbumMenuController.Instance.LoadMenu(selectedMenuKey(), selectedMenuSetupString);

@@ -127,6 +127,12 @@ public class StarAlbumRenderer : MonoBehaviour
 
 	public void RenderAlbumToMain(PlayerSave.AlbumSave album, bool selectable, Action finishedLoading)
 	{
+		// The main image shows one album: the decorations it held go first.
+		foreach (StarAlbumDecoration decoration in m_Decorations.Where(d => d != null && d.transform.parent == mainDisplayImage.transform).ToList())
+		{
+			m_Decorations.Remove(decoration);
+			Destroy(decoration.gameObject);
+		}
 		RenderAlbum(album, mainDisplayImage, TextureRenderer.RenderQuality.HIGH_RES, selectable, null, finishedLoading);
 	}
 

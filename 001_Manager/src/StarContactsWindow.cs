@@ -795,7 +795,7 @@ public class StarContactsWindow : gtUIObject
         string playerID = facebookFriendEntry.ZenmetorID;
 
         Close();
-        if (gtStaticComponent<StarDialogManager>.Instance.consumableWindow != null)
+        if (gtStaticComponent<StarDialogManager>.Instance.consumableInventory != null)
         {
             gtStaticComponent<StarDialogManager>.Instance.consumableInventory.Open(playerID);
         }

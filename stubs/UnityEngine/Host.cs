@@ -47,6 +47,8 @@ namespace UnityEngine
 			s_Frame = 0;
 			Time.timeScale = 1f;
 			Random.InitState(0);
+			Input.s_Touches = new Touch[0];
+			Input.s_Pointer = Vector3.zero;
 			QuitRequested = false;
 		}
 
@@ -76,12 +78,35 @@ namespace UnityEngine
 			}
 			s_Behaviours.RemoveAll(b => b.m_Destroyed);
 			Input.s_ReleasedKey = null;
+			for (int i = 0; i < Input.s_Touches.Length; i++) Input.s_Touches[i].deltaPosition = Vector2.zero;
 		}
 
 		/// <summary>The key is reported released (Input.GetKeyUp) during the next frame.</summary>
 		public static void ReleaseKey(KeyCode key)
 		{
 			Input.s_ReleasedKey = key;
+		}
+
+		/// <summary>
+		/// The fingers down from the next frame on, at these screen positions (none: all lifted). A finger
+		/// that was down reports its move from where it was as its deltaPosition for that frame; the
+		/// pointer follows the first finger, as on a phone.
+		/// </summary>
+		public static void SetTouches(params Vector2[] positions)
+		{
+			Touch[] touches = new Touch[positions.Length];
+			for (int i = 0; i < positions.Length; i++)
+			{
+				Vector2 from = i < Input.s_Touches.Length ? Input.s_Touches[i].position : positions[i];
+				touches[i] = new Touch { position = positions[i], deltaPosition = positions[i] - from };
+			}
+			Input.s_Touches = touches;
+			if (positions.Length > 0) Input.s_Pointer = positions[0];
+		}
+
+		public static void SetPointer(Vector2 position)
+		{
+			Input.s_Pointer = position;
 		}
 
 		public static void RunFrames(int n)

@@ -58,15 +58,22 @@ namespace UnityEngine
 		public Vector2 deltaPosition { get; set; }
 	}
 
-	// No input device: no touches, no keys, the pointer at the origin.
+	// No input device: the host sets the touches and the pointer (UnityHost.SetTouches, SetPointer);
+	// none are down and the pointer is at the origin until it does.
 	public sealed class Input
 	{
-		public static int touchCount { get { return 0; } }
+		internal static Touch[] s_Touches = new Touch[0];
+		internal static Vector3 s_Pointer;
+		public static int touchCount { get { return s_Touches.Length; } }
 		public static bool multiTouchEnabled { get; set; } = true;
-		public static Vector3 mousePosition { get { return Vector3.zero; } }
+		public static Vector3 mousePosition { get { return s_Pointer; } }
 		internal static KeyCode? s_ReleasedKey;
 		public static bool GetKeyUp(KeyCode key) { return s_ReleasedKey == key; }
-		public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds."); }
+		public static Touch GetTouch(int index)
+		{
+			if (index < 0 || index >= s_Touches.Length) throw new ArgumentException("Index out of bounds.");
+			return s_Touches[index];
+		}
 	}
 
 	public sealed class SystemInfo

@@ -11,7 +11,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Jobs A3, A6, A10 and A12 (album maker and album feed): the game booted as the program boots it
+    /// Jobs A2, A3, A5, A6, A10 and A12 (album maker and album feed): the game booted as the program boots it
     /// against a server stand-in, the album scenes' objects built with the fields the editor sets.
     /// Other players are other devices logged in to the same server.
     /// </summary>
@@ -84,6 +84,17 @@ namespace Game.Tests
             StarAlbumRenderer.Instance.spineRenderer = new GameObject("SpineRenderer").AddComponent<StarSpineRenderer>();
         }
 
+        /// <summary>
+        /// The album maker's menu controller with sub-menus of these names, over the editor.
+        /// </summary>
+        static StarAlbumMenuController AlbumMenus(StarAlbumEditor editor, params string[] keys)
+        {
+            StarAlbumMenuController menus = new GameObject("AlbumMenus").AddComponent<StarAlbumMenuController>();
+            menus.albumEditor = editor;
+            menus.menus = keys.Select(key => Node(menus.gameObject, key)).ToArray();
+            return menus;
+        }
+
         #endregion
 
         static StarPurchaseBanner Banner(GameObject parent)
@@ -115,6 +126,104 @@ namespace Game.Tests
 
             Assert.Equal(new[] { new Vector2(105, -55), new Vector2(215, -55), new Vector2(325, -55), new Vector2(435, -55), new Vector2(105, -165), new Vector2(215, -165) }, Layout(500));
             Assert.Equal(new[] { -55f, -165f, -275f, -385f, -495f, -605f }, Layout(80).Select(p => p.y));
+        }
+
+        [Fact]
+        public void A3_DecorationCategory_LocksWhenTheAlbumHoldsTheMostStickersAddedWhileItsMenuWasHidden()
+        {
+            Boot();
+            AlbumPrefabs();
+            StarAlbumMenuController menus = AlbumMenus(new GameObject("AlbumEditor").AddComponent<StarAlbumEditor>(), "add_design", "sticker_select");
+            DecorationCategoryOption stickers = Child<DecorationCategoryOption>(menus.menus[0], "Stickers");
+            AlbumStickerCreateButton sun = Child<AlbumStickerCreateButton>(menus.menus[1], "Sun");
+            sun.imageLoader = Child<Image>(sun.gameObject, "Image").gameObject.AddComponent<StarSpriteBundleLoader>();
+            UnityHost.Frame();
+            menus.LoadDefaultMenu(null);
+            stickers.Init(menus, "sticker_select");
+            stickers.SetLockIfCountReached<StarAlbumSticker>(1);
+            UnityHost.RunFrames(10);
+            Assert.False(stickers.locked);
+
+            stickers.OnClick();
+            Assert.False(menus.menus[0].activeSelf);
+            string bundle = Path.Combine(Application.persistentDataPath, "AssetBundles", "summer.1x");
+            Directory.CreateDirectory(Path.GetDirectoryName(bundle));
+            File.WriteAllText(bundle, "");
+            sun.SetImage("summer", "sun");
+            Run(() => sun.imageLoader.isDoneLoading);
+            sun.OnClick();
+            menus.LoadPreviousMenu();
+            Run(() => stickers.locked);
+            stickers.OnClick();
+            Assert.True(Dialog.isOpened);
+            Assert.True(menus.menus[0].activeSelf);
+        }
+
+        [Fact]
+        public void A2_EditCover_ShowsTheAlbumOnceOnTheMainImageHoweverOftenItIsEdited()
+        {
+            Boot();
+            AlbumPrefabs();
+            StarSelectionHandler selection = new GameObject("Selection").AddComponent<StarSelectionHandler>();
+            StarAlbumEditor editor = new GameObject("AlbumEditor").AddComponent<StarAlbumEditor>();
+            editor.previewImage = Child<RawImage>(editor.gameObject, "Preview");
+            ChooseAlbumOverlay overlay = new GameObject("Overlay").AddComponent<ChooseAlbumOverlay>();
+            overlay.albumMenu = AlbumMenus(editor, "select_album", "add_design");
+            overlay.useCoverButton = Child(overlay.gameObject, "UseCover");
+            PlayerSave.AlbumSave saved = new PlayerSave.AlbumSave { backgroundData = new PlayerSave.AlbumBackground { backgroundName = "bg_beach", sizeDeltaX = 900, sizeDeltaY = 600 } };
+            saved.stickerDataList.Add(new PlayerSave.AlbumSticker { bundleName = "summer", stickerName = "sun", sizeDeltaX = 120, sizeDeltaY = 80, orderInLayer = 1, scaleX = 1 });
+            SelectAlbumOption option = new GameObject("Album0").AddComponent<SelectAlbumOption>();
+            option.albumSave = saved;
+            option.selectedBorder = Child(option.gameObject, "Border");
+            UnityHost.Frame();
+            selection.Select(option);
+
+            Transform main = StarAlbumRenderer.Instance.mainDisplayImage.transform;
+            for (int edit = 0; edit < 2; edit++)
+            {
+                Run(() => !StarAlbumEditor.isLoading);
+                overlay.EditCover();
+                UnityHost.RunFrames(2);
+                Assert.Equal(2, main.childCount);
+            }
+        }
+
+        /// <summary>
+        /// One finger down at from, moved to each point in turn (a frame each), then lifted.
+        /// </summary>
+        static void Drag(Vector2 from, params Vector2[] to)
+        {
+            UnityHost.SetTouches(from);
+            UnityHost.Frame();
+            foreach (Vector2 point in to)
+            {
+                UnityHost.SetTouches(point);
+                UnityHost.Frame();
+            }
+            UnityHost.SetTouches();
+            UnityHost.Frame();
+        }
+
+        [Fact]
+        public void A5_Background_SelectedFollowsADragAndStaysOverTheAlbum()
+        {
+            Boot();
+            AlbumPrefabs();
+            new GameObject("Selection").AddComponent<StarSelectionHandler>();
+            PlayerSave.AlbumSave album = new PlayerSave.AlbumSave { backgroundData = new PlayerSave.AlbumBackground { backgroundName = "bg_beach", sizeDeltaX = 900, sizeDeltaY = 600 } };
+            bool built = false;
+            StarAlbumRenderer.Instance.RenderAlbumToMain(album, true, () => built = true);
+            Run(() => built);
+            StarAlbumBackground background = StarAlbumRenderer.Instance.mainDisplayImage.GetComponentInChildren<StarAlbumBackground>();
+            RectTransform rect = background.GetComponent<RectTransform>();
+
+            // The 900 wide background over the 600 square album pans 150 either way and not up or
+            // down.
+            background.OnPointerClick(new UnityEngine.EventSystems.PointerEventData(null));
+            Drag(Vector2.zero, new Vector2(60, 20), new Vector2(100, 40));
+            Assert.Equal(new Vector2(100, 0), rect.anchoredPosition);
+            Drag(new Vector2(250, 0), new Vector2(500, 100));
+            Assert.Equal(new Vector2(150, 0), rect.anchoredPosition);
         }
 
         [Fact]
@@ -154,6 +263,11 @@ namespace Game.Tests
             Assert.False(purchase.purchaseWindow.activeSelf);
             Assert.True(category.thisButton.interactable);
             Assert.Equal("Summer Fun", category.buyBanner.bannerText.text);
+
+            // A pack the game data does not list opens no window to buy it at the last price.
+            category.Init(null, "winter", "Winter", "prem:5", 1);
+            category.buyBanner.buyButton.onClick.Invoke();
+            Assert.False(purchase.purchaseWindow.activeSelf);
         }
 
         [Fact]

@@ -14,7 +14,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Jobs C3–C9, C12, C13, C19, C25 (contacts, friends, social) and I4–I8 (inbox, through the
+    /// Jobs C3–C9, C11–C13, C19, C25 (contacts, friends, social) and I4–I8 (inbox, through the
     /// contacts window's message rows): the game booted as the program boots it against a server
     /// stand-in, the contacts window built as the HUD scene holds it. Other players are other
     /// devices logged in to the same server.
@@ -575,6 +575,30 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void C11_AskFriendForPerfume_OpensTheInventoryForTheFriendAndSendsTheChosenPerfume()
+        {
+            Boot();
+            (StarContactsWindow window, PayloadSecurity zoe, _) = FriendsTab();
+            GameObject inventory = new GameObject("ConsumableInventory");
+            inventory.SetActive(false);
+            Dialog.consumableInventory = inventory.AddComponent<ConsumableInventoryWindow>();
+            GameObject hidden = new GameObject("Cards");
+            hidden.SetActive(false);
+            ConsumableInventoryCard card = Child<ConsumableInventoryCard>(hidden, "DateCard");
+            card.cardType = StarConsumableManager.ConsumableType.Date;
+
+            Click(Rows(window)[1]);
+            window.OnPartyInviteClicked();
+            Assert.True(inventory.activeSelf);
+            Dialog.consumableInventory.OnRequestConsumable(card);
+            Run(() => !StarNoticeProcess.InProgress);
+            Assert.False(inventory.activeSelf);
+            Assert.Equal(zoe.zenmetorId, HousePartyInviteButton.getInvitedPlayerIdBySlot(0));
+            NotificationUserPartyInvite invite = ServerSync(zoe).notificationUserPartyInvites.Single();
+            Assert.Equal((Me, (int)StarConsumableManager.ConsumableType.Date), (invite.senderId, invite.choice));
+        }
+
+        [Fact]
         public void C12_Facebook_LinksANewAccountOrLoadsTheProfileAlreadyLinked()
         {
             Boot();
@@ -660,7 +684,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void C25_ChatRoom_KeepsTheLast50MessagesWithoutMutedPlayers()
+        public void C25_ChatRoom_KeepsTheLast50MessagesWithoutMutedPlayersAndCountsTheUnread()
         {
             ChatRoom room = new ChatRoom(EChatType.Label);
             for (int i = 0; i < 50; i++)
@@ -669,15 +693,20 @@ namespace Game.Tests
             }
             room.UpdateMessageCount();
 
-            room.OnRecieveMessage(new ChatMessage { playerId = "fan", message = "m50" });
+            // The unread marker counts the messages come since, whatever the cap and mutes take away.
+            for (int i = 50; i < 53; i++)
+            {
+                room.OnRecieveMessage(new ChatMessage { playerId = "fan", message = "m" + i });
+            }
             Assert.Equal(50, room.GetMessages().Count);
-            Assert.Equal("m1", room.GetMessages()[0].message);
-            Assert.Equal(1, room.GetMessages().Count - room.PreviousMessageCount());
+            Assert.Equal("m3", room.GetMessages()[0].message);
+            Assert.Equal(3, room.GetMessages().Count - room.PreviousMessageCount());
 
             room.MutePlayer("troll");
-            room.OnRecieveMessage(new ChatMessage { playerId = "troll", message = "m51" });
+            room.OnRecieveMessage(new ChatMessage { playerId = "troll", message = "m53" });
             Assert.Equal(41, room.GetMessages().Count);
             Assert.DoesNotContain(room.GetMessages(), m => m.playerId == "troll");
+            Assert.Equal(3, room.GetMessages().Count - room.PreviousMessageCount());
         }
     }
 }
