@@ -89,11 +89,15 @@ public abstract class InboxMessage
   #region RESPONSE FUNCTIONS
   /// <summary>
   /// Removes this message from the user inbox before running the callback, so the callback sees the
-  /// inbox without it.
+  /// inbox without it. A further item of the same gift ("nextItem") is granted with it.
   /// </summary>
   protected virtual void AckSuccess(RestAck restAck)
   {
     NetworkManager.Instance.userInfo.userInbox.Remove(this);
+
+    InboxMessage nextItem = GetExtraParam("nextItem") as InboxMessage;
+    if (nextItem != null)
+      nextItem.AckSuccess(restAck);
 
     if (AckResponseSuccessCallback != null)
       AckResponseSuccessCallback();

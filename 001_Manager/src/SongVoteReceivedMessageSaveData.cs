@@ -15,5 +15,5 @@ public class SongVoteReceivedMessageSaveData
 	public int CurrentVotes { get { return m_Data.currentVotes; } }
 	public long CurrentServerSalesFromVotes { get { return m_Data.currentServerSalesFromVotes; } }
 	public bool SongExpired { get { return m_Data.songExpired; } }
-	public bool Acknowledged { get { return m_Data.acknowledged; } set { m_Data.acknowledged = value; } }
+	public bool Acknowledged { get { return m_Data.acknowledged; } set { m_Data.acknowledged = value; StarPlayerInfo.Instance.MarkVoteMessagesForSave(); } }
 }

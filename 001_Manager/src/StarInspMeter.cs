@@ -136,6 +136,8 @@ public class StarInspMeter : MonoBehaviour {
                         (RestRankLeaderboard findRanksSuccess) => {
                             List<AppProtos.LeaderboardEntry> ranks = findRanksSuccess.PayloadReply.rankLeaderboardList[0].leaderboardEntries;
                             AppProtos.LeaderboardEntry playerRank = ranks[0];
+                            // The votes' sales are what the album sells beyond its base sales.
+                            StarGameManager.Instance.m_Player.VotesReceived(album.id, playerRank.voteCounter, (long)(playerRank.score - album.baseSales));
                             if (playerRank.rank != -1)
                             {
                                 Safe.SetActive(activeAlbumRankGroup, true);

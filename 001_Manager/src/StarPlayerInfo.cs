@@ -1026,6 +1026,32 @@ public class StarPlayerInfo : MonoBehaviour
 		return (previous != null) ? new SongVoteReceivedMessageSaveData(previous) : null;
 	}
 
+	// The saved vote messages, acknowledged or not.
+	public List<PlayerSave.SongVoteReceivedMessage> SongVoteReceivedMessages
+	{
+		get { return m_ProjectSave.saveData.songVoteReceivedMessages; }
+	}
+
+	// A saved vote message changed (acknowledged): the next save writes them.
+	public void MarkVoteMessagesForSave()
+	{
+		m_ProjectSave.markForSave = true;
+	}
+
+	// Saves a vote message when the album has more votes than its last message told: the new votes,
+	// the votes and the sales from votes.
+	public void VotesReceived(string albumID, int votes, long salesFromVotes)
+	{
+		PlayerSave.SongVoteReceivedMessage message = new PlayerSave.SongVoteReceivedMessage { albumID = albumID, dateCreated = gtHelpers.GetCurrentTimeMilliSeconds(), currentVotes = votes, currentServerSalesFromVotes = salesFromVotes };
+		SongVoteReceivedMessageSaveData last = PreviousVoteReceivedMessage(new SongVoteReceivedMessageSaveData(message));
+		message.newVotes = votes - ((last != null) ? last.CurrentVotes : 0);
+		if (message.newVotes > 0)
+		{
+			SongVoteReceivedMessages.Add(message);
+			m_ProjectSave.markForSave = true;
+		}
+	}
+
 	#endregion
 
 	#region Fan posts

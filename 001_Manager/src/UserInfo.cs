@@ -68,6 +68,14 @@ public class UserInfo
                 userInbox.Add(GiftMessage(gift));
         }
 
+        // The saved vote messages not yet acknowledged.
+        foreach (PlayerSave.SongVoteReceivedMessage vote in StarPlayerInfo.Instance.SongVoteReceivedMessages)
+        {
+            ClientMsgVotesReceived message = new ClientMsgVotesReceived(new SongVoteReceivedMessageSaveData(vote));
+            if (!vote.acknowledged && !userInbox.Exists(x => x.msgID == message.msgID))
+                userInbox.Add(message);
+        }
+
         foreach (NotificationUserAlbumBroadcast broadcast in syncResponse.notificationUserAlbumBroadcasts)
         {
             foreach (string albumId in broadcast.albumIds)
@@ -83,24 +91,28 @@ public class UserInfo
     }
 
     /// <summary>
-    /// A gift of "currency:amount" (a currency of the game) credits the amount; any other gift is the
-    /// clothing "slot:record[:subrecord]", with the style points it brings as the notice's title.
+    /// A gift item of "currency:amount" (a currency of the game) credits the amount; any other item is
+    /// the clothing "slot:record[:subrecord]", the first with the style points the gift brings as the
+    /// notice's title. The gift's further items are granted with the first.
     /// </summary>
-    static InboxMessage GiftMessage(NotificationUserGiftGive gift)
+    static InboxMessage GiftMessage(NotificationUserGiftGive gift, int item = 0)
     {
-        string giftId = gift.giftIds[0];
+        string giftId = gift.giftIds[item];
         int colon = giftId.IndexOf(':');
         string first = colon < 0 ? giftId : giftId.Substring(0, colon);
         string rest = colon < 0 ? string.Empty : giftId.Substring(colon + 1);
         List<string> bodyParams = new List<string> { gift.senderName };
         int amount;
+        InboxMessage message;
         if (System.Array.IndexOf(gtUnity.Manager.gtGameManager.instance.currencyTypes, first) >= 0 && int.TryParse(rest, out amount))
-            return new WebMsgCurrencyGift(AckEntry.NotificationType.NotificationUserGiftGive, gift.id, "inbox_body_currency_gift", bodyParams, "inbox_title_currency_gift", first, amount, gift.dateCreated);
-
-        WebMsgClothingGift message = new WebMsgClothingGift(AckEntry.NotificationType.NotificationUserGiftGive, gift.id, "inbox_body_gift", bodyParams, "inbox_title_gift", first, rest, gift.dateCreated);
+            message = new WebMsgCurrencyGift(AckEntry.NotificationType.NotificationUserGiftGive, gift.id, "inbox_body_currency_gift", bodyParams, "inbox_title_currency_gift", first, amount, gift.dateCreated);
+        else
+            message = new WebMsgClothingGift(AckEntry.NotificationType.NotificationUserGiftGive, gift.id, "inbox_body_gift", bodyParams, "inbox_title_gift", first, rest, gift.dateCreated);
         int stylePoints;
-        if (int.TryParse(gift.title, out stylePoints))
+        if (item == 0 && message is WebMsgClothingGift && int.TryParse(gift.title, out stylePoints))
             message.AddExtraParam("stylePoints", stylePoints);
+        if (item + 1 < gift.giftIds.Count)
+            message.AddExtraParam("nextItem", GiftMessage(gift, item + 1));
         return message;
     }
 }

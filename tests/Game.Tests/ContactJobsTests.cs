@@ -494,6 +494,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void I4_GiftOfTwoItems_AcceptedGivesBoth()
+        {
+            Boot();
+            Client me = Current();
+            Use(LogInOther("device-zoe"));
+            StarGameManager.Instance.GetComponent<StarNoticeProcess>().SendGiftsToPlayer(me.Id, new List<string> { "top:blouse", "bottom:skirt" }, 5);
+            Run(() => StarPlayerInfo.Instance.m_GiftsToSend.Count == 0);
+            Use(me);
+            Sync();
+            StarContactsWindow window = MessagesTab();
+
+            Answer(window, 0, 0);
+            Assert.True(StarPlayerInfo.Instance.OwnsCustomization(StarSpineInfo.ConvertCustomizationNameToPlayerInfo("girl", "top", "blouse", "")));
+            Assert.True(StarPlayerInfo.Instance.OwnsCustomization(StarSpineInfo.ConvertCustomizationNameToPlayerInfo("girl", "bottom", "skirt", "")));
+        }
+
+        [Fact]
         public void I5_CurrencyGift_AcceptedCreditsTheAmount()
         {
             Boot();
@@ -599,6 +616,46 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void I8_VotesOnThePublishedAlbum_BecomeAnInboxRowWithTheirCountsUntilAcked()
+        {
+            Boot();
+            StarPlayerInfo.songLoopStart(new QuestEventData { eventParams = { "Neon Hearts" } });
+            StarPlayerInfo.SongInfo song = StarPlayerInfo.Instance.GetCurrentSong();
+            RestUpsertAlbums upsert = new RestUpsertAlbums(new Album { genre = "pop", baseSales = 2000 }, PublishAlbumsProcess.PublishAlbum, null);
+            NetworkManager.Instance.StartCoroutine(NetworkManager.Instance.RestCall(upsert));
+            Run(() => song.m_BracketKey != string.Empty && !StarNoticeProcess.InProgress);
+            VoteAlbumsRequest vote = new VoteAlbumsRequest();
+            vote.albumIds.Add(song.m_AlbumID);
+
+            // The inspiration meter asks for the album and its rank as it starts; the next sync shows
+            // what it learnt.
+            void VoteAndLook(params string[] voters)
+            {
+                foreach (string voter in voters)
+                    Post<VoteAlbumsRequest, VoteAlbumsResponse>(vote, "/api/votealbums", LogInOther(voter).Security);
+                GameObject root = new GameObject("InspMeter");
+                root.SetActive(false);
+                StarInspMeter meter = root.AddComponent<StarInspMeter>();
+                meter.m_fill_meter = Child<Image>(root, "Fill").gameObject;
+                meter.m_fill_icon = Child<RectTransform>(root, "FillIcon").gameObject;
+                Wire(meter).gameObject.SetActive(true);
+                Run(() => meter.activeAlbumRankText.text == "#1");
+                Sync();
+            }
+
+            VoteAndLook("device-zoe", "device-bob");
+            StarContactsWindow window = MessagesTab();
+            Assert.Equal("Neon Hearts got 2 new votes (2 in all) and 200 more sales (200 in all).", MessageRow(window, 0).bodyText.text);
+            Answer(window, 0, 0);
+            VoteAndLook();
+            Assert.Empty(NetworkManager.Instance.userInfo.userInbox);
+
+            VoteAndLook("device-ann");
+            ClientMsgVotesReceived message = Assert.IsType<ClientMsgVotesReceived>(Assert.Single(NetworkManager.Instance.userInfo.userInbox));
+            Assert.Equal("Neon Hearts got 1 new votes (3 in all) and 100 more sales (300 in all).", message.LocalizedBody);
+        }
+
+        [Fact]
         public void C12_Facebook_LinksANewAccountOrLoadsTheProfileAlreadyLinked()
         {
             Boot();
@@ -606,13 +663,13 @@ namespace Game.Tests
             StarFacebookManager facebook = new GameObject("Facebook").AddComponent<StarFacebookManager>();
             UnityHost.Frame();
 
-            // Nobody signed in to Facebook: the login fails.
+            // Nobody signs in to Facebook: the login is cancelled.
             facebook.LoginToFB();
-            Assert.Equal("Facebook login failed.", Dialog.bodyText.text);
+            Assert.Equal("Facebook login was cancelled.", Dialog.bodyText.text);
 
             // An account no profile has: attached to this one, which logs in with it.
-            FB.SetLoggedIn("fb-new", "token-new");
-            facebook.facebook.Login();
+            FB.SetSignInUser("fb-new", "token-new");
+            facebook.LoginToFB();
             Run(() => Dialog.bodyText.text == "Link this Facebook account to your game?");
             Dialog.secondButton.onClick.Invoke();
             Run(() => !StarLoginProcess.InProgress);

@@ -36,8 +36,8 @@ public class gtFacebook
     }
 
     /// <summary>
-    /// Answers LoginSuccess with the signed-in Facebook user, or LoginFailure when the wrapper was
-    /// not initialised or nobody is signed in to Facebook.
+    /// Asks Facebook to sign in (FB.Login) and answers LoginSuccess with the signed-in Facebook user,
+    /// LoginCancel when nobody signed in, or LoginFailure when the wrapper was not initialised.
     /// </summary>
     public void Login()
     {
@@ -45,13 +45,15 @@ public class gtFacebook
         {
             m_response( EFBResponseType.LoginFailure, null, "Facebook is not initialised", null );
         }
-        else if( !FB.IsLoggedIn )
-        {
-            m_response( EFBResponseType.LoginFailure, null, "No Facebook user is signed in", null );
-        }
         else
         {
-            m_response( EFBResponseType.LoginSuccess, new SFacebookUser { userID = FB.UserId, name = string.Empty }, null, null );
+            FB.Login( "public_profile,user_friends", result =>
+            {
+                if( !FB.IsLoggedIn )
+                    m_response( EFBResponseType.LoginCancel, null, null, result );
+                else
+                    m_response( EFBResponseType.LoginSuccess, new SFacebookUser { userID = FB.UserId, name = string.Empty }, null, result );
+            } );
         }
     }
 
