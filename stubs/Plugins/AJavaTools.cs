@@ -1,4 +1,5 @@
-// Stands in for the maker's AJavaTools Android plug-in: device facts from this machine, properties from the file named by GAME_PROPERTIES.
+// Stands in for the maker's AJavaTools Android plug-in: device facts from this machine, properties from the file named by GAME_PROPERTIES,
+// else from the build's GameProperties in Resources.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,9 +35,11 @@ public static class AJavaTools
             {
                 properties = new Dictionary<string, string>();
                 string path = Environment.GetEnvironmentVariable("GAME_PROPERTIES");
-                if (!string.IsNullOrEmpty(path) && File.Exists(path))
+                TextAsset shipped = string.IsNullOrEmpty(path) ? Resources.Load<TextAsset>("GameProperties") : null;
+                string text = shipped != null ? shipped.text : File.Exists(path) ? File.ReadAllText(path) : null;
+                if (text != null)
                 {
-                    foreach (string line in File.ReadAllLines(path))
+                    foreach (string line in text.Split('\n'))
                     {
                         int eq = line.IndexOf('=');
                         if (eq > 0 && !line.TrimStart().StartsWith("#"))

@@ -199,9 +199,11 @@ namespace Game.Tests
         {
             Boot();
             StarProjectComplete popup = new GameObject("ProjectComplete").AddComponent<StarProjectComplete>();
-            popup.m_Project = new StarPlayerInfo.CompletedProject { m_ProjectTweetInstant = "fan_posts", m_ProjectTweetDelay = "fan_posts:0", m_ProjectRating = 1f, m_UsedConsumable = StarConsumableManager.ConsumableType.Professional };
-            SProjectDef recording = new SProjectDef { platform = "recording" };
-            popup.SetUpTweets(recording, new SProjectRole { timeSeconds = 7200, fameRewardMin = 10, fameRewardMax = 50 });
+            ProjectInstance recording = Projects.CreateProjectInstance(Projects.GetProjectDefByName(Hash("studio_recording")), null, 1f);
+            recording.usedConsumable = StarConsumableManager.ConsumableType.Professional;
+            Player.AddCompletedProject(recording);
+            popup.m_Project = Player.m_CompletedProjects.Last();
+            popup.SetUpTweets(recording.projectDef, new SProjectRole { timeSeconds = 7200, fameRewardMin = 10, fameRewardMax = 50 });
 
             StarHudTweeter.TweeterInfo now = Player.m_Tweeters[0], later = Player.m_Tweeters[1];
             Assert.Equal((0u, 50 * StarConsumableManager.kProfessionalBonus, "Five stars!"), (now.duration, now.fame, now.body));

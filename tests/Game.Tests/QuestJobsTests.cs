@@ -49,7 +49,7 @@ namespace Game.Tests
         public void Q1_QuestCatalogue_TakesTheQuestFilesAndRejectsBrokenQuests()
         {
             Boot();
-            Assert.Equal(new[] { "evergreen_social", "first_quest", "gig_duet_3hr_date" }, Quests.GetQuests().Select(q => q.fileName).OrderBy(f => f));
+            Assert.Equal(new[] { "evergreen_pro", "evergreen_promo_photoshoot", "evergreen_social", "first_quest", "gig_duet_3hr_date", "studio_session" }, Quests.GetQuests().Select(q => q.fileName).OrderBy(f => f));
             QuestData first = Quests.GetQuests().Single(q => q.fileName == "first_quest");
             Assert.Equal("manager_contract", first.questGoals[1].goalCompletionOutcome.outcomeVarChanges[0].variableName);
 
@@ -68,7 +68,7 @@ namespace Game.Tests
                 Quest("range", "range", badRange),
                 badFail };
             foreach (QuestData quest in broken) Quests.AddQuestDataToList(quest);
-            Assert.Equal(3, Quests.GetQuests().Count);
+            Assert.Equal(6, Quests.GetQuests().Count);
 
             Quests.AddQuestDataToList(Quest("first_quest", "first_quest"), true);
             Assert.Same(first, Quests.GetQuests().Single(q => q.fileName == "first_quest"));
@@ -182,49 +182,40 @@ namespace Game.Tests
         public void Q6_QuestTimers_TimeGoalsWaitOutTheirTimeAndExpiredQuestsFail()
         {
             Boot();
-            QuestGoalData wait = Goal("time", "3600");
-            wait.goalHashValue2 = "phone_call";
-            Quests.AddQuestDataToList(Quest("callback", "callback", wait, Goal("var", "called_back")));
-            Quests.StartQuest(Hash("callback"));
-            ActiveQuest callback = Active("callback");
-            Assert.Equal(uint.MaxValue, Quests.GetQuestTimeRemaining(callback));
-            Assert.InRange(Quests.GetGoalTimeRemaining(callback.activeGoals[0], callback.startTime), 3598u, 3600u);
+            Quests.StartQuest(Hash("first_quest"));
+            Quests.StartQuest(Hash("studio_session"));
+            ActiveQuest session = Active("studio_session");
+            Assert.Equal(uint.MaxValue, Quests.GetQuestTimeRemaining(Active("first_quest")));
+            Assert.InRange(Quests.GetQuestTimeRemaining(session), 86398u, 86400u);
+            Assert.InRange(Quests.GetGoalTimeRemaining(session.activeGoals[0], session.startTime), 1798u, 1800u);
 
             // The device clock is put back a minute after the start.
-            callback.startTime += 60;
+            session.startTime += 60;
             Quests.CheckTimeGoals();
-            Assert.Equal(GoalStatus.Incomplete, callback.activeGoals[0].currentStatus);
-            callback.startTime -= 60 + 3600;
+            Assert.Equal(GoalStatus.Incomplete, session.activeGoals[0].currentStatus);
+            session.startTime -= 60 + 1800;
             Quests.CheckTimeGoals();
-            Assert.Equal(GoalStatus.Complete, callback.activeGoals[0].currentStatus);
-            Assert.Equal(1, gtUnity.gtVariableTable.GetValue("callback_call"));
+            Assert.Equal(GoalStatus.Complete, session.activeGoals[0].currentStatus);
+            Assert.Equal(1, gtUnity.gtVariableTable.GetValue("studio_session_call"));
 
-            QuestData timed = Quest("timed", "timed", Goal("var", "never_set"));
-            timed.failTime = 60;
-            timed.failOutcome.outcomeVarChanges.Add(new QuestVarChangeData("timed_failed", 1, VarChangeType.Set));
-            Quests.AddQuestDataToList(timed);
-            Quests.StartQuest(Hash("timed"));
-            Assert.InRange(Quests.GetQuestTimeRemaining(Active("timed")), 58u, 60u);
-            Active("timed").startTime -= 61;
+            session.startTime -= 86400;
             Quests.CheckQuestExpiries();
-            Assert.Null(Active("timed"));
-            Assert.Equal(1, gtUnity.gtVariableTable.GetValue("timed_failed"));
-            Assert.NotNull(Active("callback"));
+            Assert.Null(Active("studio_session"));
+            Assert.Equal(1, gtUnity.gtVariableTable.GetValue("studio_session_missed"));
+            Assert.NotNull(Active("first_quest"));
         }
 
         [Fact]
         public void Q7_ProjectTimeGoals_TakeTheRoleTimeInEachQuestAndKeepTheDefinition()
         {
             Boot();
-            QuestData studio = Quest("studio_day", "studio_day", Goal("time", "project_time"), Goal("project", "%studio_project%"));
-            Quests.AddQuestDataToList(studio);
-            gtUnity.gtVariableTable.SetString("studio_project", "date_house_player");
-            Quests.StartQuest(Hash("studio_day"));
-            Assert.Equal(new[] { "3600", "date_house_player" }, Active("studio_day").activeGoals.Select(g => g.linkedGoal.goalHashValue1));
-            Assert.Equal(new[] { "project_time", "%studio_project%" }, studio.questGoals.Select(g => g.goalHashValue1));
+            QuestData session = Quests.GetQuests().Single(q => q.fileName == "studio_session");
+            Quests.StartQuest(Hash("studio_session"));
+            Assert.Equal(new[] { "1800", "3600", "studio_recording" }, Active("studio_session").activeGoals.Select(g => g.linkedGoal.goalHashValue1));
+            Assert.Equal(new[] { "1800", "project_time", "studio_recording" }, session.questGoals.Select(g => g.goalHashValue1));
 
             Quests.reStartQuest(0);
-            Assert.Equal(new[] { "3600", "date_house_player" }, Active("studio_day").activeGoals.Select(g => g.linkedGoal.goalHashValue1));
+            Assert.Equal(new[] { "1800", "3600", "studio_recording" }, Active("studio_session").activeGoals.Select(g => g.linkedGoal.goalHashValue1));
         }
 
         [Fact]

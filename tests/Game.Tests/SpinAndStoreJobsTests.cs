@@ -24,8 +24,6 @@ namespace Game.Tests
         public SpinAndStoreJobsTests()
         {
             NewAppRun();
-            // The build's properties name its managed (non-consumable) store items.
-            AJavaTools.Properties.SetProperty("IAP_MANAGED_ITEMS", "vip_pass");
             UnityHost.Reset("loadscene", gtGameManager.kLoadLevelScene, GamePlayer.Program.k_FirstScene);
         }
 
