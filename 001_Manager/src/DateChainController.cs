@@ -243,7 +243,7 @@ public class DateChainController
 		optionData.text = gtUnity.gtVariableTable.FillInString("%date_chain_call_option%");
 		// Choosing the option clears the completion flags, so the call's requirements fail and the
 		// call is not offered again.
-		optionData.onSelectOutcome.outcomeVarChanges.Add( new gtUnity.Manager.QuestVarChangeData("date_bedroom_completed", 0, gtUnity.Manager.VarChangeType.Set ) );
+		optionData.onSelectOutcome.outcomeVarChanges.Add( new gtUnity.Manager.QuestVarChangeData("date_bedroom_complete", 0, gtUnity.Manager.VarChangeType.Set ) );
 		optionData.onSelectOutcome.outcomeVarChanges.Add( new gtUnity.Manager.QuestVarChangeData("date_chain_complete", 0, gtUnity.Manager.VarChangeType.Set ) );
 		optionData.onSelectOutcome.outcomeVarChanges.Add( new gtUnity.Manager.QuestVarChangeData("date_house_completed", 0, gtUnity.Manager.VarChangeType.Set ) );
 		optionData.ownerNode = ownerNode;

@@ -8,6 +8,7 @@ using gtUnity.Objects;
 /// <summary>
 /// The goal bar of the HUD: it shows one quest of the goals list, the one with the least time
 /// left (the earliest in the list on a tie), with its next goal and how many of its goals are done.
+/// It keeps the quest clock: about once a second time goals and quest expiries are checked.
 /// </summary>
 public class StarGoalsHud : MonoBehaviour
 {
@@ -16,6 +17,7 @@ public class StarGoalsHud : MonoBehaviour
     public Image m_GoalBar;
 
     private ActiveQuest m_Quest;
+    private float m_ClockTime;
 
     protected static StarGoalsHud s_Instance = null;
 
@@ -33,6 +35,28 @@ public class StarGoalsHud : MonoBehaviour
     {
         if (s_Instance == this)
             s_Instance = null;
+    }
+
+    void Update()
+    {
+        m_ClockTime += Time.deltaTime;
+        if (m_ClockTime < 1f)
+            return;
+        m_ClockTime = 0f;
+
+        gtSingleton<QuestDataManager>.Instance.CheckTimeGoals();
+        gtSingleton<QuestDataManager>.Instance.CheckQuestExpiries();
+        SetHighestPriorityQuest();
+        UpdateGoalBar();
+    }
+
+    /// <summary> Pressing the bar collects its quest when every goal is done (see CollectQuest) and shows the next. </summary>
+    public void OnClick()
+    {
+        if (m_Quest != null)
+            gtSingleton<QuestDataManager>.Instance.CollectQuest(m_Quest.idHash);
+        SetHighestPriorityQuest();
+        UpdateGoalBar();
     }
 
     public void SetHighestPriorityQuest()

@@ -875,8 +875,8 @@ public class StarProjectComplete : MonoBehaviour
         }
 
         int previousRelationshipIndex = contacts[t_ContactIndex].GetRelationshipLevelIndex();
-        // The fractional part of the added relationship is dropped.
-        contacts[t_ContactIndex].relationshipValue += (int)p_AddedRelation;
+        // The added relationship is rounded to the nearest whole number, as the guest's row shows it.
+        contacts[t_ContactIndex].relationshipValue += (int)(p_AddedRelation + 0.5f);
         return previousRelationshipIndex != contacts[t_ContactIndex].GetRelationshipLevelIndex();
     }
 

@@ -127,9 +127,14 @@ namespace Game.Tests
         public void P2_RoleAndPrefixChoice_FollowThePlayersLevelAndFame()
         {
             Boot();
+            Event("start_project", "date_house_player");
+            Assert.Equal(("date_role", "local"), (Projects.CurrActiveProject.role.name, Projects.CurrActiveProject.prefix.name));
+            Event("cancel_date_hangout");
             StarProjectController controller = StarGameManager.Instance.GetComponent<StarProjectController>();
             Player.m_CurLevel = 5;
             Player.m_CurFame = 2000;
+            Event("start_project", "date_house_player");
+            Assert.Equal(("lead_role", "national", 7200u), (Projects.CurrActiveProject.role.name, Projects.CurrActiveProject.prefix.name, Projects.CurrActiveProject.basicData.workingStageDuration));
             SProjectRole role = new SProjectRole { levelReq = 3, fameMin = 1000, fameMax = 0, timeSeconds = 3600 };
             Assert.True(controller.SelectRandomRole(role, 600, 0));
             Assert.False(controller.SelectRandomRole(role, 7200, 0));
@@ -149,6 +154,11 @@ namespace Game.Tests
         {
             Boot();
             ConsumableWindow();
+            Event("add_contact_byindex_forced", "0", "romantic");
+            DialogText();
+            PressDialogButton();
+            StarContactManager.ContactDefinition mia = StarGameManager.Instance.GetComponent<StarContactManager>().FindContact(0);
+            int relation = mia.relationshipValue;
             WorkedProject("procedural_promo_project_1");
             WorkedProject("date_house_player");
             UnityHost.Frame();
@@ -169,6 +179,8 @@ namespace Game.Tests
             popup.assistanceList = Node(hud, "AssistanceList");
             popup.fans = Node(hud, "Fans");
             popup.relationshipText = Child<Text>(hud, "Relationship");
+            popup.assistancePrefab = Wire(new GameObject("Assistance").AddComponent<StarProjectCompleteAssistance>()).gameObject;
+            popup.assistancePrefab.AddComponent<RectTransform>();
             foreach (string group in new[] { "stars", "hearts", "martinis" })
             {
                 GameObject icons = Node(hud, group);
@@ -187,7 +199,9 @@ namespace Game.Tests
             }
             gtRewardManager.Instance.TriggerAllRewards();
             Assert.Empty(Player.m_CompletedProjects);
-            Assert.Equal(cash + 2 * 140, Player.m_Cash);
+            // The date's guest is a contact: her row shows the relation she is credited, and her cash bonus is paid.
+            Assert.Equal(("+2", relation + 2), (popup.assistanceList.GetComponentInChildren<StarProjectCompleteAssistance>(true).RelationshipValueText.text, mia.relationshipValue));
+            Assert.Equal(cash + 2 * 140 + 5, Player.m_Cash);
             Assert.Equal(xp + 2 * 16, Player.m_CurXP);
             Assert.Equal(1, gtVariableTable.GetValue("promo_done"));
             Assert.Equal("done", gtVariableTable.GetString("promo_review"));
@@ -298,6 +312,15 @@ namespace Game.Tests
             Assert.Equal(1, gtVariableTable.GetValue("date_chain_complete"));
             ChangeScene();
             foreach (string flag in new[] { "date_bedroom_complete", "date_chain_complete", "date_house_completed", "date_house_active", "date_bedroom_active" })
+                Assert.Equal(0, gtVariableTable.GetValue(flag));
+
+            // Taking the call (its option's outcome, as the chat window runs it) clears the flags the call asks for.
+            foreach (string flag in new[] { "date_bedroom_complete", "date_chain_complete", "date_house_completed" })
+                gtVariableTable.SetValue(flag, 1);
+            DateChainController.PlayDateChainFinalAnimation();
+            var trees = (System.Collections.Generic.List<ChatTreeData>)typeof(ChatDataManager).GetField("m_chatTrees", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(gtSingleton<ChatDataManager>.Instance);
+            gtSingleton<QuestDataManager>.Instance.HandleOutcome(trees.Last().nodes[0].options[0].onSelectOutcome, null);
+            foreach (string flag in new[] { "date_bedroom_complete", "date_chain_complete", "date_house_completed" })
                 Assert.Equal(0, gtVariableTable.GetValue(flag));
         }
 

@@ -45,6 +45,9 @@ namespace Game.Tests
 
         static GoalStatus[] Statuses(ActiveQuest quest) => quest.activeGoals.Select(g => g.currentStatus).ToArray();
 
+        // The goal bar of the gameplay HUD, as the editor wires it.
+        static StarGoalsHud GoalsHud() => Wire(new GameObject("GoalsHud").AddComponent<StarGoalsHud>());
+
         [Fact]
         public void Q1_QuestCatalogue_TakesTheQuestFilesAndRejectsBrokenQuests()
         {
@@ -116,6 +119,17 @@ namespace Game.Tests
             Quests.reStartQuest(0);
             Assert.NotSame(tour, Active("studio_tour"));
             Assert.Equal(new[] { GoalStatus.Incomplete, GoalStatus.Hidden }, Statuses(Active("studio_tour")));
+            Assert.Same(Active("studio_tour"), gtSingleton<QuestUIManager>.Instance.m_goals.Single().goalData);
+
+            // A cleared quest leaves the goals list, so its timer no longer finishes its goal.
+            QuestGoalData call = Goal("time", "3600");
+            call.goalCompletionOutcome.outcomeVarChanges.Add(new QuestVarChangeData("call_taken", 1, VarChangeType.Set));
+            Quests.AddQuestDataToList(Quest("call", "call", call));
+            Event("TODO", "call");
+            Event("clear_todo", "call");
+            Event("finish_timer", "call");
+            Assert.DoesNotContain(gtSingleton<QuestUIManager>.Instance.m_goals, e => e.goalData.linkedQuest.fileName == "call");
+            Assert.Equal(0, gtUnity.gtVariableTable.GetValue("call_taken"));
 
             Event("TODO", "first_quest");
             StarProtoBufSerialization.Instance.SaveAll();
@@ -164,16 +178,21 @@ namespace Game.Tests
         public void Q5_CollectQuest_PaysTheSuccessOutcomeOnceEveryGoalIsDone()
         {
             Boot();
+            StarGoalsHud bar = GoalsHud();
             Quests.StartQuest(Hash("first_quest"));
+            Quests.AddQuestDataToList(Quest("next_up", "next_up", Goal("var", "next_a")));
+            Quests.StartQuest(Hash("next_up"));
             int cash = StarPlayerInfo.Instance.m_Cash;
-            Quests.CollectQuest(Hash("first_quest"));
+            Run(() => bar.m_QuestName.text == Active("first_quest").linkedQuest.localizedName && bar.m_GoalName.text.Length > 0, 60);
+            bar.OnClick();
             Assert.NotNull(Active("first_quest"));
 
             SetVar("met_manager", 1);
             SetVar("contract_signed", 1);
-            Quests.CollectQuest(Hash("first_quest"));
+            bar.OnClick();
             Assert.Null(Active("first_quest"));
-            Assert.Empty(gtSingleton<QuestUIManager>.Instance.m_goals);
+            Assert.Same(Active("next_up"), gtSingleton<QuestUIManager>.Instance.m_goals.Single().goalData);
+            Assert.Equal((Active("next_up").linkedQuest.localizedName, 0f), (bar.m_QuestName.text, bar.m_GoalBar.fillAmount));
             gtRewardManager.Instance.TriggerAllRewards();
             Assert.Equal(cash + 100, StarPlayerInfo.Instance.m_Cash);
         }
@@ -182,6 +201,7 @@ namespace Game.Tests
         public void Q6_QuestTimers_TimeGoalsWaitOutTheirTimeAndExpiredQuestsFail()
         {
             Boot();
+            GoalsHud();
             Quests.StartQuest(Hash("first_quest"));
             Quests.StartQuest(Hash("studio_session"));
             ActiveQuest session = Active("studio_session");
@@ -191,16 +211,14 @@ namespace Game.Tests
 
             // The device clock is put back a minute after the start.
             session.startTime += 60;
-            Quests.CheckTimeGoals();
+            UnityHost.RunFrames(60);
             Assert.Equal(GoalStatus.Incomplete, session.activeGoals[0].currentStatus);
             session.startTime -= 60 + 1800;
-            Quests.CheckTimeGoals();
-            Assert.Equal(GoalStatus.Complete, session.activeGoals[0].currentStatus);
+            Run(() => session.activeGoals[0].currentStatus == GoalStatus.Complete, 60);
             Assert.Equal(1, gtUnity.gtVariableTable.GetValue("studio_session_call"));
 
             session.startTime -= 86400;
-            Quests.CheckQuestExpiries();
-            Assert.Null(Active("studio_session"));
+            Run(() => Active("studio_session") == null, 60);
             Assert.Equal(1, gtUnity.gtVariableTable.GetValue("studio_session_missed"));
             Assert.NotNull(Active("first_quest"));
         }

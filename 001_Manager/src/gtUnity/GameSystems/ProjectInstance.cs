@@ -9,6 +9,7 @@ public class ProjectInstance
     public PlayerSave.ProjectInstanceBasicData basicData = new PlayerSave.ProjectInstanceBasicData();
     public SProjectDef projectDef;
     public SProjectRole role;
+    public SProjectPrefix prefix;
     public StarConsumableManager.ConsumableType usedConsumable;
 }
 }

@@ -75,12 +75,15 @@ public class SProjectReward
     public float maxReward;
 }
 
-/// <summary> Level and fame a project name prefix asks for. </summary>
+/// <summary> Level and fame a project name prefix asks for: a row of the list table "project_prefixes", columns named as the fields. </summary>
 public class SProjectPrefix
 {
+    public string name = string.Empty;
     public int levelReq;
     public float fameMin;
     public float fameMax;
+
+    public int id;
 }
 
 /// <summary> Professional range of an audition at one player level. </summary>

@@ -41,6 +41,7 @@ public class ProjectManager : MonoBehaviour
                 data.basicData = project.basicData;
                 data.projectDefName = project.projectDef.nameHash;
                 data.roleId = project.role.id;
+                data.prefixId = ( project.prefix != null ) ? project.prefix.id : 0;
                 saveData.projectTable.Add( data );
             }
             StarProtoBufSerialization.PlayerSerializer.Serialize( m, saveData );
@@ -56,6 +57,7 @@ public class ProjectManager : MonoBehaviour
 
     private gtHashTable< SProjectDef > m_projectDefs = new gtHashTable< SProjectDef >();
     private gtHashTable< SProjectRole > m_roles = new gtHashTable< SProjectRole >();
+    private gtHashTable< SProjectPrefix > m_prefixes = new gtHashTable< SProjectPrefix >();
     private List< ProjectInstance > m_projects = new List< ProjectInstance >();
     private ProjectInstance m_activeProject;
     private int m_nextProjectID;
@@ -107,6 +109,7 @@ public class ProjectManager : MonoBehaviour
             ProjectInstance project = new ProjectInstance();
             project.projectDef = projectDef;
             project.role = GetRoleById( data.roleId );
+            m_prefixes.TryGetValue( data.prefixId, out project.prefix );
             project.basicData = data.basicData;
             // The variables are handed over again for what the save does not keep.
             HandleVariables( project );
@@ -121,7 +124,7 @@ public class ProjectManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Tables of the lists: "project_roles" and "projects" (one row each, columns named as the fields),
+    /// Tables of the lists: "project_roles", "project_prefixes" and "projects" (one row each, columns named as the fields),
     /// "project_rewards" (role, currency, minReward, maxReward), "project_npcs" (project, stage
     /// "audition" or "working", npcTypeName, anchorNodeName, location or "none") and "project_vars"
     /// (project, name, value).
@@ -134,6 +137,14 @@ public class ProjectManager : MonoBehaviour
             SProjectRole role = gtVariableTable.ListManager.GetRecord< SProjectRole >( "project_roles", "name", Item( "project_roles:name", i ) );
             role.id = gtHelpers.Hash( role.name );
             m_roles[ role.id ] = role;
+        }
+
+        m_prefixes.Clear();
+        for( int i = 0; i < gtVariableTable.ListManager.GetListSize( "project_prefixes:name" ); i++ )
+        {
+            SProjectPrefix prefix = gtVariableTable.ListManager.GetRecord< SProjectPrefix >( "project_prefixes", "name", Item( "project_prefixes:name", i ) );
+            prefix.id = gtHelpers.Hash( prefix.name );
+            m_prefixes[ prefix.id ] = prefix;
         }
 
         for( int i = 0; i < gtVariableTable.ListManager.GetListSize( "project_rewards:role" ); i++ )
@@ -221,12 +232,18 @@ public class ProjectManager : MonoBehaviour
         return m_projects.Find( p => p.projectDef.name == projectName );
     }
 
-    /// <summary> A new instance of projectDef, kept but not started; a null role takes the definition's. </summary>
+    /// <summary>
+    /// A new instance of projectDef, kept but not started. A null role is picked at random among the
+    /// roles the controller allows the player (SelectRandomRole) that take at least the time of the
+    /// definition's role, which is taken when none is allowed; the prefix is picked likewise
+    /// (SelectRandomPrefix), none when none is allowed.
+    /// </summary>
     public ProjectInstance CreateProjectInstance( SProjectDef projectDef, SProjectRole role, float performanceRating )
     {
         ProjectInstance project = new ProjectInstance();
         project.projectDef = projectDef;
-        project.role = role ?? GetRoleById( projectDef.roleName );
+        project.role = role ?? PickRole( GetRoleById( projectDef.roleName ) );
+        project.prefix = PickPrefix();
         project.basicData.uniqueId = ++m_saveData.saveData.uniqueInstanceId;
         project.basicData.platformType = projectDef.platform;
         project.basicData.auditionBonusThreshold = projectDef.auditionBonusThreshold;
@@ -238,6 +255,26 @@ public class ProjectManager : MonoBehaviour
 
         m_controller.ProjectInstanceCreated( project );
         return project;
+    }
+
+    private SProjectRole PickRole( SProjectRole definitionRole )
+    {
+        List< SProjectRole > roles = new List< SProjectRole >();
+        foreach( SProjectRole role in m_roles.Values )
+        {
+            if( m_controller.SelectRandomRole( role, definitionRole.timeSeconds, 0f ) ) roles.Add( role );
+        }
+        return ( roles.Count > 0 ) ? roles[ gtHelpers.Random_NextInt( 0, roles.Count - 1 ) ] : definitionRole;
+    }
+
+    private SProjectPrefix PickPrefix()
+    {
+        List< SProjectPrefix > prefixes = new List< SProjectPrefix >();
+        foreach( SProjectPrefix prefix in m_prefixes.Values )
+        {
+            if( m_controller.SelectRandomPrefix( prefix, 0f ) ) prefixes.Add( prefix );
+        }
+        return ( prefixes.Count > 0 ) ? prefixes[ gtHelpers.Random_NextInt( 0, prefixes.Count - 1 ) ] : null;
     }
 
     private void HandleVariables( ProjectInstance project )

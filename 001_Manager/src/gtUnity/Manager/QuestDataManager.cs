@@ -565,6 +565,7 @@ public class QuestDataManager : gtSingleton<QuestDataManager>
         // The quest is removed before the catalogue lookup, so if its data can no longer be found,
         // the quest is simply dropped.
         m_activeQuests.RemoveAt(index);
+        gtSingleton< QuestUIManager >.Instance.m_goals.RemoveAll( item => item.goalData == quest );
         
 
         // Find target quest data
@@ -809,6 +810,7 @@ public class QuestDataManager : gtSingleton<QuestDataManager>
             if( inst.m_activeQuests[ activeIdx ].linkedQuest.fileName == qname ) 
             {
                 m_saveData.markForSave = true;
+                gtSingleton< QuestUIManager >.Instance.m_goals.RemoveAll( item => item.goalData == inst.m_activeQuests[ activeIdx ] );
                 inst.m_activeQuests.RemoveAt( activeIdx );
                 return;
             }
