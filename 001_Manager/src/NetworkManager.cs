@@ -92,8 +92,9 @@ public class NetworkManager : MonoBehaviour
         }
         else
         {
+            // A reply from the server holds its Error; an empty one is the default, MINOR_ERROR.
             Error error = new Error();
-            if (www.bytes.Length > 0)
+            if (www.responseHeaders.Count > 0)
                 error = (Error)s_Serializer.Deserialize(new MemoryStream(www.bytes), error, typeof(Error));
             else
                 error.message = Error.ErrorMessage.NO_INTERNET;

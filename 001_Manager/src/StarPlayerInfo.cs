@@ -468,7 +468,7 @@ public class StarPlayerInfo : MonoBehaviour
 	#region Setup and save
 
 	// Loads the player's sections; a save without a level is a new player, who starts at level 1
-	// with full energy and the designer's starting currencies.
+	// with full energy and the designer's starting currencies, dressed.
 	public void Setup()
 	{
 		CreateSaveData();
@@ -491,6 +491,13 @@ public class StarPlayerInfo : MonoBehaviour
 			m_Prem = DesignVariables.GetValue<int>("StartPrem", 0);
 			m_LastDressed = gtHelpers.GetCurrentTimeDateTime();
 			m_ProjectSave.markForSave = true;
+			// Dressed in the outfit of the game data for the body: an item key per row.
+			string outfit = "player_outfit:" + (m_isBoy ? "boy" : "girl");
+			for (int i = 0; i < gtVariableTable.ListManager.GetListSize(outfit); i++)
+			{
+				Customization worn = CreateCustomizationFromItemKey(gtVariableTable.ListManager.GetItemAtIndex(outfit, i));
+				m_PlayerCustomizations[gtHelpers.Hash(worn.slotName)] = worn;
+			}
 		}
 		m_PlayerDataExists = true;
 	}

@@ -70,7 +70,8 @@ public class StarProtoBufSerialization : MonoBehaviour
 	}
 
 	// Writes every group holding a part marked for save; a web save writes all groups and then,
-	// when the game is online, syncs with the server unless a sync is already running.
+	// when the game is online, syncs with the server unless a sync is already running, carrying
+	// the player up once the player is loaded.
 	public void SaveAll(bool webSave = false)
 	{
 		foreach (KeyValuePair<string, Dictionary<int, StarSaveManager.ProtoSave>> group in m_Saves)
@@ -88,8 +89,41 @@ public class StarProtoBufSerialization : MonoBehaviour
 
 		if (webSave && !StarSyncProcess.InProgress && StarGameManager.Instance != null && !StarGameManager.Instance.disableNetwork)
 		{
-			StarSyncProcess.Sync();
+			StarSyncProcess.Sync(StarPlayerInfo.Instance.m_PlayerDataExists ? WebUser() : null);
 		}
+	}
+
+	// What the server keeps of the player for the others' lookups: name, body, fame, style, the
+	// outfit worn and the clothing record (a group of the clothing section alone, as files hold it).
+	private AppProtos.User WebUser()
+	{
+		StarPlayerInfo player = StarPlayerInfo.Instance;
+		AppProtos.User user = new AppProtos.User();
+		user.username = player.m_CharacterFirstName + " " + player.m_CharacterLastName;
+		user.isBoy = player.m_isBoy;
+		// Fame goes up in hundredths, as the lookups of the others read it.
+		user.fame = (int)(player.m_CurFame * 100f);
+		user.style = player.m_CurStyle;
+
+		PlayerSave.PlayerCurrentClothing outfit = new PlayerSave.PlayerCurrentClothing();
+		foreach (KeyValuePair<int, StarPlayerInfo.Customization> worn in player.m_PlayerCustomizations)
+		{
+			PlayerSave.IntCustomizationPair pair = new PlayerSave.IntCustomizationPair();
+			pair.key = worn.Key;
+			pair.value = worn.Value.ToProtoForm();
+			outfit.playerCustomizations.Add(pair);
+		}
+		MemoryStream m = new MemoryStream();
+		PlayerSerializer.Serialize(m, outfit);
+		user.currentClothing = m.ToArray();
+
+		PlayerSave.SaveGroup record = new PlayerSave.SaveGroup();
+		record.groupName = StarPlayerInfo.kSaveGroup;
+		record.sections.AddRange(GetGroup(StarPlayerInfo.kSaveGroup).sections.FindAll(s => s.typeId == gtHelpers.Hash("PCID")));
+		m = new MemoryStream();
+		PlayerSerializer.Serialize(m, record);
+		user.clothingInfo = Crypt(m.ToArray(), true);
+		return user;
 	}
 
 	// Reads save bytes as written by SaveAll: data is replaced by its decrypted form, which is then

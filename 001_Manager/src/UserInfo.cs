@@ -40,7 +40,12 @@ public class UserInfo
         {
             m_User.friends.Clear();
             foreach (FriendsOnlineStatus friend in syncResponse.friendsOnlineStatus)
+            {
                 m_User.friends.Add(friend.zenmetorId);
+                // The server lists whom it made a friend (an invite accepted); one the player unfriended stays away.
+                if (!StarPlayerInfo.Instance.m_Unfriends.Contains(friend.zenmetorId))
+                    StarPlayerInfo.Instance.AddLocalFriendPlayerId(friend.zenmetorId);
+            }
         }
 
         foreach (NotificationUserFriendInvite invite in syncResponse.notificationUserFriendInvites)

@@ -62,6 +62,8 @@ namespace GameServerStandIn
                 if (send.guild != null && !send.guild.members.Any(m => m.zenmetorId == user.ZenmetorId)
                     && !send.guild.applications.Any(a => a.member.zenmetorId == user.ZenmetorId))
                     send.guild.applications.Add(new Notification { time = State.Now, type = NotificationEnum.APPLICATION, member = Me(user) });
+                if (message is NotificationUserFriendInvite && message.unfriend)
+                    Befriend(user, send.receivers, false);
                 state.Send(message, send.receivers);
             }
             return new NotificationResponse();
@@ -86,15 +88,41 @@ namespace GameServerStandIn
         }
 
         /// <summary>
-        /// An id that was never sent to the caller is refused; acking twice is allowed.
+        /// An id that was never sent to the caller is refused; acking twice is allowed. An
+        /// original friend invite acked as accepted makes the two friends.
         /// </summary>
-        static void Acknowledge(UserRecord user, List<AckEntry> acks)
+        void Acknowledge(UserRecord user, List<AckEntry> acks)
         {
             List<InboxEntry> entries = acks.Select(a => user.Inbox.Find(e => e.Id == a.notificationId)).ToList();
             if (entries.Contains(null))
                 throw new Refusal(Error.ErrorMessage.DB_API_FAIL);
-            foreach (InboxEntry entry in entries)
-                entry.Acked = true;
+            for (int i = 0; i < entries.Count; i++)
+            {
+                entries[i].Acked = true;
+                NotificationUserFriendInvite invite = entries[i].Message as NotificationUserFriendInvite;
+                if (invite != null && !invite.unfriend && invite.source == SourceType.ORIGINAL && acks[i].ack == AckEntry.AckType.ACCEPTED)
+                    Befriend(user, new[] { invite.senderId }, true);
+            }
+        }
+
+        /// <summary>
+        /// Makes (or, with befriend false, ends) the friendship of the user with each other known user.
+        /// </summary>
+        void Befriend(UserRecord user, IEnumerable<string> others, bool befriend)
+        {
+            foreach (UserRecord other in others.Select(state.Find).Where(u => u != null))
+            {
+                if (befriend)
+                {
+                    user.Friends.Add(other.ZenmetorId);
+                    other.Friends.Add(user.ZenmetorId);
+                }
+                else
+                {
+                    user.Friends.Remove(other.ZenmetorId);
+                    other.Friends.Remove(user.ZenmetorId);
+                }
+            }
         }
 
         /// <summary>

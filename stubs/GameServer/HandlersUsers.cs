@@ -1,4 +1,5 @@
 // The game server stand-in: start-up, log-in, profiles and what users look up about each other.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using AppProtos;
@@ -107,12 +108,21 @@ namespace GameServerStandIn
         }
 
         /// <summary>
-        /// Hands back every notification waiting for the caller that has a list here; they stay
-        /// until acked.
+        /// Keeps the profile a web save carries up (its name too, when it has one), lists the
+        /// caller's friends and hands back every notification waiting for the caller that has a
+        /// list here; they stay until acked.
         /// </summary>
         SyncResponse Sync(SyncRequest request, UserRecord user)
         {
+            if (request.user != null)
+            {
+                user.Profile = request.user;
+                if (!string.IsNullOrWhiteSpace(request.user.username))
+                    user.Name = request.user.username;
+            }
             SyncResponse response = new SyncResponse { dateLastUpdated = State.Now };
+            foreach (UserRecord friend in user.Friends.Select(state.Find).Where(u => u != null))
+                response.friendsOnlineStatus.Add(new FriendsOnlineStatus { zenmetorId = friend.ZenmetorId, status = State.Now - friend.LastSeen < 300 ? OnlineStatus.ONLINE : OnlineStatus.OFFLINE });
             Deliver(response, user);
             return response;
         }
@@ -143,6 +153,9 @@ namespace GameServerStandIn
                 {
                     zenmetorId = found.ZenmetorId,
                     username = found.Name,
+                    isBoy = found.Profile.isBoy,
+                    style = found.Profile.style,
+                    fame = found.Profile.fame,
                     guildName = guild != null ? guild.name : "",
                     status = State.Now - found.LastSeen < 300 ? OnlineStatus.ONLINE : OnlineStatus.OFFLINE,
                 });
@@ -153,25 +166,24 @@ namespace GameServerStandIn
         FindCurrentClothingResponse FindCurrentClothing(FindCurrentClothingRequest request, UserRecord user)
         {
             FindCurrentClothingResponse response = new FindCurrentClothingResponse();
-            response.zenmetorIdClothings.AddRange(Clothings(request.gluIds));
+            response.zenmetorIdClothings.AddRange(Clothings(request.gluIds, u => u.Profile.currentClothing));
             return response;
         }
 
         FindClothingInfoResponse FindClothingInfo(FindClothingInfoRequest request, UserRecord user)
         {
             FindClothingInfoResponse response = new FindClothingInfoResponse();
-            response.zenmetorIdClothings.AddRange(Clothings(request.zenmetorIds));
+            response.zenmetorIdClothings.AddRange(Clothings(request.zenmetorIds, u => u.Profile.clothingInfo));
             return response;
         }
 
         /// <summary>
-        /// One entry per known user. No request carries a user's clothing up (User has no fields),
-        /// so currentClothing stays unset.
+        /// One entry per known user, with the bytes its last web save carried (none: no bytes).
         /// </summary>
-        List<ZenmetorIdClothing> Clothings(List<string> zenmetorIds)
+        List<ZenmetorIdClothing> Clothings(List<string> zenmetorIds, Func<UserRecord, byte[]> clothing)
         {
             List<ZenmetorIdClothing> clothings = zenmetorIds.Distinct().Select(state.Find).Where(u => u != null)
-                .Select(u => new ZenmetorIdClothing { zenmetorId = u.ZenmetorId, username = u.Name }).ToList();
+                .Select(u => new ZenmetorIdClothing { zenmetorId = u.ZenmetorId, currentClothing = clothing(u) ?? new byte[0], username = u.Name }).ToList();
             if (clothings.Count == 0)
                 throw new Refusal(Error.ErrorMessage.FIND_CLOTHING_FROM_GLUID_FAIL);
             return clothings;

@@ -17,6 +17,11 @@ namespace GameServerStandIn
         public readonly HashSet<string> DeviceIds = new HashSet<string>();
         public readonly Dictionary<string, DeviceType> PushTokens = new Dictionary<string, DeviceType>();
         public readonly List<InboxEntry> Inbox = new List<InboxEntry>();
+        public readonly HashSet<string> Friends = new HashSet<string>();
+        /// <summary>
+        /// What the player's last web save carried up (the sync request's user).
+        /// </summary>
+        public User Profile = new User();
     }
 
     /// <summary>

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
@@ -16,6 +17,7 @@ namespace UnityEngine
 		readonly Task m_Task;
 		byte[] m_Bytes;
 		string m_Error;
+		readonly Dictionary<string, string> m_Headers = new Dictionary<string, string>();
 
 		public WWW(string url) : this(url, null, null) { }
 		public WWW(string url, byte[] postData) : this(url, postData, null) { }
@@ -55,6 +57,12 @@ namespace UnityEngine
 				}
 				using (HttpResponseMessage response = await s_Client.SendAsync(request))
 				{
+					// As Unity does: the status line under "STATUS", then the headers.
+					m_Headers["STATUS"] = "HTTP/" + response.Version + " " + (int)response.StatusCode + " " + response.ReasonPhrase;
+					foreach (KeyValuePair<string, IEnumerable<string>> h in response.Headers.Concat(response.Content.Headers))
+					{
+						m_Headers[h.Key] = string.Join(", ", h.Value);
+					}
 					m_Bytes = await response.Content.ReadAsByteArrayAsync();
 					if (!response.IsSuccessStatusCode)
 					{
@@ -73,6 +81,8 @@ namespace UnityEngine
 		public override bool keepWaiting { get { return !isDone; } }
 		public string error { get { return isDone ? m_Error : null; } }
 		public byte[] bytes { get { return isDone && m_Bytes != null ? m_Bytes : new byte[0]; } }
+		// Empty until a reply came (none when the server could not be reached).
+		public Dictionary<string, string> responseHeaders { get { return isDone ? m_Headers : new Dictionary<string, string>(); } }
 		public string text { get { return Encoding.UTF8.GetString(bytes); } }
 		public AssetBundle assetBundle { get { return null; } }
 		public void Dispose() { }

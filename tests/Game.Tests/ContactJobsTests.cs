@@ -470,6 +470,64 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void C10_FriendInvite_AcceptedMakesBothFriendsAfterASync_AndAnUnfriendEndsItOnBoth()
+        {
+            Boot();
+            PayloadSecurity bob = LogInOther("device-bob").Security;
+            StarNoticeProcess.NotificationFriendInvite(bob.zenmetorId, SourceType.ORIGINAL, null, null);
+            Run(() => !StarNoticeProcess.InProgress);
+            PressDialogButton();
+            AckRequest accept = new AckRequest();
+            accept.ackEntries.Add(new AckEntry { notificationId = ServerSync(bob).notificationUserFriendInvites.Single().id, ack = AckEntry.AckType.ACCEPTED });
+            Post<AckRequest, AckResponse>(accept, "/api/ack", bob);
+
+            Sync();
+            StarContactsWindow window = ContactsWindow();
+            window.CreateContactsWindow(StarContactsWindow.Context.None, (int)StarContactsWindow.TabType.Friends);
+            Run(() => Rows(window).Count == 1);
+            Assert.Equal(bob.zenmetorId, Rows(window)[0].GetComponent<StarHudContactsFacebookListEntry>().ZenmetorID);
+            Assert.Equal(Me, ServerSync(bob).friendsOnlineStatus.Single().zenmetorId);
+
+            Click(Rows(window)[0]);
+            window.OnDeleteContactClicked();
+            Dialog.secondButton.onClick.Invoke();
+            Run(() => StarPlayerInfo.Instance.m_Unfriends.Contains(bob.zenmetorId));
+            Sync();
+            Assert.Empty(StarPlayerInfo.Instance.LocalFriendPlayerZenmetorIDs);
+            Assert.Empty(ServerSync().friendsOnlineStatus);
+            Assert.Empty(ServerSync(bob).friendsOnlineStatus);
+        }
+
+        [Fact]
+        public void C8_FriendsOutfit_TheWebSaveCarriesItToTheFriendsLookupAndTheGiftButtonShows()
+        {
+            Boot();
+            Client me = Current();
+            Client bob = LogInOther("device-bob");
+            // Bob's client: a new player, dressed, with an item of their own, saves to the web.
+            Use(bob);
+            StarPlayerInfo player = StarPlayerInfo.Instance;
+            (player.m_CharacterFirstName, player.m_CharacterLastName, player.m_CurFame, player.m_CurStyle) = ("Bob", "Marsh", 1500, 40);
+            player.GiveCustomization(StarPlayerInfo.CreateCustomizationFromItemKey("top:blouse"));
+            StarProtoBufSerialization.Instance.SaveAll(true);
+            Run(() => !StarSyncProcess.InProgress);
+
+            Use(me);
+            player.AddLocalFriendPlayerId(bob.Id);
+            StarContactsWindow window = ContactsWindow();
+            window.CreateContactsWindow(StarContactsWindow.Context.None, (int)StarContactsWindow.TabType.Friends);
+            Run(() => Rows(window).Count == 1 && RowName(Rows(window)[0]) == "Bob Marsh");
+            Click(Rows(window)[0]);
+            Run(() => Panel(window, 2).activeSelf, 300);
+
+            UserBaseInfo info = StarFindUserBaseInfoProcess.GetUserBaseInfo(bob.Id);
+            // Fame in hundredths, as the lookups read it.
+            Assert.Equal((false, 1500 * 100, 40), (info.isBoy, info.fame, info.style));
+            Assert.Equal(new[] { "bob", "crop_top", "jeans", "sneakers" }, StarClothingFindCurrentProcess.GetClothesFromZenmetorID(bob.Id).Values.Select(c => c.customizationName).OrderBy(n => n));
+            Assert.Equal("blouse", StarClothingFindCurrentProcess.GetAllClothesFromZenmetorID(bob.Id)[gtHelpers.Hash("top")].Single().customizationName);
+        }
+
+        [Fact]
         public void I4_ClothingGift_AcceptedGivesTheItemAndItsStyleAndAnUnlistedItemKeepsTheInbox()
         {
             Boot();

@@ -125,7 +125,7 @@ namespace Game.Tests
             Assert.Equal(DeviceType.IPAD, tokens["token-1"]);
 
             StarRegPushProcess.RegPushNotification("ipad", string.Empty);
-            Assert.StartsWith("Reg Push Fail", DialogText());
+            Assert.Equal("Reg Push Fail \n" + Error.ErrorMessage.MINOR_ERROR, DialogText());
             Assert.Single(tokens.Keys.Cast<object>());
         }
 
