@@ -622,6 +622,7 @@ public class GuildMainMenu : MonoBehaviour
 				StarPlayerInfo.Instance.m_GuildDesc = response.guild.desc;
                 StarPlayerInfo.Instance.m_GuildName = response.guild.name;
 
+				GuildNameText.text = response.guild.name;
 				GuildDescText.text = response.guild.desc;
 
                 // This second call is what finally clears doingRefreshMembers, including the early
@@ -1211,8 +1212,9 @@ public class GuildMainMenu : MonoBehaviour
                         else
                         {
                             // Fans are derived from fame divided by 100. For example, fame 2500
-                            // calls GetNumFans(25).
-                            userInfo.fans = StarUtilities.GetNumFans(userInfo.fame / 100f);
+                            // calls GetNumFans(25). The player's own row counts the local fame,
+                            // as its panel shows it.
+                            userInfo.fans = member.IsMyEntry ? StarUtilities.GetNumFans(StarPlayerInfo.Instance.m_CurFame) : StarUtilities.GetNumFans(userInfo.fame / 100f);
                             member.userInfo = userInfo;
                             if (fdebug.guilds)
                             {

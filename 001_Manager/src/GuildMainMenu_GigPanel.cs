@@ -65,7 +65,17 @@ public class GuildMainMenu_GigPanel : MonoBehaviour
         if (Gig.project.members.Count == 0)
             ClaimedByText.text = gtVariableTable.GetString("guilds_gigs_unclaimed");
         else
-            ClaimedByText.text = string.Format("{0}: {1} {2}", gtVariableTable.GetString("guilds_gigs_claimed_by"), StarPlayerInfo.Instance.m_CharacterFirstName, StarPlayerInfo.Instance.m_CharacterLastName);
+        {
+            // The claimer is the gig's first member: the player by its own name, others as the guild names them.
+            string claimerName = "";
+            for (int i = 0; i < Owner.MemberCount; ++i)
+            {
+                GuildMainMenu.Member member = Owner.GetMember(i);
+                if (member.member.zenmetorId == Gig.project.members[0].zenmetorId)
+                    claimerName = member.IsMyEntry ? StarPlayerInfo.Instance.m_CharacterFirstName + " " + StarPlayerInfo.Instance.m_CharacterLastName : member.member.name;
+            }
+            ClaimedByText.text = string.Format("{0}: {1}", gtVariableTable.GetString("guilds_gigs_claimed_by"), claimerName);
+        }
 
         UpdateTimer();
 

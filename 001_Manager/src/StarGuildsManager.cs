@@ -17,4 +17,12 @@ public class StarGuildsManager : MonoBehaviour
 		if(StarGuildsMenu.Instance != null && StarGuildsMenu.Instance.MainMenu != null)
 			StarGuildsMenu.Instance.MainMenu.TriggerMembersRefresh();
 	}
+
+	/// <summary>
+	/// Saves the guild the player joined; the notice names it by its id.
+	/// </summary>
+	public static void OnNotification_GuildJoined(NotificationUserGuildJoined notification)
+	{
+		StarPlayerInfo.Instance.m_GuildId = notification.guildName;
+	}
 }

@@ -672,8 +672,14 @@ public class StarPlayerInfo : MonoBehaviour
 
 	#region Currencies
 
+	// A reward collected while a project is active counts for the gig of that project too; the
+	// teammates' gig points ("project_net") count for nothing else.
 	public void Reward(string type, int amount)
 	{
+		if (ProjectManager.Exists() && ProjectManager.Instance.CurrActiveProject != null)
+			StarGigsManager.Instance.OnCollectProjectReward(ProjectManager.Instance.CurrActiveProject, type, amount);
+		if (type == "project_net")
+			return;
 		int key = gtHelpers.Hash(type);
 		if (key == kXP)
 		{

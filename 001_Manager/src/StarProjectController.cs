@@ -69,6 +69,8 @@ public class StarProjectController : DefaultProjectController
 	{
 		// Reward Finish
 		gtRewardManager.Instance.TriggerAllRewards();
+		// A gig of this project ends with it
+		StarGigsManager.Instance.OnProjectComplete( newProjectInstance );
 
 		if( newProjectInstance.basicData.platformType.Equals( "performance" ) )
 		{

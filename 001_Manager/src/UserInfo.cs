@@ -81,6 +81,19 @@ public class UserInfo
                 userInbox.Add(message);
         }
 
+        // Guild notices go to the guild manager and are acked: an update refreshes the guild
+        // screen, a joined notice saves the guild.
+        foreach (NotificationUserGuildUpdate update in syncResponse.notificationUserGuildUpdate)
+        {
+            StarGuildsManager.OnNotification_GuildUpdate(update);
+            StarAckProcess.AckMessage(update.id, AckEntry.NotificationType.NotificationUserGuildUpdate);
+        }
+        foreach (NotificationUserGuildJoined joined in syncResponse.notificationUserGuildJoined)
+        {
+            StarGuildsManager.OnNotification_GuildJoined(joined);
+            StarAckProcess.AckMessage(joined.id, AckEntry.NotificationType.NotificationUserGuildJoined);
+        }
+
         foreach (NotificationUserAlbumBroadcast broadcast in syncResponse.notificationUserAlbumBroadcasts)
         {
             foreach (string albumId in broadcast.albumIds)

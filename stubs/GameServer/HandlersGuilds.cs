@@ -12,6 +12,11 @@ namespace GameServerStandIn
         /// </summary>
         const int MaxGuildMembers = 50;
 
+        /// <summary>
+        /// A gig's goal: the points its members add, for each of its places.
+        /// </summary>
+        const int GigPointsPerPlace = 50;
+
         CreateGuildResponse CreateGuild(CreateGuildRequest request, UserRecord user)
         {
             CreateGuildResponse response = new CreateGuildResponse();
@@ -88,12 +93,7 @@ namespace GameServerStandIn
                     if (guild.members.Count >= MaxGuildMembers)
                         return GuildCode.GUILD_IS_FULL;
                     guild.applications.Remove(application);
-                    Member joined = new Member { zenmetorId = application.member.zenmetorId, name = application.member.name, timeStamp = State.Now };
-                    guild.members.Add(joined);
-                    guild.notifications.Add(new Notification { time = State.Now, type = NotificationEnum.ADD, member = joined });
-                    state.Send(new NotificationUserGuildJoined { id = State.NewId(), senderId = me, senderName = user.Name, dateCreated = State.NowMs, guildName = guild.name, receiverIds = { joined.zenmetorId } },
-                        new[] { joined.zenmetorId });
-                    TellMembers(guild, user);
+                    Admit(guild, new Member { zenmetorId = application.member.zenmetorId, name = application.member.name, timeStamp = State.Now }, user);
                     return GuildCode.SUCCESS;
 
                 case OperateType.PROMOTE:
@@ -141,7 +141,7 @@ namespace GameServerStandIn
                     return GuildCode.SUCCESS;
 
                 case OperateType.SYNC_PROJECT:
-                    // arg1: the points the caller adds to the gig.
+                    // arg1: the points the caller adds to the gig; the gig is completed at its goal.
                     if (project == null)
                         return validId ? GuildCode.PROJECT_NOT_EXIST : GuildCode.PROJECT_ID_INVALID;
                     ProjectMember member = project.members.Find(m => m.zenmetorId == me);
@@ -152,6 +152,8 @@ namespace GameServerStandIn
                         return GuildCode.PROGRESS_INVALID;
                     member.progress += points;
                     project.progress += points;
+                    if (project.progress >= project.goal)
+                        project.status = ProjectStatus.PS_COMPLETED;
                     return GuildCode.SUCCESS;
 
                 default:
@@ -161,7 +163,8 @@ namespace GameServerStandIn
 
         /// <summary>
         /// Drops the gigs whose time ran out and keeps one open gig of each gig type. A type
-        /// "gig_&lt;solo|duet|group&gt;_&lt;N&gt;hr_…" takes 1, 2 or 4 members for N hours.
+        /// "gig_&lt;solo|duet|group&gt;_&lt;N&gt;hr_…" takes 1, 2 or 4 members for N hours, and
+        /// GigPointsPerPlace points for each place.
         /// </summary>
         void RefreshProjects(Guild guild)
         {
@@ -175,8 +178,21 @@ namespace GameServerStandIn
                 if (parts.Length > 2 && parts[2].EndsWith("hr"))
                     int.TryParse(parts[2].Substring(0, parts[2].Length - 2), out hours);
                 int maxMembers = parts.Length > 1 && parts[1] == "group" ? 4 : parts.Length > 1 && parts[1] == "duet" ? 2 : 1;
-                guild.projects.Add(new Project { id = ++state.LastProjectId, type = type, maxMembers = maxMembers, ttlInMinute = hours * 60 });
+                guild.projects.Add(new Project { id = ++state.LastProjectId, type = type, maxMembers = maxMembers, ttlInMinute = hours * 60, goal = maxMembers * GigPointsPerPlace });
             }
+        }
+
+        /// <summary>
+        /// The member joins the guild (user let them in, or applied to a public guild): the joined
+        /// notice names the guild by its id, as the client names it in its requests.
+        /// </summary>
+        void Admit(Guild guild, Member joined, UserRecord user)
+        {
+            guild.members.Add(joined);
+            guild.notifications.Add(new Notification { time = State.Now, type = NotificationEnum.ADD, member = joined });
+            state.Send(new NotificationUserGuildJoined { id = State.NewId(), senderId = user.ZenmetorId, senderName = user.Name, dateCreated = State.NowMs, guildName = guild.guildId, receiverIds = { joined.zenmetorId } },
+                new[] { joined.zenmetorId });
+            TellMembers(guild, user);
         }
 
         /// <summary>

@@ -11,9 +11,9 @@ namespace GameServerStandIn
     {
         /// <summary>
         /// Stores each notification for its receivers (an album broadcast goes to every other user,
-        /// a guild application also to the guild's applicant list and, with no receivers named, to
-        /// its founder and officers). The caller is the sender; a missing id or date is filled in.
-        /// Nothing is stored unless every receiver is known.
+        /// a guild application also to the guild's applicant list, or into a public guild at once,
+        /// and, with no receivers named, to its founder and officers). The caller is the sender; a
+        /// missing id or date is filled in. Nothing is stored unless every receiver is known.
         /// </summary>
         NotificationResponse Notify(NotificationRequest request, UserRecord user)
         {
@@ -61,7 +61,12 @@ namespace GameServerStandIn
                     message.dateCreated = State.NowMs;
                 if (send.guild != null && !send.guild.members.Any(m => m.zenmetorId == user.ZenmetorId)
                     && !send.guild.applications.Any(a => a.member.zenmetorId == user.ZenmetorId))
-                    send.guild.applications.Add(new Notification { time = State.Now, type = NotificationEnum.APPLICATION, member = Me(user) });
+                {
+                    if (send.guild.isPublic && state.GuildOf(user.ZenmetorId) == null && send.guild.members.Count < MaxGuildMembers)
+                        Admit(send.guild, Me(user), user);
+                    else
+                        send.guild.applications.Add(new Notification { time = State.Now, type = NotificationEnum.APPLICATION, member = Me(user) });
+                }
                 if (message is NotificationUserFriendInvite && message.unfriend)
                     Befriend(user, send.receivers, false);
                 state.Send(message, send.receivers);

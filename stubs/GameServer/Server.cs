@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Threading;
 using AppProtos;
@@ -35,12 +36,13 @@ namespace GameServerStandIn
 
         /// <summary>
         /// gigTypes: the gig quest names each guild offers as projects (null: env GAME_SERVER_GIGS,
-        /// comma separated). config: the /api/serverconfig values (null: env GAME_SERVER_CONFIG, "K=V;K=V").
+        /// comma separated, else the gig quests the game data ships). config: the /api/serverconfig
+        /// values (null: env GAME_SERVER_CONFIG, "K=V;K=V").
         /// </summary>
         public GameServer(int port, IEnumerable<string> gigTypes = null, IDictionary<string, string> config = null)
         {
             Port = port;
-            state = new State(gigTypes ?? Split(System.Environment.GetEnvironmentVariable("GAME_SERVER_GIGS"), ','), config ?? ConfigSetting());
+            state = new State(gigTypes ?? GigSetting(), config ?? ConfigSetting());
             listener.Prefixes.Add(Url);
 
             On<InitRequest, InitResponse>("/api/init", Init, false);
@@ -190,6 +192,23 @@ namespace GameServerStandIn
         {
             int port;
             return int.TryParse(System.Environment.GetEnvironmentVariable("GAME_SERVER_PORT"), out port) ? port : 5080;
+        }
+
+        /// <summary>
+        /// The quest files "gig_…" in Quests of the game data (UNITY_RESOURCES_PATH, else
+        /// 001_Manager/Resources above the program), unless GAME_SERVER_GIGS names others.
+        /// </summary>
+        static IEnumerable<string> GigSetting()
+        {
+            string[] named = Split(System.Environment.GetEnvironmentVariable("GAME_SERVER_GIGS"), ',');
+            string root = System.Environment.GetEnvironmentVariable("UNITY_RESOURCES_PATH");
+            for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); string.IsNullOrEmpty(root) && d != null; d = d.Parent)
+                if (Directory.Exists(Path.Combine(d.FullName, "001_Manager", "Resources")))
+                    root = Path.Combine(d.FullName, "001_Manager", "Resources");
+            string quests = root == null ? null : Path.Combine(root, "Quests");
+            if (named.Length > 0 || !Directory.Exists(quests))
+                return named;
+            return Directory.GetFiles(quests, "gig_*.txt").Select(Path.GetFileNameWithoutExtension).OrderBy(n => n, StringComparer.Ordinal);
         }
 
         static Dictionary<string, string> ConfigSetting()

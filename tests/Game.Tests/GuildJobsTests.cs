@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net.Http;
 using AppProtos;
 using gtUnity;
-using gtUnity.GameSystems;
 using gtUnity.Manager;
 using UnityEngine;
 using Xunit;
@@ -21,7 +20,8 @@ namespace Game.Tests
         /// <summary>The player's own session: what the player did before the test (made a label, took members in).</summary>
         readonly Peer me;
 
-        public GuildJobsTests() : base(new[] { kGig })
+        /// <summary>The server as Player starts it: its guilds offer the gig quests the game data ships (kGig).</summary>
+        public GuildJobsTests()
         {
             Boot();
             StarPlayerInfo.Instance.m_CharacterFirstName = "Ann";
@@ -58,9 +58,9 @@ namespace Game.Tests
                 return Post<T>(url, path, request);
             }
 
-            public GuildUtilityResponse Guild(string guildId, OperateType type, string arg0 = null)
+            public GuildUtilityResponse Guild(string guildId, OperateType type, string arg0 = null, string arg1 = null)
             {
-                return Call<GuildUtilityResponse>("/api/guildutility", new GuildUtilityRequest { guildName = guildId, type = type, arg0 = arg0 });
+                return Call<GuildUtilityResponse>("/api/guildutility", new GuildUtilityRequest { guildName = guildId, type = type, arg0 = arg0, arg1 = arg1 });
             }
 
             public string CreateGuild(string name, bool isPublic)
@@ -85,12 +85,11 @@ namespace Game.Tests
             }
         }
 
-        /// <summary>Peer "who" asks to join the guild and its CEO (the player) takes them in.</summary>
+        /// <summary>Peer "who" asks to join the public guild, which takes them in at once.</summary>
         Peer Joined(string guildId, string who)
         {
             Peer peer = Peer.Login(server.Url, who + "-phone");
             peer.Apply(guildId, who);
-            Assert.Equal(GuildCode.SUCCESS, me.Guild(guildId, OperateType.APPROVE_APPLICATION, peer.Id).retVal);
             return peer;
         }
 
@@ -250,6 +249,9 @@ namespace Game.Tests
 
             GuildMainMenu_GigPanel gig = ClaimGig(main);
             Frames();
+            // With no gig setting the server offers the gig quests the game data ships.
+            Assert.Equal(QuestDataManager.Instance.GetQuests().Select(q => q.fileName).Where(n => n.StartsWith("gig_")),
+                me.Guild(guildId, OperateType.GET_PROJECT_LIST).guild.projects.Select(p => p.type).Distinct());
             Assert.True(main.GigsGroup.activeSelf);
             Assert.False(main.MembersGroup.activeSelf);
             Assert.Equal(new[] { kSelected, kNotSelected, kNotSelected }, new[] { main.GigsButton.color, main.MembersButton.color, main.ApplicantsButton.color });
@@ -269,30 +271,56 @@ namespace Game.Tests
             Assert.All(rows, r => Assert.False(r.ButtonMain.gameObject.activeSelf));
         }
 
+        /// <summary>The gig manager's ten seconds between two syncs have passed.</summary>
+        static void GigSyncDue()
+        {
+            typeof(StarGigsManager).GetField("lastUpdateGigProgressTime", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(StarGigsManager.Instance, DateTime.MinValue);
+        }
+
         [Fact]
-        public void G4_GigsManager_SendsThePointsEarnedInTheGigsProjectAndForgetsTheGigWhenItIsDone()
+        public void G4_GigPoints_TheRewardsOfTheGigsProjectAreUploadedTeammatesAreCreditedAndTheGigEndsWithTheProject()
         {
             string guildId = me.CreateGuild("Rockers", true);
+            Peer bea = Joined(guildId, "Bea");
             InGuild(guildId);
+            AddCamera("SceneCamera").UnitySceneBackground = new GameObject("Background");
             GuildMainMenu main = OpenGuildScreen();
             Frames();
             ClaimGig(main);
-
-            StarGigsManager gigs = StarGigsManager.Instance;
-            ProjectInstance gigProject = new ProjectInstance { projectDef = ProjectManager.Instance.GetProjectDefByName(gtHelpers.Hash("date_house_player")) };
-            gigs.OnCollectProjectReward(gigProject, "fans", 5);
-            gigs.OnCollectProjectReward(gigProject, "project_net", 7);
-            gigs.OnCollectProjectReward(gigProject, "cash", 0);
-            gigs.OnCollectProjectReward(new ProjectInstance { projectDef = new SProjectDef { name = "other_project" } }, "fans", 9);
-            Frames();
-
             PlayerSave.GuildData save = StarPlayerInfo.Instance.GuildData;
-            Assert.Empty(save.addToGigProgress);
-            Project project = me.Guild(guildId, OperateType.GET_PROJECT_LIST).guild.projects.Single(p => p.id == save.gigId);
-            Assert.Equal(5, project.progress);
-            Assert.Equal(5, project.members.Single().progress);
+            string gigId = save.gigId.ToString();
+            Assert.Equal(GuildCode.SUCCESS, bea.Guild(guildId, OperateType.JOIN_PROJECT, gigId).retVal);
+            Assert.Equal(GuildCode.SUCCESS, bea.Guild(guildId, OperateType.SYNC_PROJECT, gigId, "40").retVal);
+            Func<Project> gig = () => bea.Guild(guildId, OperateType.GET_PROJECT_LIST).guild.projects.Single(p => p.id == save.gigId);
+            Assert.Equal(ProjectStatus.PS_START, gig().status);
 
-            gigs.OnProjectComplete(gigProject);
+            // The gig's project under way: a reward collected in it is the player's points.
+            Event("start_audition", "date_house_player");
+            int cash = StarPlayerInfo.Instance.m_Cash;
+            gtRewardManager.Instance.GenerateReward(Vector2.zero, "cash", 60);
+            gtRewardManager.Instance.TriggerAllRewards();
+            GigSyncDue();
+            Frames();
+            Assert.Empty(save.addToGigProgress);
+            Assert.Equal(new[] { 60, 40 }, gig().members.Select(m => m.progress));
+            Assert.Equal(ProjectStatus.PS_COMPLETED, gig().status);
+
+            // Bea's points come to the player as project_net: counted, but neither uploaded again nor a currency.
+            GigSyncDue();
+            Frames();
+            Assert.Equal(40, save.gigPointsFromOtherPlayers);
+            gtRewardManager.Instance.TriggerAllRewards();
+            GigSyncDue();
+            Frames();
+            Assert.Equal(new[] { 60, 40 }, gig().members.Select(m => m.progress));
+            Assert.Equal(cash + 60, StarPlayerInfo.Instance.m_Cash);
+            Assert.DoesNotContain(gtLogger.recentLines, l => l.EndsWith("Unknown currency " + gtHelpers.Hash("project_net")));
+
+            // The project done, the gig is over for the player.
+            Event("finish_audition");
+            ProjectManager.Instance.CurrActiveProject.basicData.stageStartedTime -= ProjectManager.Instance.CurrActiveProject.basicData.workingStageDuration;
+            Frames(1);
+            GoTo(GamePlayer.Program.k_FirstScene);
             Assert.Equal(0, save.gigId);
             Assert.Null(save.gigQuestFilename);
             Assert.Null(save.gigProjectFilename);
@@ -507,24 +535,78 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G10_GuildUpdateNotification_RefreshesTheOpenMemberList()
+        public void G10_GuildNotices_TheSyncSavesTheGuildOfAnAcceptedApplicantAndBringsAPromotionToItsScreen()
+        {
+            Peer bea = Peer.Login(server.Url, "bea-phone");
+            string guildId = bea.CreateGuild("Rockers", false);
+            me.Apply(guildId, "Ann Lee");
+            Assert.Equal(GuildCode.SUCCESS, bea.Guild(guildId, OperateType.APPROVE_APPLICATION, me.Id).retVal);
+            Sync();
+            Assert.Equal(guildId, StarPlayerInfo.Instance.m_GuildId);
+            GuildMainMenu main = OpenGuildScreen();
+            Frames();
+            Assert.Equal(GuildMainMenu.Member.ELevel.Member, main.OurLevel);
+            // The header names the label the player joined (and did not make).
+            Assert.Equal("Rockers", main.GuildNameText.text);
+
+            Assert.Equal(GuildCode.SUCCESS, bea.Guild(guildId, OperateType.PROMOTE, me.Id).retVal);
+            Sync();
+            Frames();
+            Assert.Equal(GuildMainMenu.Member.ELevel.Officer, main.OurLevel);
+            Assert.Equal(GuildMainMenu.Member.ELevel.Officer, Live<GuildMainMenu_MemberPanel>().Single(r => r.Member.IsMyEntry).Member.level);
+            SyncResponse left = ServerSync();
+            Assert.Empty(left.notificationUserGuildUpdate);
+            Assert.Empty(left.notificationUserGuildJoined);
+        }
+
+        [Fact]
+        public void G2_PublicGuild_AnApplicationJoinsAtOnceAndTheOpenScreenShowsTheNewMember()
+        {
+            string guildId = me.CreateGuild("Rockers", true);
+            InGuild(guildId);
+            GuildMainMenu main = OpenGuildScreen();
+            Frames();
+            Peer bea = Peer.Login(server.Url, "bea-phone");
+            bea.Apply(guildId, "Bea");
+            Sync();
+            Frames();
+            Assert.Equal("2/50", main.NumMembersText.text);
+            Assert.Single(Live<GuildMainMenu_MemberPanel>(), r => r.UserNameText.text == "Bea");
+            Assert.Empty(me.Guild(guildId, OperateType.CHECK_UPDATE).guild.applications);
+            Assert.Equal(guildId, bea.Call<SyncResponse>("/api/sync", new SyncRequest()).notificationUserGuildJoined.Single().guildName);
+        }
+
+        [Fact]
+        public void G3_GigPanel_NamesTheMemberWhoClaimedTheGig()
+        {
+            string guildId = me.CreateGuild("Rockers", true);
+            Peer bea = Joined(guildId, "Bea");
+            InGuild(guildId);
+            Project open = bea.Guild(guildId, OperateType.GET_PROJECT_LIST).guild.projects.Single();
+            Assert.Equal(GuildCode.SUCCESS, bea.Guild(guildId, OperateType.JOIN_PROJECT, open.id.ToString()).retVal);
+            GuildMainMenu main = OpenGuildScreen();
+            Frames();
+            main.OnGigsClick();
+            Frames();
+            Assert.EndsWith(": Bea", Live<GuildMainMenu_GigPanel>().Single(g => g.Gig.project.id == open.id).ClaimedByText.text);
+        }
+
+        [Fact]
+        public void G1_MemberList_IsOrderedByFansWithThePlayersOwnRowOnTheScaleItShows()
         {
             Peer bea = Peer.Login(server.Url, "bea-phone");
             string guildId = bea.CreateGuild("Rockers", true);
             me.Apply(guildId, "Ann Lee");
-            Assert.Equal(GuildCode.SUCCESS, bea.Guild(guildId, OperateType.APPROVE_APPLICATION, me.Id).retVal);
+            Joined(guildId, "Cid");
             InGuild(guildId);
-            StarGuildsManager.OnNotification_GuildUpdate(new NotificationUserGuildUpdate());
-            GuildMainMenu main = OpenGuildScreen();
+            StarPlayerInfo.Instance.m_CurFame = 2000;
+            OpenGuildScreen();
             Frames();
-            Assert.Equal(GuildMainMenu.Member.ELevel.Member, main.OurLevel);
-
-            Assert.Equal(GuildCode.SUCCESS, bea.Guild(guildId, OperateType.PROMOTE, me.Id).retVal);
-            NotificationUserGuildUpdate update = me.Call<SyncResponse>("/api/sync", new SyncRequest()).notificationUserGuildUpdate.Last();
-            StarGuildsManager.OnNotification_GuildUpdate(update);
-            Frames();
-            Assert.Equal(GuildMainMenu.Member.ELevel.Officer, main.OurLevel);
-            Assert.Equal(GuildMainMenu.Member.ELevel.Officer, Live<GuildMainMenu_MemberPanel>().Single(r => r.Member.IsMyEntry).Member.level);
+            List<GuildMainMenu_MemberPanel> rows = Live<GuildMainMenu_MemberPanel>().OrderBy(r => r.NumberText.text).ToList();
+            Assert.Equal(3, rows.Count);
+            Assert.True(rows[0].Member.IsMyEntry);
+            Assert.Equal(StarUtilities.FormatNumber(StarUtilities.GetNumFans(2000)), rows[0].FansNumberText.text);
+            Assert.Equal(rows.Select(r => r.Member.userInfo.fans).OrderByDescending(f => f), rows.Select(r => r.Member.userInfo.fans));
         }
     }
 }
