@@ -1,6 +1,6 @@
 // The start: does the Unity player's part. It points the settings at this machine, starts the game
 // server stand-in (unless GAME_SERVER_URL names a running one), builds what the first scene
-// "loadscene" holds and runs frames until the game has reached its first gameplay scene.
+// "loadscene" holds and runs frames until the game has reached its first gameplay scene, then quits it.
 using System;
 using gtUnity.Manager;
 using UnityEngine;
@@ -31,6 +31,9 @@ namespace GamePlayer
                 Console.WriteLine(arrived && !UnityHost.QuitRequested
                     ? "Reached scene " + SceneManager.GetActiveScene().name
                     : "Stopped in scene " + SceneManager.GetActiveScene().name);
+                // The player quits the game before it exits: the quit save keeps the PlayerPrefs and
+                // the last location, where the next run resumes.
+                UnityHost.Quit();
                 return arrived && !UnityHost.QuitRequested ? 0 : 1;
             }
             finally
@@ -84,7 +87,8 @@ namespace GamePlayer
             doober.AddComponent<Canvas>();
             doober.AddComponent<GraphicRaycaster>();
             doober.AddComponent<Animator>();
-            Child<Image>(doober, "Icon").gameObject.AddComponent<StarUIImage>();
+            // The editor leaves a string field empty, not null.
+            Child<Image>(doober, "Icon").gameObject.AddComponent<StarUIImage>().m_SpriteName = "";
             reward.RewardIcons = new StarRewardObject.RewardGraphics[0];
             reward.idleParticles = Child<ParticleSystem>(doober, "Idle");
             reward.tappedParticles = Child<ParticleSystem>(doober, "Tapped");

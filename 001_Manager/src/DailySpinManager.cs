@@ -600,8 +600,9 @@ public class DailySpinManager : MonoBehaviour
     private void OnApplicationQuit()
     {
         // Saves the pending prize if the app quits mid-spin, or after a paid spin before it is
-        // claimed. This expects prizeIndex to be a valid index.
-        if (spinning || (numberOfSpins > 0 && hasSpin))
+        // claimed. A spin bought but not spun yet has no prize: savedPrizeIndex is set when the
+        // wheel is spun and cleared when its prize is claimed.
+        if (spinning || (numberOfSpins > 0 && savedPrizeIndex != -1))
         {
             PlayerPrefs.SetString("prizeType", slots[prizeIndex].itemType);
             PlayerPrefs.SetString("prizeInfo", slots[prizeIndex].name);

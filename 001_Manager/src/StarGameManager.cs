@@ -464,6 +464,7 @@ public class StarGameManager : gtGameManager
     public override void WipeSave(bool keepLocalFriends)
     {
         Instance.GetComponent<StarNPCManager>().WipeSaves();
+        WipeGameManagerSave();
         base.WipeSave(keepLocalFriends);
 
 		//Delete the saved covers for the offline album feed

@@ -8,7 +8,7 @@ using gtUnity.Objects;
 /// <summary>
 /// The one-time sales and brand promotions of the "one_time_sales" list, on the game manager. A
 /// sale runs between its start and end dates (UTC), and for a player at most "hours" from when it
-/// was first offered. After each scene change the first running sale not yet bought, cancelled or
+/// was first shown. After each scene change the first running sale not yet bought, cancelled or
 /// offered this session opens its popup. What the player did with a sale is kept in the save
 /// (StarPlayerInfo.m_OneTimeSales).
 /// </summary>
@@ -129,6 +129,10 @@ public class StarOneTimeSaleManager : MonoBehaviour
 			return;
 
 		m_OfferedThisSession.Add(sale.key);
+		// An IAP sale is not shown before the store lists its product (StarOneTimeSaleMenu), and its
+		// clock starts only when it is shown.
+		if (!sale.IsBrandPromo && !sale.IsSpecialSale && sale.CurrencyType == Event.ECurrencyType.Iap && !AIAPManager.Instance.ValidProducts.ContainsKey(sale.GetIapId(gtDevice.GetDeviceCountryCode())))
+			return;
 		PlayerSave.OneTimeSale save = GetOneTimeSaleSave(sale.key, true);
 		if (save.startTime == 0)
 		{

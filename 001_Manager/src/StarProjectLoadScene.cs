@@ -490,13 +490,11 @@ public class StarProjectLoadScene : MonoBehaviour
                 {
                     StarDialogManager.Instance.SetupDialog(string.Empty, StarGameDataDownload.GameDataError, "retry", null);
 					StarDialogManager.Instance.Show();
-                    // Each pass clears the error and waits 3 seconds. The loop ends only once a
-                    // new error is set, and then the whole manifest download is tried again.
-                    do
-                    {
-                        StarGameDataDownload.GameDataError = string.Empty;
-                        yield return new WaitForSeconds(3f);
-                    } while (string.IsNullOrEmpty(StarGameDataDownload.GameDataError));
+                    // The dialog's retry button closes it, and then the whole manifest download is
+                    // tried again.
+                    StarGameDataDownload.GameDataError = string.Empty;
+                    while (StarDialogManager.Instance.isOpened)
+                        yield return null;
                     continue;
                 }
 
@@ -509,11 +507,9 @@ public class StarProjectLoadScene : MonoBehaviour
                 {
                     StarDialogManager.Instance.SetupDialog(string.Empty, StarGameDataDownload.GameDataError, "retry", null);
 					StarDialogManager.Instance.Show();
-                    do
-                    {
-                        StarGameDataDownload.GameDataError = string.Empty;
-                        yield return new WaitForSeconds(3f);
-                    } while (string.IsNullOrEmpty(StarGameDataDownload.GameDataError));
+                    StarGameDataDownload.GameDataError = string.Empty;
+                    while (StarDialogManager.Instance.isOpened)
+                        yield return null;
                     continue;
                 }
                 break;

@@ -16,6 +16,7 @@ namespace GameServerStandIn
     /// HTTP 400 (404 for an unknown path) with an AppProtos.Error body; guild outcomes travel in retVal.
     /// Every path but /api/init, /api/login and /api/serverconfig needs payloadSecurity holding the
     /// zenmetorId and sessionKey that /api/login (or /api/merge) returned, and the userId when set.
+    /// A GET under /Jalvizo/ is the game data host's (GameData.cs).
     /// </summary>
     public partial class GameServer : IDisposable
     {
@@ -121,6 +122,11 @@ namespace GameServerStandIn
         void Answer(HttpListenerContext context)
         {
             string path = context.Request.Url.AbsolutePath;
+            if (context.Request.HttpMethod == "GET" && path.StartsWith(GameDataPath))
+            {
+                AnswerGameData(context);
+                return;
+            }
             int status = 200;
             object reply;
             try
@@ -201,10 +207,7 @@ namespace GameServerStandIn
         static IEnumerable<string> GigSetting()
         {
             string[] named = Split(System.Environment.GetEnvironmentVariable("GAME_SERVER_GIGS"), ',');
-            string root = System.Environment.GetEnvironmentVariable("UNITY_RESOURCES_PATH");
-            for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); string.IsNullOrEmpty(root) && d != null; d = d.Parent)
-                if (Directory.Exists(Path.Combine(d.FullName, "001_Manager", "Resources")))
-                    root = Path.Combine(d.FullName, "001_Manager", "Resources");
+            string root = Setting("UNITY_RESOURCES_PATH") ?? FolderAbove(Path.Combine("001_Manager", "Resources"));
             string quests = root == null ? null : Path.Combine(root, "Quests");
             if (named.Length > 0 || !Directory.Exists(quests))
                 return named;

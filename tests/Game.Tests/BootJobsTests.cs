@@ -24,12 +24,24 @@ namespace Game.Tests
         static void StartProgram()
         {
             UnityHost.Reset("loadscene", gtGameManager.kLoadLevelScene, Program.k_FirstScene);
+            NewProcess();
+            Program.BuildLoadScene();
+        }
+
+        static void NewProcess()
+        {
             StarInitProcess.InProgress = StarLoginProcess.InProgress = StarSyncProcess.InProgress = false;
             gtSingleton<QuestDataManager>.Destroy();
             gtSingleton<QuestUIManager>.Destroy();
             gtSingleton<StarChatUIManager>.Destroy();
             gtSingleton<ChatDataManager>.Destroy();
-            Program.BuildLoadScene();
+        }
+
+        // The start itself (Player's Main), as a new run of the program.
+        static int RunTheStart()
+        {
+            NewProcess();
+            return (int)typeof(Program).Assembly.EntryPoint.Invoke(null, null);
         }
 
         new static void Boot()
@@ -105,6 +117,29 @@ namespace Game.Tests
             Assert.Equal(Program.k_FirstScene, Scene);
             Assert.False(dialogs.isOpened);
             Assert.NotEmpty(NetworkUserProxy.Instance.ZenmetorId);
+        }
+
+        [Fact]
+        public void B3_AssetBundlesOn_TheBootDownloadsFromTheDataHost_AndRetriesAfterA404()
+        {
+            // The host has none of this version's files yet.
+            string shipped = server.DataFolder;
+            server.DataFolder = Path.Combine(dataPath, "none");
+            StartProgram();
+            UnityEngine.Object.FindObjectOfType<StarProjectLoadScene>().m_IgnoreAssetBundles = false;
+            StarDialogManager dialogs = StarDialogManager.Instance;
+
+            Assert.True(UnityHost.RunUntil(() => dialogs.isOpened, k_MaxFrames));
+            Assert.Equal((int)StarProjectLoadScene.ELoadStage.DownloadUpdates, StarProjectLoadScene.m_CurrentLoadingStage);
+            Assert.StartsWith("Failed to download the client manifest: 404", dialogs.bodyText.text);
+
+            server.DataFolder = shipped;
+            dialogs.singleButton.onClick.Invoke();
+            Assert.True(Program.RunUntilScene(k_MaxFrames));
+            Assert.Equal(Program.k_FirstScene, Scene);
+            Assert.False(dialogs.isOpened);
+            Assert.Equal("1", StarAssetBundleManager.Instance.GetAssetBundleVersion());
+            Assert.True(StarAssetBundleManager.Instance.IsAssetBundleLoaded("clothes.1x"));
         }
 
         // How often the intro video was played (the engine stand-in logs each movie) while action ran.
@@ -213,6 +248,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void S2_S3_TheStartQuitsBeforeItExits_AndTheNextStartResumesWhereItEnded()
+        {
+            Assert.Equal(0, RunTheStart());
+            string user = Me;
+
+            // The next start finds the log-in ids and goes to the last location, not to the first scene of a new player.
+            StartProgram();
+            Assert.Equal(user, PlayerPrefs.GetString("network_zenmetorId"));
+            UnityEngine.Object.FindObjectOfType<StarProjectLoadScene>().FirstScene = "club";
+            Assert.True(Program.RunUntilScene(k_MaxFrames));
+            Assert.Equal(Program.k_FirstScene, Scene);
+            Assert.Equal(user, Me);
+        }
+
+        [Fact]
         public void S5_RestartKeepsTheSave_WipeStartsANewPlayer()
         {
             Boot();
@@ -226,11 +276,15 @@ namespace Game.Tests
             Assert.Same(manager, StarGameManager.Instance);
             Assert.Equal(4321, Player.m_Cash);
 
+            // S5: the wipe resets the game manager's section too: the next start is at the first scene.
+            GoTo("club");
             manager.WipeSave(false);
             RunRestartedBoot();
             Assert.NotSame(manager, StarGameManager.Instance);
             Assert.Equal(500, Player.m_Cash);
             Assert.False(gtGameManager.wipeSave);
+            Assert.Equal(Program.k_FirstScene, Scene);
+            Assert.Equal("0", PlayerPrefs.GetString("lastWebSave_string"));
         }
 
         [Fact]

@@ -306,6 +306,12 @@ namespace Game.Tests
             PlayerPrefs.DeleteKey("prizeType");
             UnityHost.Quit();
             Assert.False(PlayerPrefs.HasKey("prizeType"));
+
+            // A spin bought but not spun yet has won nothing: nothing is kept.
+            StarPlayerInfo.Instance.m_Prem = 10;
+            spin.OnSpinAgainClicked();
+            UnityHost.Quit();
+            Assert.False(PlayerPrefs.HasKey("prizeType"));
         }
 
         [Fact]
@@ -414,15 +420,16 @@ namespace Game.Tests
             // The store has not listed the sale's product yet: the popup closes, the sale stays for later.
             BootWithSales();
             Assert.Null(StarOneTimeSaleMenu.Instance);
-            PlayerSave.OneTimeSale save = StarOneTimeSaleManager.GetOneTimeSaleSave("iap_pack", false);
-            Assert.True(gtHelpers.FromUnixTime(save.endTime) > gtHelpers.GetCurrentTimeDateTime().AddHours(23));
+            // Unseen, its clock has not started.
+            Assert.Null(StarOneTimeSaleManager.GetOneTimeSaleSave("iap_pack", false));
 
-            // The next start: the store lists it, so the sale shows the store's price.
+            // The next start: the store lists it, so the sale shows the store's price, its 24 hours from now.
             NewAppRun();
             UnityHost.Reset("loadscene", gtGameManager.kLoadLevelScene, GamePlayer.Program.k_FirstScene);
             BootWithSales(() => AIAPManager.Instance.ValidProducts["ots_pack"] = new ItemDescription { Sku = "ots_pack", Price = "$4.99" });
             StarOneTimeSaleMenu menu = StarOneTimeSaleMenu.Instance;
             Assert.NotNull(menu);
+            Assert.InRange(gtHelpers.FromUnixTime(StarOneTimeSaleManager.GetOneTimeSaleSave("iap_pack", false).endTime), gtHelpers.GetCurrentTimeDateTime().AddHours(23.9), gtHelpers.GetCurrentTimeDateTime().AddHours(24));
             Assert.Equal(new[] { "$4.99", "$9.99", "50%" }, new[] { menu.PercentOffDeal_CurrentPriceText.text, menu.PercentOffDeal_OriginalPriceText.text, menu.PercentOffDeal_PctOffText.text });
             Assert.False(menu.IconPremCurrency.activeSelf);
             StarPlayerInfo player = StarPlayerInfo.Instance;
