@@ -596,16 +596,19 @@ namespace Game.Tests
         {
             Peer bea = Peer.Login(server.Url, "bea-phone");
             string guildId = bea.CreateGuild("Rockers", true);
+            // The others' web saves tell the server their fame (in hundredths).
+            bea.Call<SyncResponse>("/api/sync", new SyncRequest { user = new User { fame = 5000 * 100 } });
             me.Apply(guildId, "Ann Lee");
-            Joined(guildId, "Cid");
+            Joined(guildId, "Cid").Call<SyncResponse>("/api/sync", new SyncRequest { user = new User { fame = 1000 * 100 } });
             InGuild(guildId);
             StarPlayerInfo.Instance.m_CurFame = 2000;
             OpenGuildScreen();
             Frames();
             List<GuildMainMenu_MemberPanel> rows = Live<GuildMainMenu_MemberPanel>().OrderBy(r => r.NumberText.text).ToList();
             Assert.Equal(3, rows.Count);
-            Assert.True(rows[0].Member.IsMyEntry);
-            Assert.Equal(StarUtilities.FormatNumber(StarUtilities.GetNumFans(2000)), rows[0].FansNumberText.text);
+            Assert.Equal(bea.Id, rows[0].Member.member.zenmetorId);
+            Assert.True(rows[1].Member.IsMyEntry);
+            Assert.Equal(StarUtilities.FormatNumber(StarUtilities.GetNumFans(2000)), rows[1].FansNumberText.text);
             Assert.Equal(rows.Select(r => r.Member.userInfo.fans).OrderByDescending(f => f), rows.Select(r => r.Member.userInfo.fans));
         }
     }
