@@ -704,7 +704,11 @@ namespace Game.Tests
             VoteAndLook("device-zoe", "device-bob");
             StarContactsWindow window = MessagesTab();
             Assert.Equal("Neon Hearts got 2 new votes (2 in all) and 200 more sales (200 in all).", MessageRow(window, 0).bodyText.text);
+            // Saved with the game before it is read; its ack is saved too, so the next run has no row for it.
+            StarGameManager.Instance.DemandSave();
+            UnityHost.Frame();
             Answer(window, 0, 0);
+            Boot();
             VoteAndLook();
             Assert.Empty(NetworkManager.Instance.userInfo.userInbox);
 
