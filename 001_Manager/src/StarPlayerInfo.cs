@@ -672,12 +672,9 @@ public class StarPlayerInfo : MonoBehaviour
 
 	#region Currencies
 
-	// A reward collected while a project is active counts for the gig of that project too; the
-	// teammates' gig points ("project_net") count for nothing else.
+	// The teammates' gig points ("project_net", see StarGigsManager) are no currency.
 	public void Reward(string type, int amount)
 	{
-		if (ProjectManager.Exists() && ProjectManager.Instance.CurrActiveProject != null)
-			StarGigsManager.Instance.OnCollectProjectReward(ProjectManager.Instance.CurrActiveProject, type, amount);
 		if (type == "project_net")
 			return;
 		int key = gtHelpers.Hash(type);

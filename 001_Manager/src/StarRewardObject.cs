@@ -250,6 +250,9 @@ public class StarRewardObject : MonoBehaviour
 			m_TextValue.text = "+ " + rewardValue;
 		}
 
+		// the player's reward, collected in a project, counts for that project's gig
+		if (npcIndex < 0 && ProjectManager.Exists() && ProjectManager.Instance.CurrActiveProject != null)
+			StarGigsManager.Instance.OnCollectProjectReward(ProjectManager.Instance.CurrActiveProject, rewardType, rewardValue);
 		// give rewards to appropriate person
 		if (npcIndex < 0)
 			StarGameManager.Instance.m_Player.Reward(rewardType, rewardValue);
@@ -284,6 +287,9 @@ public class StarRewardObject : MonoBehaviour
 		
 		gameObject.transform.GetChild(0).localScale = new Vector2(0,0);
 		
+		// the player's reward, collected in a project, counts for that project's gig
+		if (npcIndex < 0 && ProjectManager.Exists() && ProjectManager.Instance.CurrActiveProject != null)
+			StarGigsManager.Instance.OnCollectProjectReward(ProjectManager.Instance.CurrActiveProject, rewardType, rewardValue);
 		// give rewards to appropriate person
 		if (npcIndex < 0)
 			StarGameManager.Instance.m_Player.Reward(rewardType, rewardValue);

@@ -294,11 +294,12 @@ namespace Game.Tests
             Func<Project> gig = () => bea.Guild(guildId, OperateType.GET_PROJECT_LIST).guild.projects.Single(p => p.id == save.gigId);
             Assert.Equal(ProjectStatus.PS_START, gig().status);
 
-            // The gig's project under way: a reward collected in it is the player's points.
+            // The gig's project under way: a reward collected in it is the player's points, a video's credit is not.
             Event("start_audition", "date_house_player");
             int cash = StarPlayerInfo.Instance.m_Cash;
-            gtRewardManager.Instance.GenerateReward(Vector2.zero, "cash", 60);
+            Event("give_reward", "cash", "60");
             gtRewardManager.Instance.TriggerAllRewards();
+            StarGameManager.Instance.GetComponent<StarVideoAds>().OnReward(25);
             GigSyncDue();
             Frames();
             Assert.Empty(save.addToGigProgress);
