@@ -100,7 +100,7 @@ public class AlbumDecoPurchaseMenu : MonoBehaviour {
 		SetOwnedVarName(backgroundAssetName);
 		previewImage.gameObject.SetActive(true);
 
-		// Unlike the sticker path, the window only opens after the item is found and not free.
+		// As for sticker packs, the window only opens after the item is found and not free.
 		int background_index = gtUnity.gtVariableTable.ListManager.Find("album_backgrounds:asset", backgroundAssetName);
 		if (background_index < 0) {
 			return;

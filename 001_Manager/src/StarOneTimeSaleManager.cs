@@ -175,7 +175,7 @@ public class StarOneTimeSaleManager : MonoBehaviour
 		return m_Events;
 	}
 
-	// The list's end date, or "hours" after the sale was first offered if that comes sooner.
+	// The list's end date, or "hours" after the sale was first shown if that comes sooner.
 	private static DateTime EndTime(Event sale, PlayerSave.OneTimeSale save)
 	{
 		DateTime end = DateTime.Parse(sale.end, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeUniversal | System.Globalization.DateTimeStyles.AdjustToUniversal);

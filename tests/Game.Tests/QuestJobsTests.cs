@@ -192,7 +192,8 @@ namespace Game.Tests
             bar.OnClick();
             Assert.Null(Active("first_quest"));
             Assert.Same(Active("next_up"), gtSingleton<QuestUIManager>.Instance.m_goals.Single().goalData);
-            Assert.Equal((Active("next_up").linkedQuest.localizedName, 0f), (bar.m_QuestName.text, bar.m_GoalBar.fillAmount));
+            // The bar shows the next quest: its goal (no short hand) at 0/1, none of its goals done.
+            Assert.Equal((" 0/1", 0f), (bar.m_GoalName.text, bar.m_GoalBar.fillAmount));
             gtRewardManager.Instance.TriggerAllRewards();
             Assert.Equal(cash + 100, StarPlayerInfo.Instance.m_Cash);
         }
