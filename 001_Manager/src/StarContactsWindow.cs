@@ -365,7 +365,7 @@ public class StarContactsWindow : gtUIObject
                 for (int j = 0; j < contactsListRectTransform.childCount; j++)
                 {
                     StarHudContactsFacebookListEntry entry = contactsListRectTransform.GetChild(j).gameObject.GetComponent<StarHudContactsFacebookListEntry>();
-                    if (entry.ZenmetorID == zenmetorID)
+                    if (entry != null && entry.ZenmetorID == zenmetorID)
                     {
                         add = false;
                         break;

@@ -8,7 +8,7 @@ using gtUnity.Objects;
 /// <summary>
 /// The goal bar of the HUD: it shows one quest of the goals list, the one with the least time
 /// left (the earliest in the list on a tie), with its next goal and how many of its goals are done.
-/// It keeps the quest clock: about once a second time goals and quest expiries are checked.
+/// It keeps the quest clock: about once a second time goals, quest expiries and broken promo quests are checked.
 /// </summary>
 public class StarGoalsHud : MonoBehaviour
 {
@@ -46,6 +46,8 @@ public class StarGoalsHud : MonoBehaviour
 
         gtSingleton<QuestDataManager>.Instance.CheckTimeGoals();
         gtSingleton<QuestDataManager>.Instance.CheckQuestExpiries();
+        foreach (ActiveQuest quest in gtSingleton<QuestDataManager>.Instance.GetActiveQuests().ToArray())
+            gtSingleton<QuestDataManager>.Instance.FixBrokenPromo(quest);
         SetHighestPriorityQuest();
         UpdateGoalBar();
     }

@@ -183,6 +183,8 @@ public class StarNoticeProcess : MonoBehaviour
         notificationUserFriendInvite.source = sourceType;
 
         notificationUserFriendInvite.unfriend = doUnfriend;
+        if (!doUnfriend)
+            StarPlayerInfo.Instance.m_Unfriends.Remove(zenmetorID);
 
         notificationRequest.notificationUserFriendInvites.Add(notificationUserFriendInvite);
 

@@ -124,15 +124,13 @@ public class StarOneTimeSaleManager : MonoBehaviour
 			return;
 
 		m_CheckForSale = false;
-		Event sale = GetRunningEvents().FirstOrDefault(e => !m_OfferedThisSession.Contains(e.key) && (e.IsSpecialSale || e.IsBrandPromo || StarPlayerInfo.Instance.m_CurLevel >= e.playerLevelMin));
+		// An IAP sale is not shown before the store lists its product (StarOneTimeSaleMenu); it is
+		// marked offered, and its clock starts, only when it is shown.
+		Event sale = GetRunningEvents().FirstOrDefault(e => !m_OfferedThisSession.Contains(e.key) && (e.IsSpecialSale || e.IsBrandPromo || (StarPlayerInfo.Instance.m_CurLevel >= e.playerLevelMin && (e.CurrencyType != Event.ECurrencyType.Iap || AIAPManager.Instance.ValidProducts.ContainsKey(e.GetIapId(gtDevice.GetDeviceCountryCode()))))));
 		if (sale == null)
 			return;
 
 		m_OfferedThisSession.Add(sale.key);
-		// An IAP sale is not shown before the store lists its product (StarOneTimeSaleMenu), and its
-		// clock starts only when it is shown.
-		if (!sale.IsBrandPromo && !sale.IsSpecialSale && sale.CurrencyType == Event.ECurrencyType.Iap && !AIAPManager.Instance.ValidProducts.ContainsKey(sale.GetIapId(gtDevice.GetDeviceCountryCode())))
-			return;
 		PlayerSave.OneTimeSale save = GetOneTimeSaleSave(sale.key, true);
 		if (save.startTime == 0)
 		{

@@ -184,7 +184,7 @@ namespace GameServerStandIn
         {
             List<ZenmetorIdClothing> clothings = zenmetorIds.Distinct().Select(state.Find).Where(u => u != null)
                 .Select(u => new ZenmetorIdClothing { zenmetorId = u.ZenmetorId, currentClothing = clothing(u) ?? new byte[0], username = u.Name }).ToList();
-            if (clothings.Count == 0)
+            if (clothings.Count == 0 && zenmetorIds.Count > 0)
                 throw new Refusal(Error.ErrorMessage.FIND_CLOTHING_FROM_GLUID_FAIL);
             return clothings;
         }

@@ -14,7 +14,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Jobs C3–C9, C11–C13, C19, C25 (contacts, friends, social) and I4–I8 (inbox, through the
+    /// Jobs C1, C3–C13, C19, C25 (contacts, friends, social) and I4–I8 (inbox, through the
     /// contacts window's message rows): the game booted as the program boots it against a server
     /// stand-in, the contacts window built as the HUD scene holds it. Other players are other
     /// devices logged in to the same server.
@@ -268,6 +268,22 @@ namespace Game.Tests
         #endregion
 
         [Fact]
+        public void C1_FriendsTab_OpenedFromTheContactsTabGivesTheFriendsTheirAvatars()
+        {
+            Boot();
+            PayloadSecurity zoe = LogInOther("device-zoe").Security;
+            InviteFrom(zoe, "Zoe Quinn", Me);
+            StarPlayerInfo.Instance.AddLocalFriendPlayerId(zoe.zenmetorId);
+            StarContactsWindow window = ContactsWindow();
+            window.CreateContactsWindow(StarContactsWindow.Context.None);
+            UnityHost.RunFrames(2);
+
+            window.CreateContactsWindow(StarContactsWindow.Context.None, (int)StarContactsWindow.TabType.Friends);
+            Run(() => Panel(window, 0).GetComponentInChildren<StarSpineComponent>() != null && Panel(window, 2).activeSelf, 300);
+            Assert.Equal(new[] { "Zoe Quinn" }, Rows(window).Select(RowName));
+        }
+
+        [Fact]
         public void C3_CallContact_IntoTheProjectAtTheInviteSpotOrOnADate()
         {
             Boot();
@@ -438,6 +454,14 @@ namespace Game.Tests
             Run(() => Rows(window).Count == 1 && RowName(Rows(window)[0]) == "Bob Marsh");
             UnityHost.RunFrames(5);
             Assert.Single(Rows(window));
+
+            // With no friends the tab says so and the lookups of no one raise no dialog.
+            window.Close();
+            StarPlayerInfo.Instance.LocalFriendPlayerZenmetorIDs.Clear();
+            window.CreateContactsWindow(StarContactsWindow.Context.None, (int)StarContactsWindow.TabType.Friends);
+            UnityHost.RunFrames(5);
+            Assert.True(window.noFriendsGroup.activeSelf);
+            Assert.False(Dialog.isOpened);
         }
 
         [Fact]
@@ -496,6 +520,16 @@ namespace Game.Tests
             Assert.Empty(StarPlayerInfo.Instance.LocalFriendPlayerZenmetorIDs);
             Assert.Empty(ServerSync().friendsOnlineStatus);
             Assert.Empty(ServerSync(bob).friendsOnlineStatus);
+
+            // Invited again and accepted, the friend is back on both sides.
+            StarNoticeProcess.NotificationFriendInvite(bob.zenmetorId, SourceType.ORIGINAL, null, null);
+            Run(() => !StarNoticeProcess.InProgress);
+            PressDialogButton();
+            accept.ackEntries[0].notificationId = ServerSync(bob).notificationUserFriendInvites.Single(n => !n.unfriend).id;
+            Post<AckRequest, AckResponse>(accept, "/api/ack", bob);
+            Sync();
+            Assert.Equal(new[] { bob.zenmetorId }, StarPlayerInfo.Instance.LocalFriendPlayerZenmetorIDs);
+            Assert.Equal(Me, ServerSync(bob).friendsOnlineStatus.Single().zenmetorId);
         }
 
         [Fact]

@@ -238,24 +238,19 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Q8_FixBrokenPromo_DropsAPromoQuestWhoseProjectIsGone()
+        public void Q8_FixBrokenPromo_TheHudClockDropsAPromoQuestWhoseProjectIsGone()
         {
             Boot();
-            GameObject hud = new GameObject("GoalsHud");
-            StarGoalsHud goals = hud.AddComponent<StarGoalsHud>();
-            goals.m_QuestName = Node(hud, "Quest").AddComponent<Text>();
-            goals.m_GoalName = Node(hud, "Goal").AddComponent<Text>();
-            goals.m_GoalBar = Node(hud, "Bar").AddComponent<Image>();
+            StarGoalsHud goals = GoalsHud();
             Quests.AddQuestDataToList(Quest("promo", "promo", Goal("var", "promo_a"), Goal("var", "promo_b"), Goal("project", "procedural_promo_project_1")));
             Quests.StartQuest(Hash("promo"));
             ActiveQuest promo = Active("promo");
 
-            Quests.FixBrokenPromo(promo);
+            UnityHost.RunFrames(60);
             Assert.Same(promo, Active("promo"));
             SetVar("promo_a", 1);
             SetVar("promo_b", 1);
-            Quests.FixBrokenPromo(promo);
-            Assert.Null(Active("promo"));
+            Run(() => Active("promo") == null, 60);
             Assert.Empty(gtSingleton<QuestUIManager>.Instance.m_goals);
             Assert.Equal(0f, goals.m_GoalBar.fillAmount);
         }
@@ -298,6 +293,25 @@ namespace Game.Tests
             Event("give_reward", "inspiration", "10");
             gtRewardManager.Instance.TriggerAllRewards();
             Assert.Equal(10, player.m_CurInsp);
+        }
+
+        [Fact]
+        public void S7_QuestOutcomeEvents_ReachTheirHandlerThroughHandledGameEvent()
+        {
+            Boot();
+            QuestEventData handled = null;
+            // The probe stands in for one of the game's handlers until the next boot registers it again.
+            StarQuestEventHandler.RegisterQuestEvent("refresh_chats", e => handled = e);
+            QuestGoalData goal = Goal("var", "probe_done");
+            QuestEventData outcomeEvent = new QuestEventData { eventType = "refresh_chats", eventParams = { "a", "b" } };
+            goal.goalCompletionOutcome.outcomeEvents.Add(outcomeEvent);
+            Quests.AddQuestDataToList(Quest("probe", "probe", goal));
+            Quests.StartQuest(Hash("probe"));
+
+            SetVar("probe_done", 1);
+            // HandledGameEvent builds the event the game handles from the name and parameters.
+            Assert.NotSame(outcomeEvent, handled);
+            Assert.Equal(new[] { "a", "b" }, handled.eventParams);
         }
     }
 }

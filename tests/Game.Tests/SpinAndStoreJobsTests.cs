@@ -139,7 +139,7 @@ namespace Game.Tests
         /// Boots with what the scenes hold for sales: the NPC prefabs on the game manager, the sale,
         /// promo and dialog prefabs, and the first scene's camera.
         /// </summary>
-        static void BootWithSales(Action beforeRun = null)
+        static void BootWithSales()
         {
             GamePlayer.Program.BuildLoadScene();
             GameObject manager = GameObject.Find("GameManager");
@@ -152,8 +152,6 @@ namespace Game.Tests
             sale.FirstRewardObject.AddComponent<StarOneTimeSaleMenuReward>();
             Wire(sale.FirstRewardObject.GetComponent<StarOneTimeSaleMenuReward>());
             Prefab<StarBrandPromoMenu>("HudPrefab/BrandPromoCanvas").ButtonGoToStore.transform.localPosition = new Vector3(300f, -400f, 0f);
-            if (beforeRun != null)
-                beforeRun();
             ArriveWithCamera(GamePlayer.Program.k_FirstScene);
         }
 
@@ -417,16 +415,16 @@ namespace Game.Tests
         [Fact]
         public void M5_OneTimeSale_ShowsTheStorePriceAndPaysOutOnlyForTheStoresReceipt()
         {
-            // The store has not listed the sale's product yet: the popup closes, the sale stays for later.
+            // The store has not listed the sale's product yet: the sale is passed over and stays for later.
             BootWithSales();
             Assert.Null(StarOneTimeSaleMenu.Instance);
             // Unseen, its clock has not started.
             Assert.Null(StarOneTimeSaleManager.GetOneTimeSaleSave("iap_pack", false));
 
-            // The next start: the store lists it, so the sale shows the store's price, its 24 hours from now.
-            NewAppRun();
-            UnityHost.Reset("loadscene", gtGameManager.kLoadLevelScene, GamePlayer.Program.k_FirstScene);
-            BootWithSales(() => AIAPManager.Instance.ValidProducts["ots_pack"] = new ItemDescription { Sku = "ots_pack", Price = "$4.99" });
+            // The store lists it later: the next scene shows the sale with the store's price, its 24 hours from now.
+            AIAPManager.Instance.ValidProducts["ots_pack"] = new ItemDescription { Sku = "ots_pack", Price = "$4.99" };
+            gtGameManager.StartSceneTransition(GamePlayer.Program.k_FirstScene);
+            ArriveWithCamera(GamePlayer.Program.k_FirstScene);
             StarOneTimeSaleMenu menu = StarOneTimeSaleMenu.Instance;
             Assert.NotNull(menu);
             Assert.InRange(gtHelpers.FromUnixTime(StarOneTimeSaleManager.GetOneTimeSaleSave("iap_pack", false).endTime), gtHelpers.GetCurrentTimeDateTime().AddHours(23.9), gtHelpers.GetCurrentTimeDateTime().AddHours(24));
@@ -460,8 +458,6 @@ namespace Game.Tests
         public void M6_BrandPromo_ShowsItsOptionsBlocksInputAndItsStoreButtonOpensTheStore()
         {
             BootWithSales();
-            gtGameManager.StartSceneTransition(GamePlayer.Program.k_FirstScene);
-            ArriveWithCamera(GamePlayer.Program.k_FirstScene);
 
             StarBrandPromoMenu promo = StarBrandPromoMenu.Instance;
             Assert.NotNull(promo);

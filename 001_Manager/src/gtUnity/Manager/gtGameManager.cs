@@ -119,12 +119,13 @@ public abstract class gtGameManager : MonoBehaviour
     {
         DontDestroyOnLoad( gameObject );
         // The quest manager is made here, before the managers' Start (StarRewardManager adds its
-        // reward callback there), with the game's handlers of quest variable changes and events.
+        // reward callback there), with the game's handler of quest variable changes; its events
+        // go to the game through HandledGameEvent.
         if( !gtSingleton< QuestDataManager >.Exists() )
         {
             gtSingleton< QuestDataManager >.Create();
             gtSingleton< QuestDataManager >.Instance.AddVariableAdjustCallback( StarQuestEventHandler.VarChange );
-            gtSingleton< QuestDataManager >.Instance.AddEventCallback( StarQuestEventHandler.QuestEvent );
+            gtSingleton< QuestDataManager >.Instance.AddEventCallback( qEvent => instance.HandledGameEvent( qEvent.eventType, new List< object >( qEvent.eventParams ) ) );
         }
         if( wipeSave )
         {
