@@ -109,6 +109,7 @@ namespace GamePlayer
             loadScreen.SetActive(false);
             StarProjectLoadScene loader = loadScreen.AddComponent<StarProjectLoadScene>();
             loader.FirstScene = k_FirstScene;
+            loader.m_IgnoreAssetBundles = false;
             loader.loadingText = Child<Text>(loadScreen, "LoadingText");
             loader.tipText = Child<Text>(loadScreen, "TipText");
 

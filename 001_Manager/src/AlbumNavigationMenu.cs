@@ -82,6 +82,7 @@ public class AlbumNavigationMenu : MonoBehaviour {
 
 	public void LoadPrevLocationButton(object unused)
 	{	
+		gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Hide();
 		StarGameManager.Instance.LoadPreviousLocation();
 	}
 

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 /// <summary>
 /// Button for one sticker; it retextures the selected sticker or adds a new one to the album.
 /// </summary>
-public class AlbumStickerCreateButton : MonoBehaviour
+public class AlbumStickerCreateButton : AlbumDecoCreateButton
 {
 	public StarSpriteBundleLoader imageLoader;
 	private string bundleName;
@@ -17,6 +17,13 @@ public class AlbumStickerCreateButton : MonoBehaviour
 	// Update is called once per frame
 	void Update () {
 	
+	}
+
+	// In the sticker grid: a sticker of the pack its menu shows.
+	public override void Setup(string optionName)
+	{
+		imageLoader = GetComponentInChildren<StarSpriteBundleLoader>();
+		SetImage(GetComponentInParent<AlbumMenuSetup>().setupString, optionName);
 	}
 
 	public void SetImage(string bundle_name, string sticker_name)

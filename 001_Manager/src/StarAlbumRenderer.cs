@@ -120,9 +120,10 @@ public class StarAlbumRenderer : MonoBehaviour
 		m_Decorations.Add(decoration);
 	}
 
+	// Of the album being edited, the main image.
 	public int DecorationCount(Type decorationType)
 	{
-		return m_Decorations.Count(d => d != null && decorationType.IsInstanceOfType(d));
+		return m_Decorations.Count(d => d != null && d.transform.parent == mainDisplayImage.transform && decorationType.IsInstanceOfType(d));
 	}
 
 	public void RenderAlbumToMain(PlayerSave.AlbumSave album, bool selectable, Action finishedLoading)

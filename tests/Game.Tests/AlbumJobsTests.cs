@@ -11,7 +11,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Jobs A2, A3, A5, A6, A10 and A12 (album maker and album feed): the game booted as the program boots it
+    /// Jobs A1–A7, A10, A11 and A12 (album maker and album feed): the game booted as the program boots it
     /// against a server stand-in, the album scenes' objects built with the fields the editor sets.
     /// Other players are other devices logged in to the same server.
     /// </summary>
@@ -95,6 +95,18 @@ namespace Game.Tests
             return menus;
         }
 
+        /// <summary>
+        /// A menu of the album maker that lists buttons, as the editor holds it: its set-up with the
+        /// prefab of its buttons (a T, fields left to the caller) and their parent.
+        /// </summary>
+        static T ListMenu<T>(GameObject menu) where T : Component
+        {
+            AlbumMenuSetup setup = menu.AddComponent<AlbumMenuSetup>();
+            setup.buttonParent = Node(menu, "Buttons").transform;
+            setup.buttonPrefab = Prefab("Prefabs/Albums/" + typeof(T).Name);
+            return setup.buttonPrefab.AddComponent<T>();
+        }
+
         #endregion
 
         static StarPurchaseBanner Banner(GameObject parent)
@@ -129,34 +141,82 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void A3_DecorationCategory_LocksWhenTheAlbumHoldsTheMostStickersAddedWhileItsMenuWasHidden()
+        public void A3_A4_DesignMenu_PlacesAStickerOfAPackAndLocksStickersAtTheDatasMostWithThePreviewShown()
         {
             Boot();
             AlbumPrefabs();
-            StarAlbumMenuController menus = AlbumMenus(new GameObject("AlbumEditor").AddComponent<StarAlbumEditor>(), "add_design", "sticker_select");
-            DecorationCategoryOption stickers = Child<DecorationCategoryOption>(menus.menus[0], "Stickers");
-            AlbumStickerCreateButton sun = Child<AlbumStickerCreateButton>(menus.menus[1], "Sun");
-            sun.imageLoader = Child<Image>(sun.gameObject, "Image").gameObject.AddComponent<StarSpriteBundleLoader>();
+            GameObject generic = Prefab("Prefabs/Albums/GenericButton");
+            generic.GetComponent<RectTransform>().sizeDelta = new Vector2(100, 100);
+            generic.AddComponent<StarSpriteBundleLoader>();
+            StarSelectionHandler selection = new GameObject("Selection").AddComponent<StarSelectionHandler>();
+            StarAlbumEditor editor = new GameObject("AlbumEditor").AddComponent<StarAlbumEditor>();
+            editor.previewImage = Child<RawImage>(editor.gameObject, "Preview");
+            ChooseAlbumOverlay overlay = new GameObject("Overlay").AddComponent<ChooseAlbumOverlay>();
+            StarAlbumMenuController menus = overlay.albumMenu = AlbumMenus(editor, "add_design", "sticker_packs", "sticker_select");
+            overlay.useCoverButton = Child(overlay.gameObject, "UseCover");
+            AlbumMenuSetup design = menus.menus[0].AddComponent<AlbumMenuSetup>();
+            DecorationCategoryOption stickers = design.stickerCategory = Wire(Child<DecorationCategoryOption>(menus.menus[0], "Stickers"));
+            design.backgroundCategory = Child<DecorationCategoryOption>(menus.menus[0], "Backgrounds");
+            design.characterCategory = Child<DecorationCategoryOption>(menus.menus[0], "Characters");
+            AlbumStickerCategoryButton pack = ListMenu<AlbumStickerCategoryButton>(menus.menus[1]);
+            pack.buyBanner = Banner(pack.gameObject);
+            Wire(pack).thisButton.onClick.AddListener(pack.OnClick);
+            AlbumMenuSetup select = menus.menus[2].AddComponent<AlbumMenuSetup>();
+            select.stickerOptions = Child<RectTransform>(menus.menus[2], "Options").gameObject.AddComponent<AlbumDecoOptionsMenu>();
+            select.stickerOptions.GetComponent<RectTransform>().sizeDelta = new Vector2(500, 300);
+            gtUnity.gtVariableTable.SetValue("summer_owned", 1);
+
+            // Two stickers on the cover being edited (and their copies on the preview), under the
+            // game data's most of three.
+            PlayerSave.AlbumSave saved = new PlayerSave.AlbumSave();
+            saved.stickerDataList.Add(new PlayerSave.AlbumSticker { bundleName = "summer", stickerName = "sun", sizeDeltaX = 120, sizeDeltaY = 80, scaleX = 1 });
+            saved.stickerDataList.Add(new PlayerSave.AlbumSticker { bundleName = "summer", stickerName = "shades", sizeDeltaX = 120, sizeDeltaY = 80, scaleX = 1 });
+            SelectAlbumOption option = new GameObject("Album0").AddComponent<SelectAlbumOption>();
+            option.albumSave = saved;
+            option.selectedBorder = Child(option.gameObject, "Border");
             UnityHost.Frame();
-            menus.LoadDefaultMenu(null);
-            stickers.Init(menus, "sticker_select");
-            stickers.SetLockIfCountReached<StarAlbumSticker>(1);
+            selection.Select(option);
+            Run(() => !StarAlbumEditor.isLoading);
+            overlay.EditCover();
             UnityHost.RunFrames(10);
+            Assert.Equal("Stickers", stickers.titleText.text);
             Assert.False(stickers.locked);
 
             stickers.OnClick();
             Assert.False(menus.menus[0].activeSelf);
-            string bundle = Path.Combine(Application.persistentDataPath, "AssetBundles", "summer.1x");
-            Directory.CreateDirectory(Path.GetDirectoryName(bundle));
-            File.WriteAllText(bundle, "");
-            sun.SetImage("summer", "sun");
-            Run(() => sun.imageLoader.isDoneLoading);
-            sun.OnClick();
-            menus.LoadPreviousMenu();
+            AlbumStickerCategoryButton[] packs = menus.menus[1].GetComponentsInChildren<AlbumStickerCategoryButton>();
+            Assert.Equal(new[] { "Summer Fun", "City Lights" }, packs.Select(p => p.categoryNameUI.text));
+            Assert.False(packs[1].thisButton.interactable);
+            Assert.Equal("Level 3", packs[1].buyBanner.bannerText.text);
+            packs[0].thisButton.onClick.Invoke();
+            AlbumStickerCreateButton[] sun = menus.menus[2].GetComponentsInChildren<AlbumStickerCreateButton>();
+            Assert.Equal(2, sun.Length);
+            Run(() => sun[0].imageLoader.isDoneLoading);
+            sun[0].OnClick();
+            StarAlbumSticker placed = (StarAlbumSticker)selection.selectedObj;
+            Assert.Equal(new[] { "summer", "sun" }, new[] { placed.stickerPackName, placed.stickerName });
+            menus.LoadDefaultMenu(null);
             Run(() => stickers.locked);
             stickers.OnClick();
             Assert.True(Dialog.isOpened);
             Assert.True(menus.menus[0].activeSelf);
+        }
+
+        [Fact]
+        public void A1_ExitConfirmed_LeavesTheCoverMakerWithTheDialogClosed()
+        {
+            Boot();
+            GoTo("album_maker");
+            AlbumNavigationMenu navigation = new GameObject("Navigation").AddComponent<AlbumNavigationMenu>();
+            Child<Button>(navigation.gameObject, "ExitButton");
+            UnityHost.Frame();
+            gtUnity.gtVariableTable.SetValue("song_creation_level", 1);
+
+            navigation.OnClickExit();
+            Dialog.secondButton.onClick.Invoke();
+            Assert.True(GamePlayer.Program.RunUntilScene(30 * 60));
+            Assert.Equal(GamePlayer.Program.k_FirstScene, UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+            Assert.False(Dialog.isOpened);
         }
 
         [Fact]
@@ -205,17 +265,31 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void A5_Background_SelectedFollowsADragAndStaysOverTheAlbum()
+        public void A5_Background_SetFromItsMenuFollowsADragAndStaysOverTheAlbum()
         {
             Boot();
             AlbumPrefabs();
             new GameObject("Selection").AddComponent<StarSelectionHandler>();
-            PlayerSave.AlbumSave album = new PlayerSave.AlbumSave { backgroundData = new PlayerSave.AlbumBackground { backgroundName = "bg_beach", sizeDeltaX = 900, sizeDeltaY = 600 } };
+            StarAlbumMenuController menus = AlbumMenus(new GameObject("AlbumEditor").AddComponent<StarAlbumEditor>(), "backgrounds");
+            AlbumSetBackgroundButton button = ListMenu<AlbumSetBackgroundButton>(menus.menus[0]);
+            button.buyBanner = Banner(button.gameObject);
+            Wire(button).thisButton.onClick.AddListener(button.OnClick);
+            PlayerSave.AlbumSave album = new PlayerSave.AlbumSave { backgroundData = new PlayerSave.AlbumBackground { backgroundName = "bg_city", sizeDeltaX = 900, sizeDeltaY = 600 } };
             bool built = false;
             StarAlbumRenderer.Instance.RenderAlbumToMain(album, true, () => built = true);
             Run(() => built);
             StarAlbumBackground background = StarAlbumRenderer.Instance.mainDisplayImage.GetComponentInChildren<StarAlbumBackground>();
             RectTransform rect = background.GetComponent<RectTransform>();
+
+            // The backgrounds of the game data: City Nights to buy, Beach, free, set on the album.
+            menus.LoadMenu("backgrounds");
+            AlbumSetBackgroundButton[] buttons = menus.menus[0].GetComponentsInChildren<AlbumSetBackgroundButton>();
+            Assert.False(buttons[1].thisButton.interactable);
+            Assert.Equal("3", buttons[1].buyBanner.costIcon.amountText.text.text);
+            buttons[0].thisButton.onClick.Invoke();
+            UnityHost.Frame();
+            Assert.True(buttons[0].selected_border.activeSelf);
+            Assert.Same(background, StarAlbumRenderer.Instance.mainDisplayImage.GetComponentInChildren<StarAlbumBackground>());
 
             // The 900 wide background over the 600 square album pans 150 either way and not up or
             // down.
@@ -224,6 +298,27 @@ namespace Game.Tests
             Assert.Equal(new Vector2(100, 0), rect.anchoredPosition);
             Drag(new Vector2(250, 0), new Vector2(500, 100));
             Assert.Equal(new Vector2(150, 0), rect.anchoredPosition);
+        }
+
+        [Fact]
+        public void A7_Characters_PutsARomanticContactOnTheAlbum()
+        {
+            Boot();
+            AlbumPrefabs();
+            Event("add_contact", "Mia Torres", "romantic");
+            StarAlbumMenuController menus = AlbumMenus(new GameObject("AlbumEditor").AddComponent<StarAlbumEditor>(), "characters", "romantic_contacts");
+            Wire(ListMenu<CharacterGroupOption>(menus.menus[0]));
+            Wire(ListMenu<CharacterOption>(menus.menus[1]));
+            UnityHost.Frame();
+
+            menus.LoadMenu("characters");
+            CharacterGroupOption[] groups = menus.menus[0].GetComponentsInChildren<CharacterGroupOption>();
+            Assert.Equal(new[] { "YOU", "ROMANTIC", "HANGOUT" }, groups.Select(g => g.optionText.text));
+            groups[1].OnClick();
+            CharacterOption mia = Assert.Single(menus.menus[1].GetComponentsInChildren<CharacterOption>());
+            Assert.Equal("Mia Torres", mia.characterName.text);
+            mia.OnClick();
+            Assert.Single(StarAlbumRenderer.Instance.mainDisplayImage.GetComponentsInChildren<StarAlbumCharacter>());
         }
 
         [Fact]
@@ -343,19 +438,11 @@ namespace Game.Tests
             return image.GetComponentsInChildren<StarAlbumBackground>().Select(b => b.ProtoExport().backgroundName).ToArray();
         }
 
-        [Fact]
-        public void A12_AlbumFeed_ShowsSharedAlbumsOneByOneAndLikesResharesAndAcksThem()
+        /// <summary>
+        /// The album feed as its scene holds it.
+        /// </summary>
+        static StarAlbumFeed Feed()
         {
-            Boot();
-            AlbumPrefabs();
-            PayloadSecurity zoe = LogInOther("device-zoe").Security;
-            PayloadSecurity bob = LogInOther("device-bob").Security;
-            Album first = ShareAlbum(zoe, "Zoe Quinn", "Neon Hearts", "bg_beach", 2000);
-            Album second = ShareAlbum(bob, "Bob Marsh", "Night Drive", "bg_city", 1000);
-            StarSyncProcess.Sync();
-            Run(() => !StarSyncProcess.InProgress);
-            Assert.Equal(2, NetworkManager.Instance.userInfo.albumMsgs.Count);
-
             GameObject root = new GameObject("AlbumFeed");
             root.AddComponent<RectTransform>();
             StarAlbumFeed feed = root.AddComponent<StarAlbumFeed>();
@@ -377,6 +464,64 @@ namespace Game.Tests
             feed.currentAlbum = Part<RawImage>(root, "CurrentAlbum");
             feed.previousAlbum = Part<RawImage>(root, "PreviousAlbum");
             feed.queuedAlbum = Part<RawImage>(root, "QueuedAlbum");
+            return feed;
+        }
+
+        [Fact]
+        public void A11_UseCover_PublishesTheCoverAsTheSongsAlbumThatAnotherPlayersFeedShows()
+        {
+            Boot();
+            AlbumPrefabs();
+            Client fan = LogInOther("device-fan");
+            StarPlayerInfo.songLoopStart(new gtUnity.Manager.QuestEventData { eventParams = { "Neon Nights" } });
+            gtUnity.gtVariableTable.SetValue("song_creation_level", 1);
+            StarSelectionHandler selection = new GameObject("Selection").AddComponent<StarSelectionHandler>();
+            ChooseAlbumOverlay overlay = new GameObject("Overlay").AddComponent<ChooseAlbumOverlay>();
+            overlay.useCoverButton = Child(overlay.gameObject, "UseCover");
+            SelectAlbumOption option = new GameObject("Album0").AddComponent<SelectAlbumOption>();
+            option.albumSave = new PlayerSave.AlbumSave { backgroundData = new PlayerSave.AlbumBackground { backgroundName = "bg_beach", sizeDeltaX = 600, sizeDeltaY = 600 } };
+            option.selectedBorder = Child(option.gameObject, "Border");
+            // The album maker's picture of the album, as the engine draws it.
+            byte[] picture = { 0x89, 0x50, 0x4E, 0x47 };
+            File.WriteAllBytes(StarAlbumRenderer.GetMainAlbumTextureFilePath(), picture);
+            UnityHost.Frame();
+            selection.Select(option);
+            Assert.True(overlay.useCoverButton.activeSelf);
+
+            // The cover goes up as the song's album and is published; its picture becomes the
+            // player's current cover when it is fetched again.
+            overlay.UseCover();
+            StarPlayerInfo.SongInfo song = StarPlayerInfo.Instance.GetCurrentSong();
+            Run(() => song.m_GlobalKey != string.Empty && !StarNoticeProcess.InProgress);
+            bool fetched = false;
+            StarAlbumRenderer.DownloadAndSaveMostRecentAlbum(() => fetched = true);
+            Run(() => fetched);
+            Assert.Equal(picture, File.ReadAllBytes(StarAlbumRenderer.GetActiveAlbumTextureFilePath()));
+
+            Use(fan);
+            Sync();
+            StarAlbumFeed feed = Feed();
+            UnityHost.Frame();
+            feed.Open();
+            Run(() => feed.likeButton.interactable, 60);
+            Assert.Equal("Neon Nights", feed.songName.text);
+            Assert.Equal(new[] { "bg_beach" }, Backgrounds(feed.currentAlbum));
+        }
+
+        [Fact]
+        public void A12_AlbumFeed_ShowsSharedAlbumsOneByOneAndLikesResharesAndAcksThem()
+        {
+            Boot();
+            AlbumPrefabs();
+            PayloadSecurity zoe = LogInOther("device-zoe").Security;
+            PayloadSecurity bob = LogInOther("device-bob").Security;
+            Album first = ShareAlbum(zoe, "Zoe Quinn", "Neon Hearts", "bg_beach", 2000);
+            Album second = ShareAlbum(bob, "Bob Marsh", "Night Drive", "bg_city", 1000);
+            StarSyncProcess.Sync();
+            Run(() => !StarSyncProcess.InProgress);
+            Assert.Equal(2, NetworkManager.Instance.userInfo.albumMsgs.Count);
+
+            StarAlbumFeed feed = Feed();
             RawImage[] images = { feed.currentAlbum, feed.previousAlbum, feed.queuedAlbum };
             UnityHost.Frame();
             feed.Open();

@@ -92,7 +92,7 @@ namespace Game.Tests
             Assert.Equal(4, StarGameManager.Instance.GetComponent<StarNPCManager>().npcList.Count);
             Assert.Equal(5, StarGameManager.Instance.GetComponent<StarContactManager>().contactsList.Count);
             Assert.Equal(1, gtVariableTable.GetValue("delete_contacts_enabled"));
-            Assert.Equal("V1.0.0 A0P", gtVariableTable.GetString("version_info"));
+            Assert.Equal("V1.0.0 A1P", gtVariableTable.GetString("version_info"));
             Assert.True(File.Exists(Path.Combine(dataPath, StarPlayerInfo.kSaveGroup + StarProtoBufSerialization.kFileExtension)));
         }
 
@@ -120,13 +120,12 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void B3_AssetBundlesOn_TheBootDownloadsFromTheDataHost_AndRetriesAfterA404()
+        public void B3_TheStart_DownloadsTheBundlesFromTheDataHost_AndRetriesAfterA404()
         {
             // The host has none of this version's files yet.
             string shipped = server.DataFolder;
             server.DataFolder = Path.Combine(dataPath, "none");
             StartProgram();
-            UnityEngine.Object.FindObjectOfType<StarProjectLoadScene>().m_IgnoreAssetBundles = false;
             StarDialogManager dialogs = StarDialogManager.Instance;
 
             Assert.True(UnityHost.RunUntil(() => dialogs.isOpened, k_MaxFrames));
@@ -140,6 +139,10 @@ namespace Game.Tests
             Assert.False(dialogs.isOpened);
             Assert.Equal("1", StarAssetBundleManager.Instance.GetAssetBundleVersion());
             Assert.True(StarAssetBundleManager.Instance.IsAssetBundleLoaded("clothes.1x"));
+            // The cover maker's art: each shipped sticker pack and background, and the icons of its menus.
+            Func<string, IEnumerable<string>> list = name => Enumerable.Range(0, gtVariableTable.ListManager.GetListSize(name)).Select(i => gtVariableTable.ListManager.GetItemAtIndex(name, i));
+            Assert.All(list("album_stickers:categories").Concat(list("album_backgrounds:asset")).Concat(new[] { "stickerpack_icons", "album_icons", "album_thumbnails" }),
+                bundle => Assert.True(StarAssetBundleManager.Instance.DoesAssetBundleExist(bundle + ".1x"), bundle));
         }
 
         // How often the intro video was played (the engine stand-in logs each movie) while action ran.
