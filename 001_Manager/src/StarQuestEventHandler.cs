@@ -5,7 +5,7 @@ using gtUnity.Objects;
 
 // Quest events and variable changes. Handlers are registered under an event name
 // (StarQuestEvents.RegisterQuestEvents); QuestEvent calls the one registered under the event's type.
-// QuestEvent and VarChange are the QuestDataManager event and variable-adjust callbacks.
+// VarChange is the QuestDataManager variable-adjust callback; its events come through HandledGameEvent.
 public static class StarQuestEventHandler
 {
 	public delegate void QuestEventCallback(QuestEventData eventData);
