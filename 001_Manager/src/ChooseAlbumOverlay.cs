@@ -57,17 +57,20 @@ public class ChooseAlbumOverlay : MonoBehaviour {
     public void UseCover()
     {
         if(!StarAlbumEditor.isLoading) {
-            // Sets the active album by index, upserts it as the current song's album (its save, then
-            // the album maker's picture of it when there is one) to be published, then leaves the editor.
+            // Sets the active album by index, upserts it as the current song's album, when a song is
+            // under way (its save, then the album maker's picture of it when there is one), to be
+            // published, then leaves the editor.
             gtUnity.gtVariableTable.SetValue("active_album_index", currAlbumSelection.albumIndex);
             StarPlayerInfo.SongInfo song = StarPlayerInfo.Instance.GetCurrentSong();
-            AppProtos.Album album = new AppProtos.Album { id = song.m_AlbumID, songName = song.m_SongName, bracketWeight = song.m_BracketWeight, projectSales = (int)song.ClientSideProjectSales };
-            MemoryStream save = new MemoryStream();
-            StarProtoBufSerialization.PlayerSerializer.Serialize(save, currAlbumSelection.albumSave);
-            album.content.Add(save.ToArray());
-            if (File.Exists(StarAlbumRenderer.GetMainAlbumTextureFilePath()))
-                album.content.Add(File.ReadAllBytes(StarAlbumRenderer.GetMainAlbumTextureFilePath()));
-            StarGameManager.Instance.StartCoroutine(NetworkManager.Instance.RestCall(new RestUpsertAlbums(album, PublishAlbumsProcess.PublishAlbum, null)));
+            if (song != null) {
+                AppProtos.Album album = new AppProtos.Album { id = song.m_AlbumID, songName = song.m_SongName, bracketWeight = song.m_BracketWeight, projectSales = (int)song.ClientSideProjectSales, baseSales = StarSongSales.GetPlayerBaseSales() };
+                MemoryStream save = new MemoryStream();
+                StarProtoBufSerialization.PlayerSerializer.Serialize(save, currAlbumSelection.albumSave);
+                album.content.Add(save.ToArray());
+                if (File.Exists(StarAlbumRenderer.GetMainAlbumTextureFilePath()))
+                    album.content.Add(File.ReadAllBytes(StarAlbumRenderer.GetMainAlbumTextureFilePath()));
+                StarGameManager.Instance.StartCoroutine(NetworkManager.Instance.RestCall(new RestUpsertAlbums(album, PublishAlbumsProcess.PublishAlbum, null)));
+            }
             StarGameManager.Instance.LoadPreviousLocation();
         }
     }

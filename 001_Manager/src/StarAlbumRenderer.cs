@@ -120,10 +120,10 @@ public class StarAlbumRenderer : MonoBehaviour
 		m_Decorations.Add(decoration);
 	}
 
-	// Of the album being edited, the main image.
+	// Of the album being edited: the main image's, the one the selection widget holds included.
 	public int DecorationCount(Type decorationType)
 	{
-		return m_Decorations.Count(d => d != null && d.transform.parent == mainDisplayImage.transform && decorationType.IsInstanceOfType(d));
+		return m_Decorations.Count(d => d != null && (d.transform.parent == mainDisplayImage.transform || (StarWidgetController.Exists() && d.transform.parent == StarWidgetController.Instance.transform)) && decorationType.IsInstanceOfType(d));
 	}
 
 	public void RenderAlbumToMain(PlayerSave.AlbumSave album, bool selectable, Action finishedLoading)

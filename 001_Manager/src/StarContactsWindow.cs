@@ -85,9 +85,11 @@ public class StarContactsWindow : gtUIObject
     public void ClearEntries()
     {
         SetSelectedEntry(-1);
-        for (int i = 0; i < contactsListRectTransform.childCount; i++)
+        while (contactsListRectTransform.childCount > 0)
         {
-            Destroy(contactsListRectTransform.GetChild(i).gameObject);
+            Transform row = contactsListRectTransform.GetChild(0);
+            row.SetParent(null);
+            Destroy(row.gameObject);
         }
         numberOfEntries = 0;
 

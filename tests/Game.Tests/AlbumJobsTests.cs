@@ -62,6 +62,7 @@ namespace Game.Tests
             GameObject sticker = Prefab("Prefabs/Albums/AlbumSticker");
             sticker.AddComponent<Image>();
             sticker.AddComponent<StarAlbumSticker>();
+            sticker.AddComponent<StarRectTransformProxy>();
             GameObject text = Prefab("Prefabs/Albums/AlbumText");
             StarAlbumText albumText = text.AddComponent<StarAlbumText>();
             albumText.inputField = Child<InputField>(text, "Input");
@@ -72,6 +73,7 @@ namespace Game.Tests
             GameObject character = Prefab("Prefabs/Albums/AlbumCharacter");
             character.AddComponent<RawImage>();
             character.AddComponent<StarAlbumCharacter>();
+            character.AddComponent<StarRectTransformProxy>();
 
             GameObject girl = new GameObject("npc_girl");
             UnityHost.RegisterResource("Characters/npc_girl", girl);
@@ -141,7 +143,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void A3_A4_DesignMenu_PlacesAStickerOfAPackAndLocksStickersAtTheDatasMostWithThePreviewShown()
+        public void A3_A4_DesignMenu_PlacesAStickerOfAPackAndLocksStickersAtTheDatasMostWithOneSelectedAndThePreviewShown()
         {
             Boot();
             AlbumPrefabs();
@@ -149,6 +151,7 @@ namespace Game.Tests
             generic.GetComponent<RectTransform>().sizeDelta = new Vector2(100, 100);
             generic.AddComponent<StarSpriteBundleLoader>();
             StarSelectionHandler selection = new GameObject("Selection").AddComponent<StarSelectionHandler>();
+            StarWidgetController widget = new GameObject("Widget").AddComponent<StarWidgetController>();
             StarAlbumEditor editor = new GameObject("AlbumEditor").AddComponent<StarAlbumEditor>();
             editor.previewImage = Child<RawImage>(editor.gameObject, "Preview");
             ChooseAlbumOverlay overlay = new GameObject("Overlay").AddComponent<ChooseAlbumOverlay>();
@@ -195,7 +198,10 @@ namespace Game.Tests
             sun[0].OnClick();
             StarAlbumSticker placed = (StarAlbumSticker)selection.selectedObj;
             Assert.Equal(new[] { "summer", "sun" }, new[] { placed.stickerPackName, placed.stickerName });
-            menus.LoadDefaultMenu(null);
+            // Still selected, held by the selection widget, it counts.
+            Assert.Same(widget.transform, placed.transform.parent);
+            menus.LoadPreviousMenu();
+            menus.LoadPreviousMenu();
             Run(() => stickers.locked);
             stickers.OnClick();
             Assert.True(Dialog.isOpened);
@@ -468,13 +474,38 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void A11_UseCover_WithNoSongUnderWayKeepsTheCoverAndLeavesTheEditor()
+        {
+            Boot();
+            PayloadSecurity fan = LogInOther("device-fan").Security;
+            GoTo("album_maker");
+            StarSelectionHandler selection = new GameObject("Selection").AddComponent<StarSelectionHandler>();
+            ChooseAlbumOverlay overlay = new GameObject("Overlay").AddComponent<ChooseAlbumOverlay>();
+            overlay.useCoverButton = Child(overlay.gameObject, "UseCover");
+            SelectAlbumOption option = new GameObject("Album1").AddComponent<SelectAlbumOption>();
+            option.albumIndex = 1;
+            option.albumSave = new PlayerSave.AlbumSave();
+            option.selectedBorder = Child(option.gameObject, "Border");
+            UnityHost.Frame();
+            selection.Select(option);
+
+            overlay.UseCover();
+            Assert.True(GamePlayer.Program.RunUntilScene(30 * 60));
+            Assert.Equal(GamePlayer.Program.k_FirstScene, UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+            Assert.Equal(1, gtUnity.gtVariableTable.GetValue("active_album_index"));
+            Assert.Empty(ServerSync(fan).notificationUserAlbumBroadcasts);
+        }
+
+        [Fact]
         public void A11_UseCover_PublishesTheCoverAsTheSongsAlbumThatAnotherPlayersFeedShows()
         {
             Boot();
             AlbumPrefabs();
             Client fan = LogInOther("device-fan");
+            Client author = Current();
             StarPlayerInfo.songLoopStart(new gtUnity.Manager.QuestEventData { eventParams = { "Neon Nights" } });
             gtUnity.gtVariableTable.SetValue("song_creation_level", 1);
+            StarPlayerInfo.Instance.m_CurFame = 2000;
             StarSelectionHandler selection = new GameObject("Selection").AddComponent<StarSelectionHandler>();
             ChooseAlbumOverlay overlay = new GameObject("Overlay").AddComponent<ChooseAlbumOverlay>();
             overlay.useCoverButton = Child(overlay.gameObject, "UseCover");
@@ -504,8 +535,21 @@ namespace Game.Tests
             UnityHost.Frame();
             feed.Open();
             Run(() => feed.likeButton.interactable, 60);
-            Assert.Equal("Neon Nights", feed.songName.text);
+            Assert.Equal(("Neon Nights", "32500"), (feed.songName.text, feed.sales.text));
             Assert.Equal(new[] { "bg_beach" }, Backgrounds(feed.currentAlbum));
+
+            // The fan's like is a vote: the author's inspiration meter learns the sales it made.
+            feed.OnLikeButtonClicked();
+            Run(() => feed.message.activeSelf, 60);
+            Use(author);
+            GameObject root = new GameObject("InspMeter");
+            root.SetActive(false);
+            StarInspMeter meter = root.AddComponent<StarInspMeter>();
+            meter.m_fill_meter = Child<Image>(root, "Fill").gameObject;
+            meter.m_fill_icon = Child<RectTransform>(root, "FillIcon").gameObject;
+            Wire(meter).gameObject.SetActive(true);
+            Run(() => StarPlayerInfo.Instance.SongVoteReceivedMessages.Count == 1);
+            Assert.Equal(1625, StarPlayerInfo.Instance.SongVoteReceivedMessages[0].currentServerSalesFromVotes);
         }
 
         [Fact]

@@ -268,19 +268,40 @@ namespace Game.Tests
         #endregion
 
         [Fact]
-        public void C1_FriendsTab_OpenedFromTheContactsTabGivesTheFriendsTheirAvatars()
+        public void C1_TabSwitches_ListEachRowOnceAndShowTheSelectedContactOrFriend()
         {
             Boot();
+            AddContact("Mia Torres", true);
+            AddContact("Leo Park");
             PayloadSecurity zoe = LogInOther("device-zoe").Security;
             InviteFrom(zoe, "Zoe Quinn", Me);
             StarPlayerInfo.Instance.AddLocalFriendPlayerId(zoe.zenmetorId);
             StarContactsWindow window = ContactsWindow();
-            window.CreateContactsWindow(StarContactsWindow.Context.None);
-            UnityHost.RunFrames(2);
+            TextWriter console = Console.Error;
+            StringWriter log = new StringWriter();
+            Console.SetError(log);
+            try
+            {
+                window.CreateContactsWindow(StarContactsWindow.Context.None);
+                UnityHost.RunFrames(2);
 
-            window.CreateContactsWindow(StarContactsWindow.Context.None, (int)StarContactsWindow.TabType.Friends);
-            Run(() => Panel(window, 0).GetComponentInChildren<StarSpineComponent>() != null && Panel(window, 2).activeSelf, 300);
-            Assert.Equal(new[] { "Zoe Quinn" }, Rows(window).Select(RowName));
+                // The friends tab from the contacts tab gives the friend an avatar and a gift button.
+                window.CreateContactsWindow(StarContactsWindow.Context.None, (int)StarContactsWindow.TabType.Friends);
+                Run(() => Panel(window, 0).GetComponentInChildren<StarSpineComponent>() != null && Panel(window, 2).activeSelf, 300);
+                Assert.Equal(new[] { "Zoe Quinn" }, Rows(window).Select(RowName));
+
+                // Back on the contacts tab, each contact once, the first shown.
+                window.CreateContactsWindow(StarContactsWindow.Context.None);
+                UnityHost.RunFrames(2);
+                Assert.Equal(new[] { "Mia Torres", "Leo Park" }, Rows(window).Take(2).Select(RowName));
+                Assert.Equal(6, Rows(window).Count);
+                Assert.True(Panel(window, 0).activeSelf);
+            }
+            finally
+            {
+                Console.SetError(console);
+            }
+            Assert.DoesNotContain("Exception", log.ToString());
         }
 
         [Fact]
