@@ -542,12 +542,7 @@ namespace Game.Tests
             feed.OnLikeButtonClicked();
             Run(() => feed.message.activeSelf, 60);
             Use(author);
-            GameObject root = new GameObject("InspMeter");
-            root.SetActive(false);
-            StarInspMeter meter = root.AddComponent<StarInspMeter>();
-            meter.m_fill_meter = Child<Image>(root, "Fill").gameObject;
-            meter.m_fill_icon = Child<RectTransform>(root, "FillIcon").gameObject;
-            Wire(meter).gameObject.SetActive(true);
+            InspMeter();
             Run(() => StarPlayerInfo.Instance.SongVoteReceivedMessages.Count == 1);
             Assert.Equal(1625, StarPlayerInfo.Instance.SongVoteReceivedMessages[0].currentServerSalesFromVotes);
         }

@@ -746,12 +746,7 @@ namespace Game.Tests
             {
                 foreach (string voter in voters)
                     Post<VoteAlbumsRequest, VoteAlbumsResponse>(vote, "/api/votealbums", LogInOther(voter).Security);
-                GameObject root = new GameObject("InspMeter");
-                root.SetActive(false);
-                StarInspMeter meter = root.AddComponent<StarInspMeter>();
-                meter.m_fill_meter = Child<Image>(root, "Fill").gameObject;
-                meter.m_fill_icon = Child<RectTransform>(root, "FillIcon").gameObject;
-                Wire(meter).gameObject.SetActive(true);
+                StarInspMeter meter = InspMeter();
                 Run(() => meter.activeAlbumRankText.text == "#1");
                 Sync();
             }

@@ -211,6 +211,20 @@ namespace Game.Tests
             return Node(parent, name).AddComponent<T>();
         }
 
+        /// <summary>
+        /// The HUD's inspiration meter; as it starts it asks for the current song's album and its rank.
+        /// </summary>
+        protected static StarInspMeter InspMeter()
+        {
+            GameObject root = new GameObject("InspMeter");
+            root.SetActive(false);
+            StarInspMeter meter = root.AddComponent<StarInspMeter>();
+            meter.m_fill_meter = Child<Image>(root, "Fill").gameObject;
+            meter.m_fill_icon = Child<RectTransform>(root, "FillIcon").gameObject;
+            Wire(meter).gameObject.SetActive(true);
+            return meter;
+        }
+
         /// <summary>What the editor sets: each unset public object field of c gets a child of that name holding its type.</summary>
         protected static T Wire<T>(T c) where T : Component
         {
