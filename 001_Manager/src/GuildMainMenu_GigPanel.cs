@@ -80,6 +80,7 @@ public class GuildMainMenu_GigPanel : MonoBehaviour
         UpdateTimer();
 
         long currentGigId = Owner.GetCurrentGigId();
+        ButtonMain.gameObject.SetActive(currentGigId == 0);
         // A nonzero current gig id means the player is already in a gig, so every row hides its
         // button.
         if (currentGigId != 0)
