@@ -212,11 +212,13 @@ public class StarAlbumFeed : MonoBehaviour
 		queuedAlbumInfo.globalKey = album.globalKey;
 
 		queuedAlbumInfo.content = StarAlbumEditor.ConvertByteArrayToAlbumCover(album.content[0]);
-		// A blocked author still continues through loading; the flag only makes Update start a new
-		// fetch.
+		// A blocked author's message is dropped; the flag makes Update start a fetch for the next
+		// entry.
 		if (StarPlayerInfo.Instance.IsBlockedPlayerId(album.authorId))
 		{
+			DropQueuedMessage();
 			failed = true;
+			return;
 		}
 
 		// A finalScore of -1 means the score is not final yet, so the live leaderboard score is
@@ -230,6 +232,7 @@ public class StarAlbumFeed : MonoBehaviour
 				FinishedRequestingSales(sales);
 			}, fail =>
 			{
+				DropQueuedMessage();
 				failed = true;
 			});
 			StarGameManager.Instance.StartCoroutine(NetworkManager.Instance.RestCall(restRankRequest));
@@ -239,6 +242,20 @@ public class StarAlbumFeed : MonoBehaviour
 			// A final album's sales are its final score plus projectSales, for example 1200 + 300
 			// = 1500.
 			FinishedRequestingSales((long)(album.finalScore + album.projectSales));
+		}
+	}
+
+	private void DropQueuedMessage()
+	{
+		if (queuedAlbumInfo.deliveryType == AlbumFeedMsg.DeliveryType.ServerMessage)
+		{
+			StarAckProcess.AckMessage(queuedAlbumInfo.msgID, AppProtos.AckEntry.NotificationType.NotificationUserAlbumBroadcast);
+		}
+
+		AlbumFeedMsg memorizedMessage = NetworkManager.Instance.userInfo.FindAlbumFeedMessage(queuedAlbumInfo.albumID);
+		if (memorizedMessage != null)
+		{
+			NetworkManager.Instance.userInfo.albumMsgs.Remove(memorizedMessage);
 		}
 	}
 
@@ -344,7 +361,14 @@ public class StarAlbumFeed : MonoBehaviour
 		// No popup here since it's an auxiliary service to bring
 		// back the album feed info. We can be okay if it fails.
 
-		failed = true;
+		queuedAlbumInfo.userName = gtVariableTable.GetStringWithFailedLoc("album_feed_unknown_playerID");
+		queuedAlbumInfo.userGuild = string.Empty;
+
+		if (StarAlbumRenderer.Exists())
+		{
+			StarAlbumRenderer.Instance.Reset();
+			StarAlbumRenderer.Instance.RenderAlbum(queuedAlbumInfo.content, queuedAlbum, TextureRenderer.RenderQuality.HIGH_RES, false, null, FinishedLoading);
+		}
 	}
 
 	/// <summary>
@@ -515,12 +539,17 @@ public class StarAlbumFeed : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Slides the info bars in; ignored while any bar tween runs or the info is already open.
+	/// Slides the info bars in; ignored while any bar tween runs, and with the info already open
+	/// only the promotion bar follows the album.
 	/// </summary>
 	void ShowInfo()
 	{
 		if (infoChanging || barsChanging || infoOpen)
 		{
+			if (infoOpen)
+			{
+				promotionBar.SetActive(!(currentAlbumInfo.userID == currentAlbumInfo.senderID || string.IsNullOrEmpty(currentAlbumInfo.senderID)));
+			}
 			return;
 		}
 
