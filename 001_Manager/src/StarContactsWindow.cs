@@ -92,6 +92,7 @@ public class StarContactsWindow : gtUIObject
             Destroy(row.gameObject);
         }
         numberOfEntries = 0;
+        gotInboxMessages = 0;
 
         defaultFacebookMessage.SetActive(false);
         listCreationIndex = 0;
