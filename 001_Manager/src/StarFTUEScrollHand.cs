@@ -42,6 +42,7 @@ public class StarFTUEScrollHand : MonoBehaviour {
 
   void OnDisable() {
     StopAllCoroutines();
+    isAnimating = false;
     if (scrollHand != null) {
       scrollHand.SetActive(false);
     }
