@@ -371,6 +371,10 @@ public class StarHudTweeter : MonoBehaviour
     /// </summary>
     public void OnCloseButtonClicked()
     {
+        if (!m_IsTweetOpen)
+        {
+            return;
+        }
         StarPlayerInfo.Instance.AddFame(StarUtilities.FameAddAmount(StarPlayerInfo.Instance.m_CurFame, activeTweet.fame));
         m_IsTweetOpen = false;
         activeTweet.TweetSetVars();
