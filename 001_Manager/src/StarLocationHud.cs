@@ -137,7 +137,7 @@ public class StarLocationHud : gtUIObject
 			else
 			{
 				projectContainer.SetActive(false);
-				locationText.text.text = gtGameManager.currentLocation.LocationName;
+				locationText.text.text = actLoc != null ? actLoc.LocationName : string.Empty;
 			}
 		}
 		else
