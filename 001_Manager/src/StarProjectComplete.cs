@@ -209,7 +209,7 @@ public class StarProjectComplete : MonoBehaviour
         projectCompletePopup.SetActive(false);
         // Clearing the flag lets Update open the popup again for the next waiting project.
         isDialogOpened = false;
-        BackKeyManager.Instance.RemoveFromStack(gameObject);
+        BackKeyManager.Instance.RemoveFromStack(projectCompletePopup);
         StarGameManager.Instance.DemandSave();
 
     }
@@ -356,7 +356,7 @@ public class StarProjectComplete : MonoBehaviour
                 if (gtGameManager.instance.currencyTypes[i].Equals("cash"))
                 {
                     cashRewardAmount = t_Reward;
-                    cashRewardIndex = i;
+                    cashRewardIndex = m_Rewards.Count;
                 }
                 else if (gtGameManager.instance.currencyTypes[i].Equals("xp"))
                 {
