@@ -207,10 +207,7 @@ public class StarProjectReview : MonoBehaviour
 			foreach (var npcDefinition in guestIndexes) 
 			{
 				// Do not show more than four guests
-				if (actualNPCCount >= 4) 
-				{
-					break;
-				}
+				bool hideRow = (actualNPCCount >= 4);
 
 				var npcName = npcDefinition.GetFullName();
 				StarContactManager.ContactDefinition contact;
@@ -219,11 +216,11 @@ public class StarProjectReview : MonoBehaviour
 				salesContribution += salesCom;
 				salesContributionWithNoPerfumeBonus += (int)((npcSales * promoSalesMod) + 0.5f);
 				// Guests past the slot count still add to the sales but get no row.
-				if (actualNPCCount < NpcList.Length)
+				if (!hideRow && actualNPCCount < NpcList.Length)
 				{
 					NpcList[actualNPCCount].SetupForNPC (contact, salesCom);
+					actualNPCCount++;
 				}
-				actualNPCCount++;
 			}
 		}
 		else
