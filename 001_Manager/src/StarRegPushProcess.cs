@@ -25,7 +25,7 @@ public class StarRegPushProcess
     }
 
     /// <summary>
-    /// InProgress is cleared only when the failure dialog is dismissed.
+    /// InProgress is cleared when the failure dialog is dismissed, or at once if no dialog can be shown.
     /// </summary>
     public static void FailureRegPush(Error error)
     {
@@ -38,8 +38,12 @@ public class StarRegPushProcess
             gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.SetupDialog(string.Empty,
                 "Reg Push Fail \n" + message,
                 "Okay", DialogOkay, null);
+            gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
         }
-        gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
+        else
+        {
+            InProgress = false;
+        }
     }
 
     static void DialogOkay(object empty)
