@@ -67,8 +67,8 @@ public class StarAckProcess
             gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.SetupDialog(string.Empty,
                 "Ack Fail \n" + message,
                 "Okay", DialogOkay, null);
+            gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
         }
-        gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
     }
 
     static void DialogOkay(object empty)

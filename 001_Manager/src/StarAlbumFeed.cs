@@ -492,8 +492,8 @@ public class StarAlbumFeed : MonoBehaviour
 					StarDialogManager.Instance.Hide();
 
 				}, null, null);
+				StarDialogManager.Instance.Show();
 			}
-			StarDialogManager.Instance.Show();
 		});
 
 		StarGameManager.Instance.StartCoroutine(NetworkManager.Instance.RestCall(request));

@@ -139,8 +139,8 @@ public class StarClothingFindCurrentProcess
             gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.SetupDialog(string.Empty,
                 "Find outfit Fail \n" + message,
                 "Okay", DialogOkay, null);
+            gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
         }
-        gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
     }
 
     static void DialogOkay(object empty)

@@ -113,8 +113,8 @@ public class StarFindIDProcess
             gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.SetupDialog(string.Empty,
                 "Find ID Fail \n" + message,
                 "Okay", DialogOkay, null);
+            gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
         }
-        gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
     }
 
     static void DialogOkay(object empty)

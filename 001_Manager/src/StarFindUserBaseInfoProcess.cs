@@ -65,8 +65,8 @@ public class StarFindUserBaseInfoProcess
             gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.SetupDialog(string.Empty,
                 "Find User Base Info Fail \n" + message,
                 "Okay", DialogOkay, null);
+            gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
         }
-        gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
     }
 
     static void DialogOkay(object empty)

@@ -160,8 +160,8 @@ public class StarNoticeProcess : MonoBehaviour
             {
                 string msgSelfInvite = gtVariableTable.GetStringWithFailedLoc("friend_invite_cannot_send_to_self");
                 gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.SetupDialog(string.Empty, msgSelfInvite, "Okay", DialogOkay, null);
+                gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
             }
-            gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
             return;
         }
 
@@ -287,8 +287,8 @@ public class StarNoticeProcess : MonoBehaviour
             string msg = gtVariableTable.GetStringWithFailedLoc("friend_invite_has_been_sent");
             string okay = gtVariableTable.GetStringWithFailedLoc("general_ok");
             gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.SetupDialog(string.Empty, msg, okay, DialogOkay, null);
+            gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
         }
-        gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
     }
 
     public static void FollowupFriendInviteSuccess(RestNotice restNotice)
@@ -310,8 +310,8 @@ public class StarNoticeProcess : MonoBehaviour
             gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.SetupDialog(string.Empty,
                 "Notice Fail \n" + message,
                 "Okay", DialogOkay, null);
+            gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
         }
-        gtUnity.Objects.gtStaticComponent<StarDialogManager>.Instance.Show();
     }
 
     static void DialogOkay(object empty)
