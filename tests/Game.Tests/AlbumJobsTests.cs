@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using AppProtos;
 using gtUnity.UI;
 using UnityEngine;
@@ -545,6 +546,28 @@ namespace Game.Tests
             InspMeter();
             Run(() => StarPlayerInfo.Instance.SongVoteReceivedMessages.Count == 1);
             Assert.Equal(1625, StarPlayerInfo.Instance.SongVoteReceivedMessages[0].currentServerSalesFromVotes);
+        }
+
+        [Fact]
+        public void A12_AlbumFeed_PassesOverABlockedAuthorsAlbumAndAcksIt()
+        {
+            Boot();
+            AlbumPrefabs();
+            PayloadSecurity zoe = LogInOther("device-zoe").Security;
+            PayloadSecurity bob = LogInOther("device-bob").Security;
+            ShareAlbum(zoe, "Zoe Quinn", "Neon Hearts", "bg_beach", 2000);
+            Album second = ShareAlbum(bob, "Bob Marsh", "Night Drive", "bg_city", 1000);
+            // Zoe is blocked in the player's save.
+            PlayerSave.PlayerGameData save = (PlayerSave.PlayerGameData)typeof(StarPlayerInfo).GetProperty("Game", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(StarPlayerInfo.Instance);
+            save.blockedPlayerIDs.Add(zoe.zenmetorId);
+            Sync();
+
+            StarAlbumFeed feed = Feed();
+            UnityHost.Frame();
+            feed.Open();
+            Run(() => feed.likeButton.interactable, 60);
+            Assert.Equal(("Night Drive", "Bob Marsh"), (feed.songName.text, feed.userName.text));
+            Assert.Equal(new[] { second.id }, Post<SyncRequest, SyncResponse>(new SyncRequest(), "/api/sync").notificationUserAlbumBroadcasts.SelectMany(b => b.albumIds));
         }
 
         [Fact]

@@ -632,6 +632,10 @@ namespace Game.Tests
             Sync();
             int cash = StarPlayerInfo.Instance.m_Cash;
             StarContactsWindow window = MessagesTab();
+            // Back from another tab, the message is listed again.
+            window.ChangeTabs((int)StarContactsWindow.TabType.NPCs);
+            window.ChangeTabs((int)StarContactsWindow.TabType.Messages);
+            UnityHost.Frame();
 
             Answer(window, 0, 0);
             Assert.Equal(cash + 250, StarPlayerInfo.Instance.m_Cash);

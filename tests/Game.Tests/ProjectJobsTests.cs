@@ -481,6 +481,8 @@ namespace Game.Tests
             Assert.Equal(("Jess", "@jess_fan", "Loved it!", "#fan"), (tweeter.characterName.text, tweeter.handle.text, tweeter.bodyText.text, tweeter.hashTags.text));
 
             tweeter.OnCloseButtonClicked();
+            // A second tap while the post slides out applies nothing more.
+            tweeter.OnCloseButtonClicked();
             Assert.True(Player.m_CurFame > fame);
             Assert.Equal(1, gtVariableTable.GetValue("fan_post_seen"));
             Assert.Equal("Jess", gtVariableTable.GetString("last_fan"));
