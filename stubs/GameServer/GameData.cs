@@ -21,12 +21,12 @@ namespace GameServerStandIn
         /// <summary>
         /// A GET under the game data path, whatever its platform, build and version, is answered with the
         /// file of its last part from DataFolder, else from the game's Resources folder (UNITY_RESOURCES_PATH,
-        /// else 001_Manager/Resources above the program), which ships the test cases; else 404.
+        /// else Manager/Resources above the program), which ships the test cases; else 404.
         /// </summary>
         void AnswerGameData(HttpListenerContext context)
         {
             string name = Path.GetFileName(context.Request.Url.AbsolutePath);
-            string resources = Setting("UNITY_RESOURCES_PATH") ?? FolderAbove(Path.Combine("001_Manager", "Resources"));
+            string resources = Setting("UNITY_RESOURCES_PATH") ?? FolderAbove(Path.Combine("Manager", "Resources"));
             string file = new[] { DataFolder, resources }.Where(folder => folder != null && name != "").Select(folder => Path.Combine(folder, name)).FirstOrDefault(File.Exists);
             byte[] body = file != null ? File.ReadAllBytes(file) : new byte[0];
             context.Response.StatusCode = file != null ? 200 : 404;

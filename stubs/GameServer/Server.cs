@@ -202,12 +202,12 @@ namespace GameServerStandIn
 
         /// <summary>
         /// The quest files "gig_…" in Quests of the game data (UNITY_RESOURCES_PATH, else
-        /// 001_Manager/Resources above the program), unless GAME_SERVER_GIGS names others.
+        /// Manager/Resources above the program), unless GAME_SERVER_GIGS names others.
         /// </summary>
         static IEnumerable<string> GigSetting()
         {
             string[] named = Split(System.Environment.GetEnvironmentVariable("GAME_SERVER_GIGS"), ',');
-            string root = Setting("UNITY_RESOURCES_PATH") ?? FolderAbove(Path.Combine("001_Manager", "Resources"));
+            string root = Setting("UNITY_RESOURCES_PATH") ?? FolderAbove(Path.Combine("Manager", "Resources"));
             string quests = root == null ? null : Path.Combine(root, "Quests");
             if (named.Length > 0 || !Directory.Exists(quests))
                 return named;

@@ -7,7 +7,7 @@ using System.Text;
 namespace UnityEngine
 {
 	// An asset is what the host registered under the path, else a text file under the resources
-	// folder (UNITY_RESOURCES_PATH, or 001_Manager/Resources above the program), else blank art.
+	// folder (UNITY_RESOURCES_PATH, or Manager/Resources above the program), else blank art.
 	public sealed class Resources
 	{
 		static readonly Dictionary<string, List<Object>> s_Loaded = new Dictionary<string, List<Object>>();
@@ -92,7 +92,7 @@ namespace UnityEngine
 				s_Root = Environment.GetEnvironmentVariable("UNITY_RESOURCES_PATH");
 				for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); string.IsNullOrEmpty(s_Root) && d != null; d = d.Parent)
 				{
-					string candidate = Path.Combine(d.FullName, "001_Manager", "Resources");
+					string candidate = Path.Combine(d.FullName, "Manager", "Resources");
 					if (Directory.Exists(candidate)) s_Root = candidate;
 				}
 			}
