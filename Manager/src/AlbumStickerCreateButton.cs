@@ -60,7 +60,7 @@ public class AlbumStickerCreateButton : AlbumDecoCreateButton
 		try
 		{
 			var albumStickerPrefab = Resources.Load<GameObject>("Prefabs/Albums/AlbumSticker");
-			var createdSticker = Instantiate(albumStickerPrefab) as GameObject;
+			var createdSticker = Instantiate(albumStickerPrefab);
 			StarAlbumSticker sticker = createdSticker.GetComponent<StarAlbumSticker>(); 
 			sticker.SetImage(getLoadedSprite(), bundleName);
 

@@ -91,7 +91,7 @@ public class CharacterGroupOption : MonoBehaviour {
 			}
 			// The new object is only added to the album when an editor exists; otherwise it is
 			// left in the scene unparented.
-			GameObject newAlbumChar = GameObject.Instantiate(albumCharPrefab) as GameObject;
+			GameObject newAlbumChar = GameObject.Instantiate(albumCharPrefab);
 
 			if (albumMenu.albumEditor != null) {
 				albumMenu.albumEditor.AddToAlbum(newAlbumChar);

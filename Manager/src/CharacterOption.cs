@@ -47,7 +47,7 @@ public class CharacterOption : MonoBehaviour {
 				return;
 			}
 			// Instantiated before the editor check, so a missing editor leaves a stray object.
-			GameObject newAlbumChar = GameObject.Instantiate(albumCharPrefab) as GameObject;
+			GameObject newAlbumChar = GameObject.Instantiate(albumCharPrefab);
 			
 			if (albumMenu.albumEditor != null) {
 				albumMenu.albumEditor.AddToAlbum(newAlbumChar);

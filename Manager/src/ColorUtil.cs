@@ -17,7 +17,7 @@ public static class ColorUtil
 				':'
 			});
 			// A malformed entry throws on parsing.
-			Color b = new Color((float)int.Parse(array[1]) / 255f, (float)int.Parse(array[2]) / 255f, (float)int.Parse(array[3]) / 255f);
+			Color b = new Color(int.Parse(array[1]) / 255f, int.Parse(array[2]) / 255f, int.Parse(array[3]) / 255f);
 			if (color == b)
 			{
 				return array[0];
@@ -37,7 +37,7 @@ public static class ColorUtil
 			});
 			if (colorName == array[0])
 			{
-				return new Color((float)int.Parse(array[1]) / 255f, (float)int.Parse(array[2]) / 255f, (float)int.Parse(array[3]) / 255f);
+				return new Color(int.Parse(array[1]) / 255f, int.Parse(array[2]) / 255f, int.Parse(array[3]) / 255f);
 			}
 		}
 		// Components of -1 mark an unknown name, since real colours are never negative.
@@ -55,6 +55,6 @@ public static class ColorUtil
 		{
 			return new Color(-1f, -1f, -1f);
 		}
-		return new Color((float)int.Parse(array[0]) / 255f, (float)int.Parse(array[1]) / 255f, (float)int.Parse(array[2]) / 255f);
+		return new Color(int.Parse(array[0]) / 255f, int.Parse(array[1]) / 255f, int.Parse(array[2]) / 255f);
 	}
 }

@@ -155,7 +155,7 @@ public class GuildMenuPickNewCEO : GuildPopupMenuBase
 				}
 				else
 				{
-					GameObject panel_clone = GameObject.Instantiate(FirstSearchResultPanel.gameObject) as GameObject;
+					GameObject panel_clone = GameObject.Instantiate(FirstSearchResultPanel.gameObject);
 					new_panel = panel_clone.GetComponent<GuildMenuPickNewCEO_Panel>();
 					new_panel.transform.SetParent(FirstSearchResultPanel.transform.parent);
 					new_panel.transform.localScale = Vector3.one;

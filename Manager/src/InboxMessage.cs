@@ -198,7 +198,7 @@ public abstract class InboxMessage
         GameObject iconPrefab = StarAssetBundleManager.Instance.LoadAssetFile<GameObject>(inboxMessageIconBundleName, iconPrefabName);
         if (iconPrefab != null)
         {
-          GameObject iconInstance = GameObject.Instantiate(iconPrefab) as GameObject;
+          GameObject iconInstance = GameObject.Instantiate(iconPrefab);
           // The callback runs before the bundle is unloaded, while the prefab's assets are still
           // loaded.
           callback(iconInstance);

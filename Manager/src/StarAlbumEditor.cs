@@ -84,7 +84,7 @@ public class StarAlbumEditor : MonoBehaviour
 		StarAlbumBackground background = albumTfm.GetComponentInChildren<StarAlbumBackground>();
 		if (background == null)
 		{
-			GameObject backgroundObject = (GameObject)Instantiate(Resources.Load<GameObject>("Prefabs/Albums/AlbumBackground"));
+			GameObject backgroundObject = Instantiate(Resources.Load<GameObject>("Prefabs/Albums/AlbumBackground"));
 			background = backgroundObject.GetComponent<StarAlbumBackground>();
 			StarAlbumRenderer.Instance.AddToMain(background);
 			background.transform.SetSiblingIndex(0);

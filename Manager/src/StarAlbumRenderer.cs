@@ -176,7 +176,7 @@ public class StarAlbumRenderer : MonoBehaviour
 
 	private T AddDecoration<T>(string prefabName, RawImage target) where T : StarAlbumDecoration
 	{
-		GameObject decorationObject = (GameObject)Instantiate(Resources.Load<GameObject>("Prefabs/Albums/" + prefabName));
+		GameObject decorationObject = Instantiate(Resources.Load<GameObject>("Prefabs/Albums/" + prefabName));
 		decorationObject.transform.SetParent(target.transform, false);
 
 		T decoration = decorationObject.GetComponent<T>();

@@ -56,7 +56,7 @@ public class StarAnalyticsEvents
         // Sent only after player data has loaded.
         if (StarPlayerInfo.Instance.m_PlayerDataExists)
         {
-            StarAnalytics.AnalyticEvent("GAME_PLAYER_INFO", "APP", "GAME_PLAYER_INFO", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+            StarAnalytics.AnalyticEvent("GAME_PLAYER_INFO", "APP", "GAME_PLAYER_INFO", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
         }
     }
 
@@ -76,7 +76,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddABGroup(ref data);
 
-        StarAnalytics.AnalyticEvent("CLICK_TO_ARTIST_STORE", "NAV", "CLICK_TO_ARTIST_STORE", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("CLICK_TO_ARTIST_STORE", "NAV", "CLICK_TO_ARTIST_STORE", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void JuicyLinkEvent()
@@ -87,7 +87,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddABGroup(ref data);
 
-        StarAnalytics.AnalyticEvent("CLICK_TO_PARTNER_STORE", "NAV", "CLICK_TO_PARTNER_STORE", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("CLICK_TO_PARTNER_STORE", "NAV", "CLICK_TO_PARTNER_STORE", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
 
@@ -109,7 +109,7 @@ public class StarAnalyticsEvents
         // IAP events are dropped when player data has not loaded yet.
         if (StarPlayerInfo.Instance.m_PlayerDataExists)
         {
-            StarAnalytics.AnalyticEvent(linkLocation, "IAP", "IAP_ADD_CURRENCY_CLICKED", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+            StarAnalytics.AnalyticEvent(linkLocation, "IAP", "IAP_ADD_CURRENCY_CLICKED", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
         }
     }
 
@@ -128,7 +128,7 @@ public class StarAnalyticsEvents
 
         if (StarPlayerInfo.Instance.m_PlayerDataExists)
         {
-            StarAnalytics.AnalyticEvent(iapPackName, "IAP", "IAP_PURCHASE_CLICKED", (int)StarPlayerInfo.Instance.m_ProjectsComplete, cost, data);
+            StarAnalytics.AnalyticEvent(iapPackName, "IAP", "IAP_PURCHASE_CLICKED", StarPlayerInfo.Instance.m_ProjectsComplete, cost, data);
         }
     }
 
@@ -147,7 +147,7 @@ public class StarAnalyticsEvents
 
         if (StarPlayerInfo.Instance.m_PlayerDataExists)
         {
-            StarAnalytics.AnalyticEvent(iapPackName, "IAP", "IAP_CANCEL_CLICKED", (int)StarPlayerInfo.Instance.m_ProjectsComplete, cost, data);
+            StarAnalytics.AnalyticEvent(iapPackName, "IAP", "IAP_CANCEL_CLICKED", StarPlayerInfo.Instance.m_ProjectsComplete, cost, data);
         }
     }
 
@@ -166,7 +166,7 @@ public class StarAnalyticsEvents
 
         if (StarPlayerInfo.Instance.m_PlayerDataExists)
         {
-            StarAnalytics.AnalyticEvent(iapPackName, "IAP", "IAP_FAIL", (int)StarPlayerInfo.Instance.m_ProjectsComplete, cost, data);
+            StarAnalytics.AnalyticEvent(iapPackName, "IAP", "IAP_FAIL", StarPlayerInfo.Instance.m_ProjectsComplete, cost, data);
         }
     }
 
@@ -207,7 +207,7 @@ public class StarAnalyticsEvents
 
         if (StarPlayerInfo.Instance.m_PlayerDataExists)
         {
-            StarAnalytics.AnalyticEvent(iapPackName, "IAP", "IAP_OOC", (int)StarPlayerInfo.Instance.m_ProjectsComplete, cost, data);
+            StarAnalytics.AnalyticEvent(iapPackName, "IAP", "IAP_OOC", StarPlayerInfo.Instance.m_ProjectsComplete, cost, data);
         }
     }
 
@@ -252,7 +252,7 @@ public class StarAnalyticsEvents
 
         // Unlike the other events, this one is sent even when no player data exists, and it is
         // split into PAYERS or NONPAYERS by whether the player has ever monetized.
-        StarAnalytics.AnalyticEvent(sinkGrandCategory, "ECO", currencyName + "_SINK", StarPlayerInfo.Instance.m_TimesMonetized > 0 ? "PAYERS" : "NONPAYERS", (int)StarPlayerInfo.Instance.m_ProjectsComplete, amount, data);
+        StarAnalytics.AnalyticEvent(sinkGrandCategory, "ECO", currencyName + "_SINK", StarPlayerInfo.Instance.m_TimesMonetized > 0 ? "PAYERS" : "NONPAYERS", StarPlayerInfo.Instance.m_ProjectsComplete, amount, data);
     }
 
 
@@ -294,7 +294,7 @@ public class StarAnalyticsEvents
         // Source events are sent only after player data has loaded.
         if (StarPlayerInfo.Instance.m_PlayerDataExists)
         {
-            StarAnalytics.AnalyticEvent(source, "ECO", currencyName + "_SOURCE", (int)StarPlayerInfo.Instance.m_ProjectsComplete, amount, data);
+            StarAnalytics.AnalyticEvent(source, "ECO", currencyName + "_SOURCE", StarPlayerInfo.Instance.m_ProjectsComplete, amount, data);
         }
     }
 
@@ -312,7 +312,7 @@ public class StarAnalyticsEvents
 
         if (StarPlayerInfo.Instance.m_PlayerDataExists)
         {
-            StarAnalytics.AnalyticEvent("ITEM_RECOMMEND", "ECO", "ITEM_RECOMMEND", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+            StarAnalytics.AnalyticEvent("ITEM_RECOMMEND", "ECO", "ITEM_RECOMMEND", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
         }
     }
 
@@ -330,7 +330,7 @@ public class StarAnalyticsEvents
 
         if (StarPlayerInfo.Instance.m_PlayerDataExists)
         {
-            StarAnalytics.AnalyticEvent("ITEM_RECOMMEND_CLICKED", "ECO", "ITEM_RECOMMEND_CLICKED", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+            StarAnalytics.AnalyticEvent("ITEM_RECOMMEND_CLICKED", "ECO", "ITEM_RECOMMEND_CLICKED", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
         }
     }
 
@@ -352,7 +352,7 @@ public class StarAnalyticsEvents
         {
             // The value slot carries 1 when charm was chosen and 0 otherwise, not the cost; the
             // cost is in charm_cost.
-            StarAnalytics.AnalyticEvent(ChatFile, "ECO", "CHARM_DECISION", (int)StarPlayerInfo.Instance.m_ProjectsComplete, charmChosen ? 1 : 0, data);
+            StarAnalytics.AnalyticEvent(ChatFile, "ECO", "CHARM_DECISION", StarPlayerInfo.Instance.m_ProjectsComplete, charmChosen ? 1 : 0, data);
         }
     }
 
@@ -368,7 +368,7 @@ public class StarAnalyticsEvents
 
         if (StarPlayerInfo.Instance.m_PlayerDataExists)
         {
-            StarAnalytics.AnalyticEvent(itemCat, "ECO", "ITEM_SOURCE", itemId, (int)StarPlayerInfo.Instance.m_ProjectsComplete, amount, data);
+            StarAnalytics.AnalyticEvent(itemCat, "ECO", "ITEM_SOURCE", itemId, StarPlayerInfo.Instance.m_ProjectsComplete, amount, data);
         }
     }
 
@@ -384,7 +384,7 @@ public class StarAnalyticsEvents
 
         if (StarPlayerInfo.Instance.m_PlayerDataExists)
         {
-            StarAnalytics.AnalyticEvent(itemCat, "ECO", "ITEM_SINK", itemId, (int)StarPlayerInfo.Instance.m_ProjectsComplete, amount, data);
+            StarAnalytics.AnalyticEvent(itemCat, "ECO", "ITEM_SINK", itemId, StarPlayerInfo.Instance.m_ProjectsComplete, amount, data);
         }
     }
 
@@ -401,7 +401,7 @@ public class StarAnalyticsEvents
         // Mission start records only whether a style bonus was earned, as a label rather than a
         // number.
         data.Add("bonus", bonusGained ? "bonus_earned" : "no_style_bonus");
-        StarAnalytics.AnalyticEvent(projectType, "PROG", "MISSION_STARTED", projectName, (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent(projectType, "PROG", "MISSION_STARTED", projectName, StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void MissionCompletedEvent(string projectName, int stars, int style, int npcCount, string guestInfo, int npcCash, int npcSales, string consumable, string projectType, int energyUsed, string associatedQuestName)
@@ -415,7 +415,7 @@ public class StarAnalyticsEvents
         AddProgressionInfoGroup(associatedQuestName, ref data);
         AddProjectInfoGroup(stars, style, npcCount, guestInfo, npcCash, npcSales, consumable, energyUsed, ref data);
 
-        StarAnalytics.AnalyticEvent(projectType, "PROG", "MISSION_COMPLETED", projectName, (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent(projectType, "PROG", "MISSION_COMPLETED", projectName, StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void TutorialStepCompleteEvent(string stepName, int stepID)
@@ -438,7 +438,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddABGroup(ref data);
 
-        StarAnalytics.AnalyticEvent("LEVEL_UP", "PROG", "LEVEL_UP", (int)StarPlayerInfo.Instance.m_ProjectsComplete, newLevel, data);
+        StarAnalytics.AnalyticEvent("LEVEL_UP", "PROG", "LEVEL_UP", StarPlayerInfo.Instance.m_ProjectsComplete, newLevel, data);
     }
 
     public static void TieredSpenderEvent(int tierLevel, string eventName, string eventType, int cost, string costRange)
@@ -452,7 +452,7 @@ public class StarAnalyticsEvents
         AddTieredSpenderGroup(tierLevel, eventName, eventType, cost, costRange, ref data);
 
 
-        StarAnalytics.AnalyticEvent("TS", "PROG", "TS", string.Empty, (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("TS", "PROG", "TS", string.Empty, StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
 
@@ -464,7 +464,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddABGroup(ref data);
 
-        StarAnalytics.AnalyticEvent("FAME_UP", "PROG", "FAME_UP", (int)StarPlayerInfo.Instance.m_ProjectsComplete, fameTier, data);
+        StarAnalytics.AnalyticEvent("FAME_UP", "PROG", "FAME_UP", StarPlayerInfo.Instance.m_ProjectsComplete, fameTier, data);
     }
 
     public static void QuestStartedEvent(string questCat, string questName)
@@ -477,7 +477,7 @@ public class StarAnalyticsEvents
         AddMIDGroup(questName, ref data);
         AddProgressionInfoGroup(questName, ref data);
 
-        StarAnalytics.AnalyticEvent(questCat, "PROG", "QUEST_STARTED", questName, (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent(questCat, "PROG", "QUEST_STARTED", questName, StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void QuestCompletedEvent(string questCat, string questName)
@@ -490,7 +490,7 @@ public class StarAnalyticsEvents
         AddMIDGroup(questName, ref data);
         AddProgressionInfoGroup(questName, ref data);
 
-        StarAnalytics.AnalyticEvent(questCat, "PROG", "QUEST_COMPLETED", questName, (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent(questCat, "PROG", "QUEST_COMPLETED", questName, StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void MusicVideoWatchEvent()
@@ -501,7 +501,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddABGroup(ref data);
 
-        StarAnalytics.AnalyticEvent("EXCLUSIVE_VIDEO_POP", "PROG", "EXCLUSIVE_VIDEO_POP", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("EXCLUSIVE_VIDEO_POP", "PROG", "EXCLUSIVE_VIDEO_POP", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void MusicVideoReplayEvent()
@@ -512,7 +512,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddABGroup(ref data);
 
-        StarAnalytics.AnalyticEvent("EXCLUSIVE_VIDEO_MENU", "PROG", "EXCLUSIVE_VIDEO_MENU", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("EXCLUSIVE_VIDEO_MENU", "PROG", "EXCLUSIVE_VIDEO_MENU", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     /// <summary>
@@ -544,7 +544,7 @@ public class StarAnalyticsEvents
         // never blank.
         string bandTeaser = string.IsNullOrEmpty(dateChainSourceProjectName) ? "proj_name_lost" : dateChainSourceProjectName;
         
-        StarAnalytics.AnalyticEvent(eventName, "PROG", eventName, bandTeaser, (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent(eventName, "PROG", eventName, bandTeaser, StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void FriendInviteEvent(string friendOrigin)
@@ -555,7 +555,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddABGroup(ref data);
 
-        StarAnalytics.AnalyticEvent(friendOrigin, "SOCIAL", "FRIEND_INVITE", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent(friendOrigin, "SOCIAL", "FRIEND_INVITE", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void FriendAcceptEvent()
@@ -566,7 +566,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddABGroup(ref data);
 
-        StarAnalytics.AnalyticEvent("FRIEND_ACCEPT", "SOCIAL", "FRIEND_ACCEPT", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("FRIEND_ACCEPT", "SOCIAL", "FRIEND_ACCEPT", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void FriendDeclineEvent()
@@ -577,7 +577,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddABGroup(ref data);
 
-        StarAnalytics.AnalyticEvent("FRIEND_DECLINE", "SOCIAL", "FRIEND_DECLINE", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("FRIEND_DECLINE", "SOCIAL", "FRIEND_DECLINE", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void AlbumCreatedEvent(bool customArt, bool customTitle, bool customGenre, int baseSale)
@@ -588,7 +588,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddAlbumLaunchGroup(customArt, customTitle, customGenre, baseSale, ref data);
         AddABGroup(ref data);
-        StarAnalytics.AnalyticEvent("ALBUM_CREATED", "SOCIAL", "ALBUM_CREATED", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("ALBUM_CREATED", "SOCIAL", "ALBUM_CREATED", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void AlbumResharedEvent(bool isFriend)
@@ -599,7 +599,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddAlbumActionedGroup(isFriend, ref data);
         AddABGroup(ref data);
-        StarAnalytics.AnalyticEvent("ALBUM_RESHARED", "SOCIAL", "ALBUM_RESHARED", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("ALBUM_RESHARED", "SOCIAL", "ALBUM_RESHARED", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void AlbumLikedEvent(bool isFriend)
@@ -610,7 +610,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddAlbumActionedGroup(isFriend, ref data);
         AddABGroup(ref data);
-        StarAnalytics.AnalyticEvent("ALBUM_LIKED", "SOCIAL", "ALBUM_LIKED", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("ALBUM_LIKED", "SOCIAL", "ALBUM_LIKED", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void AlbumEndedEvent(long votes)
@@ -621,7 +621,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddAlbumEndedGroup(votes, ref data);
         AddABGroup(ref data);
-        StarAnalytics.AnalyticEvent("ALBUM_ENDED", "SOCIAL", "ALBUM_ENDED", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("ALBUM_ENDED", "SOCIAL", "ALBUM_ENDED", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void ConsumableInviteEvent(string consumableType, string invitedPlayerID, int openSlots, int chosenSlot)
@@ -632,7 +632,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddABGroup(ref data);
         AddConsumablesInviteGroup(openSlots, chosenSlot, ref data);
-        StarAnalytics.AnalyticEvent(consumableType, "SOCIAL", "CONSUMABLE_INVITE", invitedPlayerID, (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent(consumableType, "SOCIAL", "CONSUMABLE_INVITE", invitedPlayerID, StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void ConsumableAcceptedEvent(string consumableType, string hostPlayerID, int timeRemaining)
@@ -643,7 +643,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddABGroup(ref data);
         AddConsumablesTimeGroup(timeRemaining, ref data);
-        StarAnalytics.AnalyticEvent(consumableType, "SOCIAL", "CONSUMABLE_ACCEPTED", hostPlayerID, (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent(consumableType, "SOCIAL", "CONSUMABLE_ACCEPTED", hostPlayerID, StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void ConsumableAcquiredEvent(string consumableType, int timeRemaining, int inviteSlot)
@@ -657,7 +657,7 @@ public class StarAnalyticsEvents
         // The open slot count and invited player id are read from the invite buttons at call time,
         // so call this before the slot is cleared.
         AddConsumablesInviteGroup(HousePartyInviteButton.NumOpenSlots(), inviteSlot, ref data);
-        StarAnalytics.AnalyticEvent(consumableType, "SOCIAL", "CONSUMABLE_ACQUIRED", HousePartyInviteButton.getInvitedPlayerIdBySlot(inviteSlot), (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent(consumableType, "SOCIAL", "CONSUMABLE_ACQUIRED", HousePartyInviteButton.getInvitedPlayerIdBySlot(inviteSlot), StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void ConsumableExpiredEvent(string consumableType, bool didHostReceiveResponse, int inviteSlot)
@@ -671,7 +671,7 @@ public class StarAnalyticsEvents
         
         // The flag maps to "no_acquire" when the host got a response and "no_response" otherwise.
         string res = didHostReceiveResponse ? "no_acquire" : "no_response";
-        StarAnalytics.AnalyticEvent(consumableType, "SOCIAL", "CONSUMABLE_EXPIRED", res, (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent(consumableType, "SOCIAL", "CONSUMABLE_EXPIRED", res, StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void ConsumableMenuOpenedEvent()
@@ -681,7 +681,7 @@ public class StarAnalyticsEvents
         AddPlayerStateGroup("other", ref data);
         AddVersionGroup(ref data);
         AddABGroup(ref data);
-        StarAnalytics.AnalyticEvent("CONSUMABLE_MENU_OPEN", "NAV", "CONSUMABLE_MENU_OPEN", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("CONSUMABLE_MENU_OPEN", "NAV", "CONSUMABLE_MENU_OPEN", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void GiftReceivedEvent(string clothesCat, string clothesName)
@@ -691,7 +691,7 @@ public class StarAnalyticsEvents
         AddPlayerStateGroup("other", ref data);
         AddVersionGroup(ref data);
         AddABGroup(ref data);
-        StarAnalytics.AnalyticEvent(clothesCat, "SOCIAL", "GIFT_RECEIVED", clothesName, (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent(clothesCat, "SOCIAL", "GIFT_RECEIVED", clothesName, StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void GuildCreateEvent()
@@ -701,7 +701,7 @@ public class StarAnalyticsEvents
         AddPlayerStateGroup("other", ref data);
         AddVersionGroup(ref data);
         AddABGroup(ref data);
-        StarAnalytics.AnalyticEvent("GUILD_CREATED", "SOCIAL", "GUILD_CREATED", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("GUILD_CREATED", "SOCIAL", "GUILD_CREATED", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void GuildJoinEvent()
@@ -712,7 +712,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddABGroup(ref data);
         AddGuildGroup(ref data);
-        StarAnalytics.AnalyticEvent("GUILD_JOINED", "SOCIAL", "GUILD_JOINED", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("GUILD_JOINED", "SOCIAL", "GUILD_JOINED", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void GuildLeaveEvent()
@@ -723,7 +723,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddABGroup(ref data);
         AddGuildGroup(ref data);
-        StarAnalytics.AnalyticEvent("GUILD_LEAVE", "SOCIAL", "GUILD_LEAVE", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("GUILD_LEAVE", "SOCIAL", "GUILD_LEAVE", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void AlbumShareEvent()
@@ -733,7 +733,7 @@ public class StarAnalyticsEvents
         AddPlayerStateGroup("other", ref data);
         AddVersionGroup(ref data);
         AddABGroup(ref data);
-        StarAnalytics.AnalyticEvent("ALBUM_SHARED", "SOCIAL", "ALBUM_SHARED", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("ALBUM_SHARED", "SOCIAL", "ALBUM_SHARED", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void iosShareToEvent(string dest)
@@ -743,7 +743,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddABGroup(ref data);
 
-        StarAnalytics.AnalyticEvent("ALBUM_IOS_SHARED_SUCCESS", "SOCIAL", "ALBUM_IOS_SHARED_SUCESS", dest, (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("ALBUM_IOS_SHARED_SUCCESS", "SOCIAL", "ALBUM_IOS_SHARED_SUCESS", dest, StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
         
     }
 
@@ -754,7 +754,7 @@ public class StarAnalyticsEvents
         AddPlayerStateGroup("other", ref data);
         AddVersionGroup(ref data);
         AddABGroup(ref data);
-        StarAnalytics.AnalyticEvent("SONG_PROMOTE", "SOCIAL", "SONG_PROMOTE", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("SONG_PROMOTE", "SOCIAL", "SONG_PROMOTE", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void GlobalChatEvent()
@@ -774,7 +774,7 @@ public class StarAnalyticsEvents
         AddPlayerStateGroup("other", ref data);
         AddVersionGroup(ref data);
         AddABGroup(ref data);
-        StarAnalytics.AnalyticEvent("GLOBAL_CHAT", "SOCIAL", "GLOBAL_CHAT", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("GLOBAL_CHAT", "SOCIAL", "GLOBAL_CHAT", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
 
         // Rate limit: at most one GLOBAL_CHAT event per day; the window starts when this event is
         // sent, not at a fixed time of day.
@@ -799,7 +799,7 @@ public class StarAnalyticsEvents
         AddVersionGroup(ref data);
         AddABGroup(ref data);
         AddGuildGroup(ref data);
-        StarAnalytics.AnalyticEvent("GUILD_CHAT", "SOCIAL", "GUILD_CHAT", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("GUILD_CHAT", "SOCIAL", "GUILD_CHAT", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
 
         // The next window opens one day after this send; calls before then return without logging
         // anything.
@@ -813,7 +813,7 @@ public class StarAnalyticsEvents
         AddPlayerStateGroup("other", ref data);
         AddVersionGroup(ref data);
         AddABGroup(ref data);
-        StarAnalytics.AnalyticEvent("AD_DISPLAY", "AD", "[ad_partner]", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("AD_DISPLAY", "AD", "[ad_partner]", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void AdClickedEvent()
@@ -822,7 +822,7 @@ public class StarAnalyticsEvents
         AddPlayerStateGroup("other", ref data);
         AddVersionGroup(ref data);
         AddABGroup(ref data);
-        StarAnalytics.AnalyticEvent("AD_CLICKED", "AD", "[ad_partner]", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("AD_CLICKED", "AD", "[ad_partner]", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void AdConversionEvent()
@@ -831,7 +831,7 @@ public class StarAnalyticsEvents
         AddPlayerStateGroup("other", ref data);
         AddVersionGroup(ref data);
         AddABGroup(ref data);
-        StarAnalytics.AnalyticEvent("AD_CONVERSION", "AD", "[ad_partner]", (int)StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent("AD_CONVERSION", "AD", "[ad_partner]", StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     // ********************

@@ -78,7 +78,7 @@ public class StarBrandPromoMenu : MonoBehaviour
 		if (dialogPrefab == null)
 			return;
 
-		GameObject dialogInstance = (GameObject)GameObject.Instantiate(dialogPrefab);
+		GameObject dialogInstance = GameObject.Instantiate(dialogPrefab);
 		// Moving to the last sibling keeps the popup drawn above its siblings.
 		dialogInstance.transform.SetAsLastSibling();
 		StarBrandPromoMenu starPromoMenu = dialogInstance.GetComponent<StarBrandPromoMenu>();

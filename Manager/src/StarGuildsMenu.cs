@@ -47,7 +47,7 @@ public class StarGuildsMenu : MonoBehaviour
 			Debug.LogWarning("No guild popup named " + popupName);
 			return;
 		}
-		GameObject popup = (GameObject)Instantiate(prefab);
+		GameObject popup = Instantiate(prefab);
 		popup.transform.SetParent(transform, false);
 		popup.transform.SetAsLastSibling();
 		m_Popups.Add(popup);

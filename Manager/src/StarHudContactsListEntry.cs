@@ -155,7 +155,7 @@ public class StarHudContactsListEntry : gtUIObject, IPointerClickHandler
         }
         
        
-        RelationshipMeterRect.GetComponent<Image>().fillAmount = (float)(currentValue - minValue) / (float)(maxValue - minValue);
+        RelationshipMeterRect.GetComponent<Image>().fillAmount = (currentValue - minValue) / (float)(maxValue - minValue);
         
         // set the meter color
         RelationshipMeterImage.color = ( contact.type == StarContactManager.ContactDefinition.ContactType.Professional ? new Color( 67.0f/255.0f, 192.0f/255.0f, 67.0f/255.0f ) : new Color( 205.0f/255.0f, 70.0f/255.0f, 60.0f/255.0f ) );

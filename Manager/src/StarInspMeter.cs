@@ -48,7 +48,7 @@ public class StarInspMeter : MonoBehaviour {
         m_animator = gameObject.GetComponent<Animator>();
         Image fill_image = m_fill_meter.GetComponent<Image>();
         RectTransform fill_icon_rect = m_fill_icon.GetComponent<RectTransform>();
-        fill_image.fillAmount = (float)StarGameManager.Instance.m_Player.m_CurInsp / (float)StarGameManager.Instance.m_Player.m_GoalInsp;
+        fill_image.fillAmount = StarGameManager.Instance.m_Player.m_CurInsp / (float)StarGameManager.Instance.m_Player.m_GoalInsp;
         // The icon follows the fill's right edge, inset by its own width plus 15, and is capped at
         // x = 122.
         fill_icon_rect.anchoredPosition = new Vector2(Math.Min(122f, fill_image.fillAmount * m_fill_meter.GetComponent<RectTransform>().sizeDelta.x - (fill_icon_rect.sizeDelta.x + 15f)), fill_icon_rect.anchoredPosition.y);
@@ -283,7 +283,7 @@ public class StarInspMeter : MonoBehaviour {
             return;
         }
 
-		float percent = (float)StarGameManager.Instance.m_Player.m_CurInsp / (float)StarGameManager.Instance.m_Player.m_GoalInsp;
+		float percent = StarGameManager.Instance.m_Player.m_CurInsp / (float)StarGameManager.Instance.m_Player.m_GoalInsp;
         string title = percent >= 1 ? gtVariableTable.GetString("general_has_inspiration_title") : gtVariableTable.GetString("general_need_inspiration_title");
         string desc = percent >= 1 ? gtVariableTable.GetString("general_has_inspiration") : gtVariableTable.GetString("general_need_inspiration");
         StarDialogManager.Instance.SetupOkayDialog(title, desc);

@@ -22,7 +22,7 @@ public class StarNPCComponent : MonoBehaviour
 			return;
 		}
 
-		m_Display = (GameObject)Instantiate(DisplayPrefab);
+		m_Display = Instantiate(DisplayPrefab);
 		m_Display.transform.SetParent(transform, false);
 
 		StarSpineComponent spine = m_Display.GetComponent<StarSpineComponent>();

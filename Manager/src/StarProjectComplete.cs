@@ -386,9 +386,9 @@ public class StarProjectComplete : MonoBehaviour
                 // Each counted guest adds at least 5 cash. For example, a bonus of 0.03 on 200
                 // cash gives 6, while a bonus of 0.01 gives 2, which is raised to 5.
                 int rewardBonus = (int)Mathf.Max(5f, cashBonus * cashRewardAmount);
-                guestBonus += (int)rewardBonus;
+                guestBonus += rewardBonus;
 
-                m_Rewards[cashRewardIndex].Second += (int)rewardBonus;
+                m_Rewards[cashRewardIndex].Second += rewardBonus;
             }
             // The displayed cash amount includes the guest bonuses.
             cashRewardAmount = m_Rewards[cashRewardIndex].Second;
@@ -761,7 +761,7 @@ public class StarProjectComplete : MonoBehaviour
         }
 
         //Calculate Bonus
-        float relationshipLevelIndex = (float)contacts[t_ContactIndex].GetRelationshipLevelIndex();
+        float relationshipLevelIndex = contacts[t_ContactIndex].GetRelationshipLevelIndex();
         // Each relationship level adds 0.2. For example, level index 3 gives 0.6, and level 0
         // makes the product zero, which leaves the 0.01 floor.
         float relationshipMod = relationshipLevelIndex * 0.2f;

@@ -218,7 +218,7 @@ public class StarProjectController : DefaultProjectController
     {
         // The current level is truncated to an integer before it is compared with the threshold's
         // level.
-        int curLevel = (int)StarGameManager.Instance.m_Player.m_CurLevel;
+        int curLevel = StarGameManager.Instance.m_Player.m_CurLevel;
 
         // Proficiency bounds are written only when the threshold matches the current level;
         // otherwise the ref values are left unchanged.

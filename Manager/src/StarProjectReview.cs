@@ -131,7 +131,7 @@ public class StarProjectReview : MonoBehaviour
 		GameObject g = (GameObject)Resources.Load ("HudPrefab/ProjectReviewCanvas");
 		if (g == null) { return; }
 
-		GameObject e = GameObject.Instantiate (g) as GameObject;
+		GameObject e = GameObject.Instantiate (g);
 		// Last sibling draws in front of the other UI.
 		e.transform.SetAsLastSibling ();
 		StarProjectReview rw = e.GetComponent<StarProjectReview> ();

@@ -27,7 +27,7 @@ public class StarSpineRenderer : MonoBehaviour
 			return null;
 		}
 
-		GameObject character = (GameObject)Instantiate(npcPrefab.prefab);
+		GameObject character = Instantiate(npcPrefab.prefab);
 		character.transform.SetParent(transform, false);
 
 		StarSpineComponent spine = character.GetComponent<StarSpineComponent>();

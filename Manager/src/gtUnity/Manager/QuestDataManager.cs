@@ -944,7 +944,7 @@ public class QuestDataManager : gtSingleton<QuestDataManager>
         {
             // failTime is read as a duration counted from startTime. For example, with startTime
             // 500, failTime 300 and curTime 700, 100 seconds remain.
-            if( curTime >= (uint)quest.startTime + (uint)quest.linkedQuest.failTime ) return 0;
+            if( curTime >= quest.startTime + (uint)quest.linkedQuest.failTime ) return 0;
             return quest.startTime + (uint)quest.linkedQuest.failTime - curTime;
         }
     }

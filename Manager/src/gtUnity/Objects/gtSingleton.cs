@@ -24,7 +24,7 @@ public class gtSingleton<T> where T : gtSingleton<T>, new()
 
     public static void Destroy()
     {
-        if( s_instance != null ) ( (gtSingleton<T>)s_instance ).Cleanup();
+        if( s_instance != null ) s_instance.Cleanup();
     }
 
     /// <summary> Overrides release what they hold and then call this, which lets the instance go. </summary>
