@@ -142,13 +142,13 @@ public class DateChainController
 		// is left untouched.
 		if( projectDef.name == "date_house_player" || projectDef.name == "date_house_player_bedroom" )
 		{
-			int chainProgress = gtUnity.gtVariableTable.GetValue("date_chain_npc");
+			int chainNpcIndex = gtUnity.gtVariableTable.GetValue("date_chain_npc");
 			// Passes the project's name hash to SetNextProjectID before the guest is registered
 			// against it.
 			gtUnity.Manager.ProjectManager.Instance.SetNextProjectID(project.projectDef.nameHash);
 
 			StarPlayerInfo.InvitedGuest guest = new StarPlayerInfo.InvitedGuest();
-			guest.entityName = "npc_specific_" + chainProgress;
+			guest.entityName = "npc_specific_" + chainNpcIndex;
 			// Drops the first five characters of the project name, so "date_house_player" becomes
 			// the location "house_player".
 			string location = projectDef.name.Substring(5);
@@ -196,7 +196,7 @@ public class DateChainController
 	// ----------------------------------------------------------------------
 	static gtUnity.Manager.ChatTreeData GenerateFinalDateChainCall()
 	{
-		int chainProgress = gtUnity.gtVariableTable.GetValue("date_chain_npc");
+		int chainNpcIndex = gtUnity.gtVariableTable.GetValue("date_chain_npc");
 		StarNPCManager npcMan = StarGameManager.Instance.GetComponent<StarNPCManager>();
 
 		gtUnity.Manager.ChatTreeData treeData = new gtUnity.Manager.ChatTreeData();
@@ -220,11 +220,11 @@ public class DateChainController
 		// option and is still returned.
 		if( npcMan != null )
 		{
-			node.entityName = "npc_specific_" + chainProgress.ToString();
+			node.entityName = "npc_specific_" + chainNpcIndex.ToString();
 
 			// The dialogue list is chosen by the contact's personality. This indexes npcList
 			// directly with the stored date_chain_npc value.
-			string moodDialogueList = "npc_dialogue_" + npcMan.npcList[chainProgress].details.personality + ":npc_chat_date_bedroom_complete";
+			string moodDialogueList = "npc_dialogue_" + npcMan.npcList[chainNpcIndex].details.personality + ":npc_chat_date_bedroom_complete";
 			string randCallText = gtUnity.gtVariableTable.ListManager.GetRandomItem(gtHelpers.Hash(moodDialogueList));
 			node.text.Add(gtUnity.gtVariableTable.FillInString(randCallText));
 		}

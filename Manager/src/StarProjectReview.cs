@@ -56,9 +56,9 @@ public class StarProjectReview : MonoBehaviour
 		// role waits one hour.
 		uint employeeTime = (uint)t_projectRole.timeSeconds;
 
-		if( t_projectDef.platform == "recording" && employeeTime > 3600u )
+		if( t_projectDef.platform == "recording" && employeeTime > StarUtilities.k_SecondsInAnHour )
 		{
-			employeeTime = 3600u;
+			employeeTime = StarUtilities.k_SecondsInAnHour;
 		}
 	
 		if ( !m_Project.m_ProjectTweetInstant.Equals (string.Empty))
