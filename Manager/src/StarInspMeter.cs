@@ -91,10 +91,10 @@ public class StarInspMeter : MonoBehaviour {
 
                     byte[] textureData = System.IO.File.ReadAllBytes(StarAlbumRenderer.GetActiveAlbumTextureFilePath());
 
-                    Texture2D temp = new Texture2D(256, 256, TextureFormat.RGB24, false);
-                    temp.name = "InspirationMeterCreatedOnStart";
-                    temp.LoadImage(textureData, true);// image is the byte[]
-                    StarGameManager.Instance.activeAlbumCover = temp;
+                    Texture2D albumCover = new Texture2D(256, 256, TextureFormat.RGB24, false);
+                    albumCover.name = "InspirationMeterCreatedOnStart";
+                    albumCover.LoadImage(textureData, true);// image is the byte[]
+                    StarGameManager.Instance.activeAlbumCover = albumCover;
                 }
             }
            
