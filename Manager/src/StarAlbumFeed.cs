@@ -252,6 +252,7 @@ public class StarAlbumFeed : MonoBehaviour
 			StarAckProcess.AckMessage(queuedAlbumInfo.msgID, AppProtos.AckEntry.NotificationType.NotificationUserAlbumBroadcast);
 		}
 
+		// Removed by album ID rather than RemoveFirst, since the dropped entry is the queued one.
 		AlbumFeedMsg memorizedMessage = NetworkManager.Instance.userInfo.FindAlbumFeedMessage(queuedAlbumInfo.albumID);
 		if (memorizedMessage != null)
 		{
@@ -303,19 +304,7 @@ public class StarAlbumFeed : MonoBehaviour
 			StarDialogManager.Instance.Show();
 		}
 
-		string albumId = queuedAlbumInfo.albumID;
-		if (queuedAlbumInfo.deliveryType == AlbumFeedMsg.DeliveryType.ServerMessage)
-		{
-			StarAckProcess.AckMessage(queuedAlbumInfo.msgID, AppProtos.AckEntry.NotificationType.NotificationUserAlbumBroadcast);
-		}
-
-		// Removed by album ID rather than RemoveFirst, since the failed entry is the queued one.
-		AlbumFeedMsg memorizedMessage = NetworkManager.Instance.userInfo.FindAlbumFeedMessage(albumId);
-		if (memorizedMessage != null)
-		{
-			NetworkManager.Instance.userInfo.albumMsgs.Remove(memorizedMessage);
-		}
-
+		DropQueuedMessage();
 		failed = true;
 	}
 
