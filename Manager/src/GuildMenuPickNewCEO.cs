@@ -95,9 +95,9 @@ public class GuildMenuPickNewCEO : GuildPopupMenuBase
 	{
 		if (panels != null)
 		{
-			for (int member = 1; member < panels.Count; ++member)
+			for (int panelIndex = 1; panelIndex < panels.Count; ++panelIndex)
 			{
-				GameObject.Destroy(panels[member].gameObject);
+				GameObject.Destroy(panels[panelIndex].gameObject);
 			}
 			panels.Clear();
 		}
