@@ -19,7 +19,7 @@ public class GuildMenuPickNewCEO : GuildPopupMenuBase
 	/// Generation counter bumped on enable and disable, so a server reply that arrives after the
 	/// popup was closed or reopened can tell it is stale.
 	/// </summary>
-	private int requestInt = 0;
+	private int requestGeneration = 0;
 	private GuildMenuPickNewCEO_Panel currentSelection = null;
 	private List<GuildMainMenu.Member> members = null;
 	private List<GuildMenuPickNewCEO_Panel> panels = null;
@@ -33,14 +33,14 @@ public class GuildMenuPickNewCEO : GuildPopupMenuBase
 		allowButtons = true;
 		// Any request already in flight now belongs to an older generation and will not hide
 		// popups or show dialogs.
-		++requestInt;
+		++requestGeneration;
 		
 		FillWithMembers();
 	}
 
 	private void OnDisable()
 	{
-		++requestInt;
+		++requestGeneration;
 	}
 
 	public void OnSetNewCEOClick()
@@ -194,7 +194,7 @@ public class GuildMenuPickNewCEO : GuildPopupMenuBase
 		request.arg0 = zenmetorId;
 		
 		// Captured so the callback can compare it with the counter at reply time.
-		int thisRequestInt = requestInt;
+		int thisRequestGeneration = requestGeneration;
 		GenericRestCall<GuildUtilityRequest, GuildUtilityResponse> call = new GenericRestCall<GuildUtilityRequest, GuildUtilityResponse>(
 			request, "/api/guildutility", 
 			delegate(GuildUtilityResponse response, bool success, Error error) 
@@ -204,7 +204,7 @@ public class GuildMenuPickNewCEO : GuildPopupMenuBase
 				}
 
 				// A reply after the popup was disabled still runs, but leaves the UI alone.
-				bool isStillValid = (thisRequestInt == requestInt);
+				bool isStillValid = (thisRequestGeneration == requestGeneration);
 				if(isStillValid)
 				{
 					StarGuildsMenu.Instance.HidePopups(false);
