@@ -314,22 +314,22 @@ public class StarContactsWindow : gtUIObject
             {
                 return false;
             }
-            SList invalidContacts = gtVariableTable.ListManager.GetList(gtHelpers.Hash("allowed_professions:" + instance.projectDef.platform));
-            if (invalidContacts != null)
+            SList allowedProfessions = gtVariableTable.ListManager.GetList(gtHelpers.Hash("allowed_professions:" + instance.projectDef.platform));
+            if (allowedProfessions != null)
             {
-                for (int i = 0; i < invalidContacts.numItems; ++i)
+                for (int i = 0; i < allowedProfessions.numItems; ++i)
                 {
-                    if (invalidContacts[i] == npcMan.npcList[contact.npcIndex].GetProfession())
+                    if (allowedProfessions[i] == npcMan.npcList[contact.npcIndex].GetProfession())
                     {
                         return false;
                     }
                 }
             }
 
-            invalidContacts = gtVariableTable.ListManager.GetList(gtHelpers.Hash("allowed_professions:any"));
-            for (int i = 0; i < invalidContacts.numItems; ++i)
+            allowedProfessions = gtVariableTable.ListManager.GetList(gtHelpers.Hash("allowed_professions:any"));
+            for (int i = 0; i < allowedProfessions.numItems; ++i)
             {
-                if (invalidContacts[i] == npcMan.npcList[contact.npcIndex].GetProfession())
+                if (allowedProfessions[i] == npcMan.npcList[contact.npcIndex].GetProfession())
                 {
                     return false;
                 }
