@@ -232,9 +232,9 @@ public class StarClothingFindCurrentProcess
             }
         };
         
-        GenericRestCall<FindClothingInfoRequest, FindClothingInfoResponse> restFindCurrentClothing =
+        GenericRestCall<FindClothingInfoRequest, FindClothingInfoResponse> restFindClothingInfo =
             new GenericRestCall<FindClothingInfoRequest, FindClothingInfoResponse>(request, "/api/findcltinfo", _done);
 
-        StarGameManager.Instance.StartCoroutine(NetworkManager.Instance.RestCall(restFindCurrentClothing));
+        StarGameManager.Instance.StartCoroutine(NetworkManager.Instance.RestCall(restFindClothingInfo));
     }
 }
