@@ -102,18 +102,18 @@ public class StarClothingFindCurrentProcess
     public static void FindCurrentClothing(List<string> zenmetorIDs)
     {
         InProgress = true;
-        RestFindCurrentClothing restFindID = new RestFindCurrentClothing(zenmetorIDs, SuccessFindCurrentClothing, FailureFindCurrentClothing);
-        StarGameManager.Instance.StartCoroutine(NetworkManager.Instance.RestCall(restFindID));
+        RestFindCurrentClothing restFindCurrentClothing = new RestFindCurrentClothing(zenmetorIDs, SuccessFindCurrentClothing, FailureFindCurrentClothing);
+        StarGameManager.Instance.StartCoroutine(NetworkManager.Instance.RestCall(restFindCurrentClothing));
     }
 
-    public static void SuccessFindCurrentClothing(RestFindCurrentClothing restFindID)
+    public static void SuccessFindCurrentClothing(RestFindCurrentClothing restFindCurrentClothing)
     {
         InProgress = false;
 
 
         // The reply replaces the whole cache, so ids missing from the latest request are no longer
         // found by HaveClothes.
-        ZenmetorIdClothings = restFindID.PayloadReply.zenmetorIdClothings; //saving this for now
+        ZenmetorIdClothings = restFindCurrentClothing.PayloadReply.zenmetorIdClothings; //saving this for now
 
         foreach (ZenmetorIdClothing cltes in ZenmetorIdClothings)
         {
