@@ -192,12 +192,12 @@ public class StarClothingFindCurrentProcess
                     byte[] bytes = gic.currentClothing;
                     // The blob is a save group. Only sections tagged with the hash of "PCID" are
                     // read, all into the same pcc, so a later matching section merges into it.
-                    PlayerSave.SaveGroup groupbingo = (PlayerSave.SaveGroup)StarProtoBufSerialization.LoadDataArray(ref bytes, typeof(PlayerSave.SaveGroup));
-                    for (int i = 0; i < groupbingo.sections.Count; i++)
+                    PlayerSave.SaveGroup saveGroup = (PlayerSave.SaveGroup)StarProtoBufSerialization.LoadDataArray(ref bytes, typeof(PlayerSave.SaveGroup));
+                    for (int i = 0; i < saveGroup.sections.Count; i++)
                     {
-                        if (groupbingo.sections[i].typeId == gtHelpers.Hash("PCID"))
+                        if (saveGroup.sections[i].typeId == gtHelpers.Hash("PCID"))
                         {
-                            Stream ms = new MemoryStream(groupbingo.sections[i].componentData);
+                            Stream ms = new MemoryStream(saveGroup.sections[i].componentData);
                             StarProtoBufSerialization.PlayerSerializer.Deserialize(ms, pcc, typeof(PlayerSave.PlayerClothingData));
                         }
                     }
