@@ -785,25 +785,25 @@ public class DailySpinManager : MonoBehaviour
     /// </summary>
     private void UpdatePrizes()
     {
-        int maxIndex = Int32.MaxValue;
-        int toBeReplaced = -1;
+        int earliestTypeIndex = Int32.MaxValue;
+        int replacementIndex = -1;
 
         SList templateTypes = gtVariableTable.ListManager.GetList(gtHelpers.Hash(currentTemplate + ":types"));
         for (int k = 0; k < slots.Count; ++k)
         {
             for (int j = 0; j < templateTypes.numItems - 1; ++j)
             {
-                if (slots[k].type == templateTypes[j] && !(slots[k].Compare(slots[prizeIndex])) && maxIndex > j && slots[k].itemType != "prem")
+                if (slots[k].type == templateTypes[j] && !(slots[k].Compare(slots[prizeIndex])) && earliestTypeIndex > j && slots[k].itemType != "prem")
                 {
-                    maxIndex = j;
-                    toBeReplaced = k;
+                    earliestTypeIndex = j;
+                    replacementIndex = k;
                 }
             }
         }
 
         // When no such slot exists, the prize and its copies are reset to the default slot by
         // passing -1.
-        if (toBeReplaced == -1)
+        if (replacementIndex == -1)
         {
             this.allItemsSame = true;
             for (int i = 0; i < slots.Count; ++i)
@@ -811,28 +811,28 @@ public class DailySpinManager : MonoBehaviour
                 for (int j = 0; j < templateTypes.numItems - 1; ++j)
                 {
                     if (slots[i].itemType != "prem")
-                        toBeReplaced = i;
+                        replacementIndex = i;
                 }
             }
         }
         else
             this.allItemsSame = false;
 
-        if (toBeReplaced == -1)
+        if (replacementIndex == -1)
         {
             return;
         }
 
         if (this.allItemsSame)
         {
-            toBeReplaced = -1;
+            replacementIndex = -1;
         }
         else
         {
             StarSFXManager.TriggerSFX(sfxTriggerEvent.OnDailySpin, "RewardSwitch");
         }
 
-        PlaySlotChangeAnimation(prizeIndex, toBeReplaced);
+        PlaySlotChangeAnimation(prizeIndex, replacementIndex);
     }
 
     private void PlaySlotChangeAnimation(int previousSlotIndex, int newSlotIndex)
@@ -855,7 +855,7 @@ public class DailySpinManager : MonoBehaviour
 
     private void FinishSlotChangeAnimation(gtEvent e)
     {
-        int value = (int)e.UserData;
+        int newSlotIndex = (int)e.UserData;
 
         for (int i = 0; i < slots.Count; ++i)
         {
@@ -865,18 +865,18 @@ public class DailySpinManager : MonoBehaviour
                     gtTweener.AddTween(sceneSlots[i].GetComponent<gtImage>(), 300, gtTweener.EProgressStyle.Linear, false, false).TweenScaleX(0.53f);
                 // -1 means swap in the default prize. Any other value is the index of the slot to
                 // copy.
-                if (value == -1)
+                if (newSlotIndex == -1)
                     slots[i].ReplaceSlot(defaultSlot);
                 else
-                    slots[i].ReplaceSlot(slots[value]);
+                    slots[i].ReplaceSlot(slots[newSlotIndex]);
             }
         }
         if (!slots[prizeIndex].Compare(defaultSlot))
             gtTweener.AddTween(sceneSlots[prizeIndex].GetComponent<gtImage>(), 300, gtTweener.EProgressStyle.Linear, false, false).TweenScaleX(0.53f);
-        if (value == -1)
+        if (newSlotIndex == -1)
             slots[prizeIndex].ReplaceSlot(defaultSlot);
         else
-            slots[prizeIndex].ReplaceSlot(slots[value]);
+            slots[prizeIndex].ReplaceSlot(slots[newSlotIndex]);
         
         for (int i = 0; i < slots.Count; ++i)
         {
