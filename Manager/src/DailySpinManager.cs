@@ -340,9 +340,9 @@ public class DailySpinManager : MonoBehaviour
             else if (templateTypes[i] == "default")
             {
                 int rand = GetPrizeFromList(templateTypes, prevChoices, i);
-                SList prizeTypes = gtVariableTable.ListManager.GetList(gtHelpers.Hash((isBoy ? "male_" : "female_") + "reward_pool_" + templateTypes[i] + ":items"));
+                SList poolPrizes = gtVariableTable.ListManager.GetList(gtHelpers.Hash((isBoy ? "male_" : "female_") + "reward_pool_" + templateTypes[i] + ":items"));
                 SpinSlot thisSlot = new SpinSlot();
-                string[] prizeDetails = prizeTypes[rand].Split(';');
+                string[] prizeDetails = poolPrizes[rand].Split(';');
                 string prizeName = string.Empty;
                 for (int j = 1; j < prizeDetails.Length; ++j)
                     prizeName += prizeDetails[j] + ";";
@@ -377,9 +377,9 @@ public class DailySpinManager : MonoBehaviour
                 if (rand == -1)
                     return;
 
-                SList prizeTypes = gtVariableTable.ListManager.GetList(gtHelpers.Hash((isBoy ? "male_" : "female_") + "reward_pool_" + templateTypes[i + timesAdded] + ":items"));
+                SList poolPrizes = gtVariableTable.ListManager.GetList(gtHelpers.Hash((isBoy ? "male_" : "female_") + "reward_pool_" + templateTypes[i + timesAdded] + ":items"));
                 SpinSlot thisSlot = new SpinSlot();
-                string[] prizeDetails = prizeTypes[rand].Split(';');
+                string[] prizeDetails = poolPrizes[rand].Split(';');
                 string prizeName = string.Empty;
 
                 for (int j = 1; j < prizeDetails.Length; ++j)
