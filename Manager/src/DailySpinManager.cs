@@ -114,9 +114,9 @@ public class DailySpinManager : MonoBehaviour
             else
                 sceneSlot.transform.GetChild(0).gameObject.SetActive(false);
 
-            int isNumber = -1;
+            int prizeAmount = -1;
             string[] finalName = this.name.Split(';');
-            if (int.TryParse(finalName[0], out isNumber))
+            if (int.TryParse(finalName[0], out prizeAmount))
             {
                 sceneSlot.transform.GetChild(1).GetChild(0).gameObject.SetActive(true);
                 sceneSlot.transform.GetChild(1).GetChild(0).GetChild(0).gameObject.GetComponent<Text>().text = finalName[0];
@@ -991,8 +991,8 @@ public class DailySpinManager : MonoBehaviour
         rewardParticles.Play();
         popupRewardImage.sprite = slots[prizeIndex].thumbnail;
         string[] finalName = slots[prizeIndex].name.Split(';');
-        int isNumber = 0;
-        if (int.TryParse(finalName[0], out isNumber))
+        int prizeAmount = 0;
+        if (int.TryParse(finalName[0], out prizeAmount))
         {
             popupNumberBack.SetActive(true);
             popupNumberBackText.text = finalName[0];
