@@ -542,9 +542,9 @@ public class StarAnalyticsEvents
 
         // An empty or null source project name is replaced by "proj_name_lost" so the field is
         // never blank.
-        string bandTeaser = string.IsNullOrEmpty(dateChainSourceProjectName) ? "proj_name_lost" : dateChainSourceProjectName;
+        string sourceProjectLabel = string.IsNullOrEmpty(dateChainSourceProjectName) ? "proj_name_lost" : dateChainSourceProjectName;
         
-        StarAnalytics.AnalyticEvent(eventName, "PROG", eventName, bandTeaser, StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
+        StarAnalytics.AnalyticEvent(eventName, "PROG", eventName, sourceProjectLabel, StarPlayerInfo.Instance.m_ProjectsComplete, 0, data);
     }
 
     public static void FriendInviteEvent(string friendOrigin)
