@@ -100,8 +100,8 @@ public class StarConsumableManager : MonoBehaviour
 		{
 			// InverseLerp clamps to 0..1, e.g. 20,000,000 sales gives t = 0.5 and a bonus of
 			// 1.265.
-			float sinoidalT = Mathf.InverseLerp( 0f, kMaxPlayerSales, StarSongSales.GetPlayerBaseSales() );
-			return 1f + Mathf.Lerp( kMaxSalesBonus, kMinSalesBonus, sinoidalT );
+			float salesT = Mathf.InverseLerp( 0f, kMaxPlayerSales, StarSongSales.GetPlayerBaseSales() );
+			return 1f + Mathf.Lerp( kMaxSalesBonus, kMinSalesBonus, salesT );
 		}
 	}
 	#endregion
