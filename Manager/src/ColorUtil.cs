@@ -17,8 +17,8 @@ public static class ColorUtil
 				':'
 			});
 			// A malformed entry throws on parsing.
-			Color b = new Color(int.Parse(array[1]) / 255f, int.Parse(array[2]) / 255f, int.Parse(array[3]) / 255f);
-			if (color == b)
+			Color paletteColor = new Color(int.Parse(array[1]) / 255f, int.Parse(array[2]) / 255f, int.Parse(array[3]) / 255f);
+			if (color == paletteColor)
 			{
 				return array[0];
 			}
