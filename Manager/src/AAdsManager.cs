@@ -170,8 +170,8 @@ public class AAdsManager
 	// Method for checking whether or not Video ads are available
 	public bool IsVideoAdsLoaded(string placement)
 	{
-		bool a = allAds.RewardedVideo.IsLoaded(placement);
-		return a;
+		bool isLoaded = allAds.RewardedVideo.IsLoaded(placement);
+		return isLoaded;
 	}
 	
 	// Method for showing video ads
