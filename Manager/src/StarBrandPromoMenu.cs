@@ -123,9 +123,9 @@ public class StarBrandPromoMenu : MonoBehaviour
 				imageLoader = SingleRewardImage.gameObject.AddComponent<StarSpriteBundleLoader>();
 
 			string bundleName = "wevent";
-			string spriteName = "Assets/Exported/wevent/source/" + currentEvent.brandPromoBanner + ".png";
+			string fallbackEditorFilename = "Assets/Exported/wevent/source/" + currentEvent.brandPromoBanner + ".png";
 
-			imageLoader.SetImage(bundleName, currentEvent.brandPromoBanner, spriteName, () =>
+			imageLoader.SetImage(bundleName, currentEvent.brandPromoBanner, fallbackEditorFilename, () =>
 			{
 				// Once the sprite is loaded, show it
 				if (SingleRewardImage.sprite != null)
