@@ -333,9 +333,9 @@ public class StarAlbumBackground : StarAlbumDecoration
 		
 		if(fitter != null && sprite != null)
 		{
-			Rect uvRect = sprite.rect;
+			Rect pixelRect = sprite.rect;
 			// Uses the sprite's pixel rect; e.g. a 2048x1024 sprite gives a ratio of 2.
-			fitter.aspectRatio = uvRect.width / uvRect.height;
+			fitter.aspectRatio = pixelRect.width / pixelRect.height;
 		}
 	}
 }
