@@ -62,16 +62,16 @@ public class AlbumDecoPurchaseMenu : MonoBehaviour {
 
 		previewImage.ClearImage(new Color(0f, 0f, 0f, 0f));
 
-		int sticker_idx = gtUnity.gtVariableTable.ListManager.Find("album_stickers:categories", stickerBundleName);
-		if (sticker_idx < 0) {
+		int pack_idx = gtUnity.gtVariableTable.ListManager.Find("album_stickers:categories", stickerBundleName);
+		if (pack_idx < 0) {
 			return;
 		}
 
-		string stickerName = gtUnity.gtVariableTable.ListManager.GetItemAtIndex("album_stickers:category_names", sticker_idx);
-		string stickerCost = gtUnity.gtVariableTable.ListManager.GetItemAtIndex("album_stickers:category_costs", sticker_idx);
+		string packName = gtUnity.gtVariableTable.ListManager.GetItemAtIndex("album_stickers:category_names", pack_idx);
+		string packCost = gtUnity.gtVariableTable.ListManager.GetItemAtIndex("album_stickers:category_costs", pack_idx);
 
 		// As for backgrounds, the window only opens for a pack that is found and not free.
-		if(stickerCost == "free") {
+		if(packCost == "free") {
 			return;
 		}
 
@@ -82,7 +82,7 @@ public class AlbumDecoPurchaseMenu : MonoBehaviour {
 			purchase_callback += post_buy_callback;
 		}
 
-		currCost = new gtUnity.Manager.ChatCostItem(stickerCost);
+		currCost = new gtUnity.Manager.ChatCostItem(packCost);
 		purchaseBanner.SetupCost(currCost, purchase_callback);
 
 		ShowWindow();
