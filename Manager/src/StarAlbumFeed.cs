@@ -226,9 +226,9 @@ public class StarAlbumFeed : MonoBehaviour
 		if (album.finalScore == -1)
 		{
 			// final score hasn't been calculated yet, so manually let's find the player's score
-			RestRankLeaderboard restRankRequest = new RestRankLeaderboard(album.bracketKey, album.id, success =>
+			RestRankLeaderboard restRankRequest = new RestRankLeaderboard(album.bracketKey, album.id, rankCall =>
 			{
-				long sales = (long)success.PayloadReply.rankLeaderboardList[0].leaderboardEntries[0].score;
+				long sales = (long)rankCall.PayloadReply.rankLeaderboardList[0].leaderboardEntries[0].score;
 				FinishedRequestingSales(sales);
 			}, fail =>
 			{
