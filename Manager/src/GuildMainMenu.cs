@@ -499,12 +499,12 @@ public class GuildMainMenu : MonoBehaviour
                 OurLevel = Member.ELevel.Member;
                 if (guild != null && guild.members != null)
                 {
-                    foreach (AppProtos.Member gifMember in guild.members)
+                    foreach (AppProtos.Member serverMember in guild.members)
                     {
                         Member member = new Member ();
                         guildMembers.Add( member );
-                        member.member = gifMember;
-                        member.IsMyEntry = (gifMember.zenmetorId == NetworkUserProxy.Instance.ZenmetorId);
+                        member.member = serverMember;
+                        member.IsMyEntry = (serverMember.zenmetorId == NetworkUserProxy.Instance.ZenmetorId);
 
                         // remove from applicants
                         if( fdebug.guilds )
@@ -516,7 +516,7 @@ public class GuildMainMenu : MonoBehaviour
 							// this id is dropped.
 							for (int j = 0; j < guildData.applicants.Count; ) {
 								PlayerSave.GuildApplicant a = guildData.applicants [j];
-								if (a.zenmetorId == gifMember.zenmetorId) {
+								if (a.zenmetorId == serverMember.zenmetorId) {
                                     if( fdebug.guilds )
                                     {
 									}
