@@ -50,8 +50,8 @@ public class StarAlbumCharacter : StarAlbumDecoration
     {
         if (albumCharacterContext == null)
         {
-            List<ButtonContext> saveBtnContextWithArrow = new List<ButtonContext>();
-            albumCharacterContext = new StarSelectionContext(true, saveBtnContextWithArrow);
+            List<ButtonContext> noButtons = new List<ButtonContext>();
+            albumCharacterContext = new StarSelectionContext(true, noButtons);
         }
         return albumCharacterContext;
     }
