@@ -185,15 +185,15 @@ public class StarGameManager : gtGameManager
         base.OnFirstTimeStartup();
 
         tdes = new TripleDESCryptoServiceProvider();
-        byte[] key = new byte[8];
-        byte[] iv = new byte[16];
+        byte[] iv = new byte[8];
+        byte[] key = new byte[16];
         for (int i = 0; i < 8; ++i)
-            key[i] = (byte)i;
-        for (int i = 0; i < 16; ++i)
             iv[i] = (byte)i;
+        for (int i = 0; i < 16; ++i)
+            key[i] = (byte)i;
 
-        tdes.Key = iv;
-        tdes.IV = key;
+        tdes.Key = key;
+        tdes.IV = iv;
     }
 
     protected override void OnLoadTimeStartup()
