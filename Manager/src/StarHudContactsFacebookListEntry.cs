@@ -113,8 +113,8 @@ public class StarHudContactsFacebookListEntry : StarHudContactsListEntry
                 Safe.SetActive(downloadingPlayerInfoGroup, false);
                 // Fame is stored in hundredths, so a fame of 250 becomes 2.5 before it is turned
                 // into a fan count.
-                float fPlayerFans = userBaseInfo.fame / 100.0f;
-                Safe.SetText(fansText, StarUtilities.FormatNumber(StarUtilities.GetNumFans(fPlayerFans)));
+                float fPlayerFame = userBaseInfo.fame / 100.0f;
+                Safe.SetText(fansText, StarUtilities.FormatNumber(StarUtilities.GetNumFans(fPlayerFame)));
                 Safe.SetText(styleText, userBaseInfo.style.ToString());
                 Safe.SetText(guildNameText, userBaseInfo.guildName);
                 Safe.SetText(nameText, userBaseInfo.username);
