@@ -359,9 +359,9 @@ public class StarHudTweeter : MonoBehaviour
         StarSFXManager.TriggerSFX(sfxTriggerEvent.OnTweet,"close");
     }
 
-    public void QueueTweeter(string tweetlist,float newFans)
+    public void QueueTweeter(string tweetlist,float fame)
     {
-        TweeterInfo tweeter = new TweeterInfo(0, newFans, tweetlist);
+        TweeterInfo tweeter = new TweeterInfo(0, fame, tweetlist);
         StarPlayerInfo.Instance.QueueTweeter(tweeter);
     }
     
@@ -398,10 +398,10 @@ public class StarHudTweeter : MonoBehaviour
     // Use this for initialization
     void Start () 
 	{
-        GameObject topHUD = GameObject.Find("BottomHudObject");
-        if (topHUD != null && m_BottomHud == null)
+        GameObject bottomHudObject = GameObject.Find("BottomHudObject");
+        if (bottomHudObject != null && m_BottomHud == null)
         {
-            m_BottomHud = topHUD.GetComponent<StarBottomRightHud>();
+            m_BottomHud = bottomHudObject.GetComponent<StarBottomRightHud>();
         }
     }
 
