@@ -73,30 +73,30 @@ public class StarIntroVideo : MonoBehaviour
 	private static StarIntroVideo.IntroVideoObject GetCurrentVideo()
 	{
 		StarIntroVideo.IntroVideoObject introVideoObject = new StarIntroVideo.IntroVideoObject();
-		string text = string.Empty;
-		string text2 = string.Empty;
-		string text3 = string.Empty;
+		string videoName = string.Empty;
+		string videoDate = string.Empty;
+		string videoUrl = string.Empty;
 		int listSize = gtVariableTable.ListManager.GetListSize("video_feed:video_name");
 		for (int i = 0; i < listSize; i++)
 		{
-			text = gtVariableTable.ListManager.GetItemAtIndex(gtHelpers.Hash("video_feed:video_name"), i);
-			text2 = gtVariableTable.ListManager.GetItemAtIndex(gtHelpers.Hash("video_feed:video_date"), i);
-			text3 = gtVariableTable.ListManager.GetItemAtIndex(gtHelpers.Hash("video_feed:video_url"), i);
+			videoName = gtVariableTable.ListManager.GetItemAtIndex(gtHelpers.Hash("video_feed:video_name"), i);
+			videoDate = gtVariableTable.ListManager.GetItemAtIndex(gtHelpers.Hash("video_feed:video_date"), i);
+			videoUrl = gtVariableTable.ListManager.GetItemAtIndex(gtHelpers.Hash("video_feed:video_url"), i);
 			// Watched flags are kept under the lowercased name.
-			if (gtVariableTable.GetValue(text.ToLower()) == 1)
+			if (gtVariableTable.GetValue(videoName.ToLower()) == 1)
 			{
-				text = string.Empty;
+				videoName = string.Empty;
 			}
 			else
 			{
 				// A future-dated first unwatched entry stops the search and yields no video,
 				// rather than trying later entries.
-				if (!string.IsNullOrEmpty(text2) && !gtHelpers.IsPastStringDate(text2))
+				if (!string.IsNullOrEmpty(videoDate) && !gtHelpers.IsPastStringDate(videoDate))
 				{
 					break;
 				}
-				introVideoObject.videoName = text;
-				introVideoObject.videoUrl = text3;
+				introVideoObject.videoName = videoName;
+				introVideoObject.videoUrl = videoUrl;
 				break;
 			}
 		}
@@ -110,20 +110,20 @@ public class StarIntroVideo : MonoBehaviour
 	private static StarIntroVideo.IntroVideoObject GetLastVideo()
 	{
 		StarIntroVideo.IntroVideoObject introVideoObject = new StarIntroVideo.IntroVideoObject();
-		string text = string.Empty;
-		string text2 = string.Empty;
-		string text3 = string.Empty;
+		string videoName = string.Empty;
+		string videoDate = string.Empty;
+		string videoUrl = string.Empty;
 		int listSize = gtVariableTable.ListManager.GetListSize("video_feed:video_name");
 		for (int i = 0; i < listSize; i++)
 		{
-			text = gtVariableTable.ListManager.GetItemAtIndex(gtHelpers.Hash("video_feed:video_name"), i);
-			text2 = gtVariableTable.ListManager.GetItemAtIndex(gtHelpers.Hash("video_feed:video_date"), i);
-			text3 = gtVariableTable.ListManager.GetItemAtIndex(gtHelpers.Hash("video_feed:video_url"), i);
+			videoName = gtVariableTable.ListManager.GetItemAtIndex(gtHelpers.Hash("video_feed:video_name"), i);
+			videoDate = gtVariableTable.ListManager.GetItemAtIndex(gtHelpers.Hash("video_feed:video_date"), i);
+			videoUrl = gtVariableTable.ListManager.GetItemAtIndex(gtHelpers.Hash("video_feed:video_url"), i);
 			// An entry with an empty date never counts here, even if watched.
-			if (gtVariableTable.GetValue(text.ToLower()) == 1 && !string.IsNullOrEmpty(text2) && gtHelpers.IsPastStringDate(text2))
+			if (gtVariableTable.GetValue(videoName.ToLower()) == 1 && !string.IsNullOrEmpty(videoDate) && gtHelpers.IsPastStringDate(videoDate))
 			{
-				introVideoObject.videoName = text;
-				introVideoObject.videoUrl = text3;
+				introVideoObject.videoName = videoName;
+				introVideoObject.videoUrl = videoUrl;
 			}
 			else
 			{
