@@ -43,9 +43,9 @@ public class StarLocationHud : gtUIObject
 
 	public void Update()
 	{
-		int has_project = gtHelpers.Hash("has_project");
+		int hasProjectHash = gtHelpers.Hash("has_project");
 
-		if(gtUnity.Manager.ProjectManager.Exists() && gtVariableTable.GetValue(has_project) != 0)
+		if(gtUnity.Manager.ProjectManager.Exists() && gtVariableTable.GetValue(hasProjectHash) != 0)
 		{
 			gtUnity.GameSystems.ProjectInstance project = gtUnity.Manager.ProjectManager.Instance.CurrActiveProject;
 			if (project == null) {
