@@ -816,14 +816,14 @@ public class StarProjectComplete : MonoBehaviour
         profession = npcManager.npcList[contacts[t_ContactIndex].npcIndex].GetProfession();
         realName = npcManager.npcList[contacts[t_ContactIndex].npcIndex].GetFullName();
 
-        float playerFameAfterAdd = StarUtilities.FameAddAmount(StarPlayerInfo.Instance.m_CurFame, p_fame);
-        // The gain is the larger of a share of the player's post-project fame and the minimum
-        // gain, and is never negative.
-        float gainedFame = Mathf.Max(0F, Mathf.Max(playerFameAfterAdd * npcProjectGainPercent, MinimumNPCFameGain(p_fame, npcManager.npcList[contacts[t_ContactIndex].npcIndex].fame)));
-        int startStars = StarUtilities.GetNumFans(npcManager.npcList[contacts[t_ContactIndex].npcIndex].fame);
+        float playerFameAdded = StarUtilities.FameAddAmount(StarPlayerInfo.Instance.m_CurFame, p_fame);
+        // The gain is the larger of a share of the fame the project adds to the player and the
+        // minimum gain, and is never negative.
+        float gainedFame = Mathf.Max(0F, Mathf.Max(playerFameAdded * npcProjectGainPercent, MinimumNPCFameGain(p_fame, npcManager.npcList[contacts[t_ContactIndex].npcIndex].fame)));
+        int startFans = StarUtilities.GetNumFans(npcManager.npcList[contacts[t_ContactIndex].npcIndex].fame);
         npcManager.npcList[contacts[t_ContactIndex].npcIndex].fame += gainedFame;
         // The value returned is the change in the fan count, not the change in fame.
-        return StarUtilities.GetNumFans(npcManager.npcList[contacts[t_ContactIndex].npcIndex].fame) - startStars;
+        return StarUtilities.GetNumFans(npcManager.npcList[contacts[t_ContactIndex].npcIndex].fame) - startFans;
     }
 
     /// <summary>
