@@ -91,16 +91,16 @@ public class StarProjectController : DefaultProjectController
 			List<StarNPCManager.NPCDefinition> invitedNPCs = StarPlayerInfo.Instance.GetInvitedGuests( newProjectInstance.basicData.uniqueId );
 			// Takes the first invited guest as the date partner, so a date project is expected to
 			// have at least one guest.
-			StarContactManager.ContactDefinition npcDef = StarGameManager.Instance.GetComponent<StarContactManager>().FindContact(invitedNPCs[0].npcDef.index);
+			StarContactManager.ContactDefinition datedContact = StarGameManager.Instance.GetComponent<StarContactManager>().FindContact(invitedNPCs[0].npcDef.index);
 
-			if( DateChainController.ShouldDateChain( npcDef, newProjectInstance ) )
+			if( DateChainController.ShouldDateChain( datedContact, newProjectInstance ) )
 			{
 				// Stores the finished project name so a later missed-chain event can report which
 				// date it followed.
 				gtVariableTable.SetString( "prev_date_chain_project", newProjectInstance.projectDef.name );
-				StarAnalyticsEvents.DateChainEvent( StarAnalyticsEvents.DateChainOutcome.TRIGGERED, npcDef, newProjectInstance.projectDef.name );
+				StarAnalyticsEvents.DateChainEvent( StarAnalyticsEvents.DateChainOutcome.TRIGGERED, datedContact, newProjectInstance.projectDef.name );
 
-				DateChainController.SetupNextDateChain( npcDef );
+				DateChainController.SetupNextDateChain( datedContact );
 			}
 			else
 			{
@@ -125,8 +125,8 @@ public class StarProjectController : DefaultProjectController
 		// Check to see if the player quit during a date chain
 		if( isPausing && gtUnity.gtVariableTable.GetValue( "date_chain_chat_open" ) == 1 )
 		{
-			StarContactManager.ContactDefinition npcDef = StarGameManager.Instance.GetComponent<StarContactManager>().FindContact(gtUnity.gtVariableTable.GetValue("date_chain_npc"));
-			StarAnalyticsEvents.DateChainEvent( StarAnalyticsEvents.DateChainOutcome.MISSED, npcDef, gtUnity.gtVariableTable.GetString("prev_date_chain_project"), "app_exit" );
+			StarContactManager.ContactDefinition datedContact = StarGameManager.Instance.GetComponent<StarContactManager>().FindContact(gtUnity.gtVariableTable.GetValue("date_chain_npc"));
+			StarAnalyticsEvents.DateChainEvent( StarAnalyticsEvents.DateChainOutcome.MISSED, datedContact, gtUnity.gtVariableTable.GetString("prev_date_chain_project"), "app_exit" );
 
 			DateChainController.ResetDateChainProgress();
 			StarGameManager.reloadSceneWOProject();
