@@ -108,8 +108,8 @@ public class StarProjectLoadScene : MonoBehaviour
 		{
 			try
 			{
-				RectTransform imageSize = GameObject.Find("Level/BG").GetComponent<RectTransform>();
-				imageSize.sizeDelta = new Vector2(imageSize.rect.width * 1.045f, imageSize.rect.height * 1.045f);
+				RectTransform backgroundRect = GameObject.Find("Level/BG").GetComponent<RectTransform>();
+				backgroundRect.sizeDelta = new Vector2(backgroundRect.rect.width * 1.045f, backgroundRect.rect.height * 1.045f);
 			}
 			catch (Exception)
 			{
@@ -560,14 +560,14 @@ public class StarProjectLoadScene : MonoBehaviour
 			if( loadTextArray == null )
 			{	
 				string filePath = "LoadScreneText/LoadingText_" + gtLocalizationManager.GetCurrentLanguageCode().ToLower();
-				TextAsset tipsFile = Resources.Load<TextAsset>( filePath );
-				if( tipsFile == null )
+				TextAsset loadTextFile = Resources.Load<TextAsset>( filePath );
+				if( loadTextFile == null )
 				{
 					loadTextArray = new string[0];
 				}
 				else
 				{
-					loadTextArray = tipsFile.text.Split( '\n' );
+					loadTextArray = loadTextFile.text.Split( '\n' );
 				}
 			}
 			
