@@ -154,9 +154,8 @@ public class StarProjectReview : MonoBehaviour
 		var promoSalesMod = (m_Project.m_UsedConsumable== StarConsumableManager.ConsumableType.Promotional) ? StarConsumableManager.promoSalesBonus : 1.0f;
 
 		int salesContribution = 0;
-		// Despite its name, this total includes the promotion bonus. salesContribution holds the
-		// sales without it.
-		int salesContributionWithNoPerfumeBonus = 0;
+		// This total includes the promotion bonus. salesContribution holds the sales without it.
+		int salesContributionWithPerfumeBonus = 0;
 
 		// project title
 		if (SongTitle != null)
@@ -184,7 +183,7 @@ public class StarProjectReview : MonoBehaviour
 		salesContribution += playerSales;
 		// Each entry is rounded by itself, so the bonus total can differ by one per entry from
 		// rounding the whole sum.
-		salesContributionWithNoPerfumeBonus += (int)((baseSales * promoSalesMod) + 0.5f);
+		salesContributionWithPerfumeBonus += (int)((baseSales * promoSalesMod) + 0.5f);
 
 		// Player
 		string playerName = string .Format("{0} {1}", 
@@ -214,7 +213,7 @@ public class StarProjectReview : MonoBehaviour
 				var npcSales = StarSongSales.GetNPCSales (npcName, baseSales, out contact);
 				var salesCom = (int)(npcSales + 0.5f);
 				salesContribution += salesCom;
-				salesContributionWithNoPerfumeBonus += (int)((npcSales * promoSalesMod) + 0.5f);
+				salesContributionWithPerfumeBonus += (int)((npcSales * promoSalesMod) + 0.5f);
 				// Guests past the slot count still add to the sales but get no row.
 				if (!hideRow && actualNPCCount < NpcList.Length)
 				{
@@ -237,16 +236,16 @@ public class StarProjectReview : MonoBehaviour
 		}
 
         // show perfume bonus
-        var perfumeBonusAmt = ((promoSalesMod == 1.0f) ? 0 : (salesContributionWithNoPerfumeBonus - salesContribution));
+        var perfumeBonusAmt = ((promoSalesMod == 1.0f) ? 0 : (salesContributionWithPerfumeBonus - salesContribution));
 		// With bonus 1.2, sales of 100 give 120 - 100 = 20. Mathf.Max keeps a negative difference
 		// from showing.
 		Safe.SetText(PerfumeBonusAmount, "+" + StarUtilities.FormatNumber(Mathf.Max(0, perfumeBonusAmt)));
 
 		// show total sales returns
-		Safe.SetText(TotalAmountText, "+" + salesContributionWithNoPerfumeBonus.ToString("N0"));
+		Safe.SetText(TotalAmountText, "+" + salesContributionWithPerfumeBonus.ToString("N0"));
 
 		// update project breakdown on client
-		Song.UpdateClientSideProjectSales(m_Project, salesContributionWithNoPerfumeBonus);
+		Song.UpdateClientSideProjectSales(m_Project, salesContributionWithPerfumeBonus);
 
 		// set total sales amount
 		Safe.SetText(TotalAmountToDateText, Song.TotalSales.ToString("N0"));
