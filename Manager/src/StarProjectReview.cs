@@ -67,25 +67,25 @@ public class StarProjectReview : MonoBehaviour
 			// 10 to 30 gives 20.
 			float baseReward = Mathf.Lerp(t_projectRole.fameRewardMin, t_projectRole.fameRewardMax, m_Project.m_ProjectRating);
 
-			float promoFameMod = 1.0f;
+			float professionalFameMod = 1.0f;
 			if (m_Project.m_UsedConsumable == StarConsumableManager.ConsumableType.Professional)
 			{
 				if (baseReward < 0)
 				{
 					// Negative fame is scaled by the mirror of the bonus, so a bonus of 1.5 gives
 					// a factor of 0.5 and the loss shrinks instead of growing.
-					promoFameMod = 2.0f - StarConsumableManager.kProfessionalBonus;
+					professionalFameMod = 2.0f - StarConsumableManager.kProfessionalBonus;
 				}
 				else
 				{
-					promoFameMod = StarConsumableManager.kProfessionalBonus;
+					professionalFameMod = StarConsumableManager.kProfessionalBonus;
 				}
 
-				baseReward *= promoFameMod;
+				baseReward *= professionalFameMod;
 			}
 
 			// The instant post has no delay and carries the rating and the fame modifier.
-			StarHudTweeter.TweeterInfo newTweet = new StarHudTweeter.TweeterInfo (0, baseReward, m_Project.m_ProjectTweetInstant, m_Project.m_ProjectRating, null, promoFameMod);
+			StarHudTweeter.TweeterInfo newTweet = new StarHudTweeter.TweeterInfo (0, baseReward, m_Project.m_ProjectTweetInstant, m_Project.m_ProjectRating, null, professionalFameMod);
 			StarPlayerInfo.Instance.QueueTweeter (newTweet);
 		}
 
@@ -202,8 +202,8 @@ public class StarProjectReview : MonoBehaviour
 				ShouldInviteFriendsNotice.SetActive (false);
 
 
-			var guestIndexes = guestlist;
-			foreach (var npcDefinition in guestIndexes) 
+			var guests = guestlist;
+			foreach (var npcDefinition in guests) 
 			{
 				// Do not show more than four guests
 				bool hideRow = (actualNPCCount >= 4);
