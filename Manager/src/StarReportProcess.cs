@@ -8,11 +8,11 @@ public class StarReportProcess
     public static void ReportID(string zenmetorID)
     {
         InProgress = true;
-        RestReport restFindID = new RestReport(zenmetorID, SuccessReportZenmetorID, FailureReportZenmetorID);
-        StarGameManager.Instance.StartCoroutine(NetworkManager.Instance.RestCall(restFindID));
+        RestReport restReport = new RestReport(zenmetorID, SuccessReportZenmetorID, FailureReportZenmetorID);
+        StarGameManager.Instance.StartCoroutine(NetworkManager.Instance.RestCall(restReport));
     }
 
-    public static void SuccessReportZenmetorID(RestReport restFindID)
+    public static void SuccessReportZenmetorID(RestReport restReport)
     {
         InProgress = false;
     }
