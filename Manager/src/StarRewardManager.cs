@@ -20,8 +20,8 @@ public class StarRewardManager : gtRewardManager
 	public void GenerateQuestReward(QuestRewardData reward)
 	{
 		//The rewards are supposed to be over the NPC tray. It's hard coded here because it's very infrequent.
-		Vector3 screenPos = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width - 200, 200, 0));
-		GenerateReward(screenPos, gtHelpers.Hash(reward.rewardId), reward.rewardAmount);
+		Vector3 worldPos = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width - 200, 200, 0));
+		GenerateReward(worldPos, gtHelpers.Hash(reward.rewardId), reward.rewardAmount);
 	}
 
 	public override void GenerateReward( Vector2 position, int rewardType, int amount, int npcIndex = -1)
