@@ -366,19 +366,19 @@ public class StarRewardObject : MonoBehaviour
 		}
 
 		// Set the Times Item Icon based on the amount you give it
-		string localized = string.Empty;
+		string iconSpriteName = string.Empty;
 		// Takes the last entry whose threshold is exceeded, so thresholds are expected in
 		// ascending order. If none is exceeded, the sprite name is empty.
 		for (int i = 0; i < RewardIcons.Length; ++i)
 		{
 			if (_amount > RewardIcons[i].minAmountThreshold)
 			{
-				localized = RewardIcons[i].spriteName;
+				iconSpriteName = RewardIcons[i].spriteName;
 			}
 		}
 
 		gameObject.transform.GetChild(0).localScale = new Vector2(1,1);
-		gameObject.transform.GetChild(0).GetComponent<StarUIImage>().SwapSprite( localized );
+		gameObject.transform.GetChild(0).GetComponent<StarUIImage>().SwapSprite( iconSpriteName );
 		gameObject.transform.GetChild(0).GetComponent<Image>().SetNativeSize();
 
 		scaleItem = SceneCamera.Instance.UnitySceneBackground.transform.localScale.x;
