@@ -36,26 +36,26 @@ public class StarSharedAssetLoader : MonoBehaviour
 			this.sceneHudCanvasPrefab = Resources.Load<GameObject>("HudPrefab/SceneHudCanvas");
 		}
 		// Fills the sprite map from the resources atlas matching the device resolution.
-		Sprite[] array = null;
-		string text = "ui/";
+		Sprite[] sprites = null;
+		string atlasPath = "ui/";
 		if (gtHelpers.GetIs2xDevice())
 		{
-			text += "source_2x/";
+			atlasPath += "source_2x/";
 		}
 		else
 		{
-			text += "source/";
+			atlasPath += "source/";
 		}
-		text += "ui_0";
-		array = Resources.LoadAll<Sprite>(text);
-		if (array != null)
+		atlasPath += "ui_0";
+		sprites = Resources.LoadAll<Sprite>(atlasPath);
+		if (sprites != null)
 		{
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < sprites.Length; i++)
 			{
 				// Keys are lowercased, and the first sprite wins on a duplicate name.
-				if (!this.m_UISprites.ContainsKey(array[i].name.ToLower()))
+				if (!this.m_UISprites.ContainsKey(sprites[i].name.ToLower()))
 				{
-					this.m_UISprites.Add(array[i].name.ToLower(), array[i]);
+					this.m_UISprites.Add(sprites[i].name.ToLower(), sprites[i]);
 				}
 			}
 		}
