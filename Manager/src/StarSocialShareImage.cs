@@ -12,7 +12,7 @@ using System.IO;
 public class StarSocialShareImage : MonoBehaviour
 {
     private static string photoPath = null;
-    private static string android_share = null;
+    private static string shareCaption = null;
 
     public static void ShareMainAlbumPNG(string localizedCaption)
     {
@@ -28,7 +28,7 @@ public class StarSocialShareImage : MonoBehaviour
         // Path and caption are kept in statics because the dialog callbacks receive only null
         // data.
         photoPath = absoluteFilePath;
-        android_share = localizedCaption;
+        shareCaption = localizedCaption;
 
         // With Facebook logged in, the player picks the system share sheet or a direct Facebook
         // post. Otherwise the system share runs at once.
@@ -63,7 +63,7 @@ public class StarSocialShareImage : MonoBehaviour
             return;
         }
 
-        AJavaTools.Util.ShareLocalImage(photoPath, android_share, string.Empty);
+        AJavaTools.Util.ShareLocalImage(photoPath, shareCaption, string.Empty);
     }
 
     private static void OnShareToFacebook(object unused)
