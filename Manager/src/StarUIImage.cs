@@ -60,17 +60,17 @@ public class StarUIImage : MonoBehaviour
 	{
 	}
 
-	public void SwapSprite(string m_Sprite)
+	public void SwapSprite(string spriteName)
 	{
 		if (this.m_ImageComponent == null || this.m_ImageComponent != base.GetComponent<Image>())
 		{
 			this.m_ImageComponent = base.GetComponent<Image>();
 		}
 		// Unknown names change nothing, leaving the current sprite in place.
-		if (StarGameManager.Instance.GetComponent<StarSharedAssetLoader>().m_UISprites.ContainsKey(m_Sprite.ToLower()))
+		if (StarGameManager.Instance.GetComponent<StarSharedAssetLoader>().m_UISprites.ContainsKey(spriteName.ToLower()))
 		{
 			this.spriteSwaped = true;
-			this.m_ImageComponent.sprite = StarGameManager.Instance.GetComponent<StarSharedAssetLoader>().m_UISprites[m_Sprite.ToLower()];
+			this.m_ImageComponent.sprite = StarGameManager.Instance.GetComponent<StarSharedAssetLoader>().m_UISprites[spriteName.ToLower()];
 		}
 	}
 }
