@@ -8,7 +8,7 @@ public class StarWidthResizer : StarRectTransformWidget
 {
 	float savedWidth;
 	float startMouseDist;
-	float startScaleX;
+	float startWidth;
 
 	Vector2 initMouseVec; 	// Vector that points from our transform center position towards mouse cursor at start of drag	
 
@@ -32,7 +32,7 @@ public class StarWidthResizer : StarRectTransformWidget
 			saved = true;
 		}
 
-		startScaleX = targetRect.sizeDelta.x;
+		startWidth = targetRect.sizeDelta.x;
 		initMouseVec = (Vector2)Input.mousePosition - (Vector2)targetRect.position;
 
 		// NOTE: Orignally mouse movement is computed by store scaleX. It will cause problem when mouse move
@@ -53,18 +53,18 @@ public class StarWidthResizer : StarRectTransformWidget
 		// Determine mouse movement aligned to intial mouse vector
 		Vector2 newMouseVec = (Vector2)Input.mousePosition - (Vector2)targetRect.position;
 		// Projection onto the start direction: with a start distance of 100 and the cursor now 150
-		// along it, the ratio is 1.5 and the width 1.5 times startScaleX.
+		// along it, the ratio is 1.5 and the width 1.5 times startWidth.
 		float ratio = Vector2.Dot(newMouseVec, initMouseVec) / startMouseDist;
 
 		// Set scale
-		float newWRatio = ratio * startScaleX;
+		float newWidth = ratio * startWidth;
 
 		// A negative width means the cursor passed the centre, so the sign goes into the scale and
 		// the width stays its absolute value.
-		if (newWRatio < 0)
+		if (newWidth < 0)
 		{
 			targetRect.localScale = new Vector3(-1, targetRect.localScale.y, targetRect.localScale.z);
-			newWRatio = Mathf.Abs(newWRatio);
+			newWidth = Mathf.Abs(newWidth);
 		}
 		else
 		{
@@ -72,16 +72,16 @@ public class StarWidthResizer : StarRectTransformWidget
 		}
 		
 		// The clamp runs after the flip, so minSize and maxSize bound the absolute width.
-		if (newWRatio < minSize)
+		if (newWidth < minSize)
 		{
-			newWRatio = minSize;
+			newWidth = minSize;
 		}
-		else if (newWRatio > maxSize)
+		else if (newWidth > maxSize)
 		{
-			newWRatio = maxSize;
+			newWidth = maxSize;
 		}
 
-		targetRect.sizeDelta = new Vector2(newWRatio, targetRect.sizeDelta.y);
+		targetRect.sizeDelta = new Vector2(newWidth, targetRect.sizeDelta.y);
 	}
 
 	public override void OnDragComplete() 
