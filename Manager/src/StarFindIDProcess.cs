@@ -55,18 +55,18 @@ public class StarFindIDProcess
     /// Caller callbacks replace the defaults. When custom callbacks are used, the clothing and
     /// base-info follow-ups do not run.
     /// </summary>
-    public static void FindFacebookFriendsZenmetorIDs(List<AppProtos.SocialId> facebookSocialIds, RestFindID.Success findUserInfo = null, RestFindID.Failure failedFindUserInfo = null)
+    public static void FindFacebookFriendsZenmetorIDs(List<AppProtos.SocialId> facebookSocialIds, RestFindID.Success findIdSuccess = null, RestFindID.Failure findIdFailure = null)
     {
 
         ProcessStatus = Status.InProgress;
 
-        if(findUserInfo == null)
-            findUserInfo = SuccessFindFacebookFriendZenmetorID;
+        if(findIdSuccess == null)
+            findIdSuccess = SuccessFindFacebookFriendZenmetorID;
 
-        if (failedFindUserInfo == null)
-            failedFindUserInfo = FailureFindID;
+        if (findIdFailure == null)
+            findIdFailure = FailureFindID;
 
-        RestFindID restFindID = new RestFindID(facebookSocialIds, findUserInfo, failedFindUserInfo);
+        RestFindID restFindID = new RestFindID(facebookSocialIds, findIdSuccess, findIdFailure);
         StarGameManager.Instance.StartCoroutine(NetworkManager.Instance.RestCall(restFindID));
     }
 
@@ -89,17 +89,17 @@ public class StarFindIDProcess
         List<string> fbFriendsZenmetorIds = FriendSocialIDs.Values.Select(x => x.zenmetorId).ToList();
 
         // This list can contain the same id twice when a Facebook friend is also a local friend.
-        List<string> zenmetorIDsIDs = new List<string>();
-        zenmetorIDsIDs.AddRange(fbFriendsZenmetorIds);
-        zenmetorIDsIDs.AddRange(StarPlayerInfo.Instance.LocalFriendPlayerZenmetorIDs);
+        List<string> friendZenmetorIds = new List<string>();
+        friendZenmetorIds.AddRange(fbFriendsZenmetorIds);
+        friendZenmetorIds.AddRange(StarPlayerInfo.Instance.LocalFriendPlayerZenmetorIDs);
 
         // SPECIAL: call the process and give it the full list of FB friends
         // this fixed the problem '?', when game cache is empty and looking for FB friends
-        StarClothingFindCurrentProcess.FindCurrentClothing(zenmetorIDsIDs);
+        StarClothingFindCurrentProcess.FindCurrentClothing(friendZenmetorIds);
 
         // SPECIAL: call the process and give it the full list of FB friends
         // this fixed the problem '?', when game cache is empty and looking for FB friends
-        StarFindUserBaseInfoProcess.FindUserBaseInfo(zenmetorIDsIDs);
+        StarFindUserBaseInfoProcess.FindUserBaseInfo(friendZenmetorIds);
     }
 
     public static void FailureFindID(Error error)
