@@ -109,11 +109,11 @@ public class StarGigsManager : MonoBehaviour
 		if (rewardValue <= 0) return;
 		if (rewardType == ("project_net")) return;
 
-		string projectFilename = StarPlayerInfo.Instance.GuildData.gigQuestFilename;
+		string gigQuestFilename = StarPlayerInfo.Instance.GuildData.gigQuestFilename;
 		
 		//	Note: this is a hard-coded setting. we don't currently have a system in-place for determining which project/quest we're running
-		projectFilename = "gig_duet_3hr_starbeansfield_TODO";
-		if (string.IsNullOrEmpty(projectFilename)) return;
+		gigQuestFilename = "gig_duet_3hr_starbeansfield_TODO";
+		if (string.IsNullOrEmpty(gigQuestFilename)) return;
 
 		// Only rewards from the gig's own project are queued.
 		if (curProject.projectDef.name != StarPlayerInfo.Instance.GuildData.gigProjectFilename) return;
