@@ -14,8 +14,8 @@ public class WebMsgClothingGift : WebInboxMessage
 	private string slotName;
 	private string recordKey;
 
-	public WebMsgClothingGift(AckEntry.NotificationType p_msgType, string messageID, string message, List<string> messageBodyKeyValueParams, string titleLocTag, string slotName, string recordKey, long dateCreated)
-		: base(p_msgType, messageID, message, messageBodyKeyValueParams, titleLocTag, dateCreated)
+	public WebMsgClothingGift(AckEntry.NotificationType p_msgType, string messageID, string messageBodyLocTag, List<string> messageBodyKeyValueParams, string titleLocTag, string slotName, string recordKey, long dateCreated)
+		: base(p_msgType, messageID, messageBodyLocTag, messageBodyKeyValueParams, titleLocTag, dateCreated)
 	{
 		this.slotName = slotName;
 		this.recordKey = recordKey;
