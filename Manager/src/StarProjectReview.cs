@@ -202,8 +202,7 @@ public class StarProjectReview : MonoBehaviour
 				ShouldInviteFriendsNotice.SetActive (false);
 
 
-			var guests = guestlist;
-			foreach (var npcDefinition in guests) 
+			foreach (var npcDefinition in guestlist) 
 			{
 				// Do not show more than four guests
 				bool hideRow = (actualNPCCount >= 4);
