@@ -216,12 +216,11 @@ public class DailySpinManager : MonoBehaviour
             currentWeek = ExclusionaryRandom(templates, excludeIndices);
         }
 
-        // ExclusionaryRandom returns -1 when every week is excluded; the first template is then
-        // used.
+        // ExclusionaryRandom returns -1 when every week is excluded or it picks a week still to
+        // come; week 0 and its template are then used.
         if (currentWeek == -1)
-            savedTemplate = currentTemplate = templates[0];
-        else
-            savedTemplate = currentTemplate = templates[currentWeek];
+            currentWeek = 0;
+        savedTemplate = currentTemplate = templates[currentWeek];
     }
 
     /// <summary>

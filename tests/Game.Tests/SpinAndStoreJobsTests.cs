@@ -209,6 +209,24 @@ namespace Game.Tests
             // Back from another scene without leaving the wheel: the same wheel is shown again.
             GoTo(GamePlayer.Program.k_FirstScene, 30 * 20);
             Assert.Equal(wheel, Wheel(OpenDailySpin()));
+
+            // The week's prize owned, and the pick of another week lands on weeks still to come: week 0's wheel.
+            player.GiveCustomization(StarSpineInfo.ConvertCustomizationNameToPlayerInfo("girl", "top", "blouse", "white"));
+            SList[] weeks = new[] { "templates", "dates", "items", "thumbnails" }.Select(c => gtVariableTable.ListManager.GetList(gtHelpers.Hash("female_daily_login:" + c))).ToArray();
+            try
+            {
+                for (int week = 0; week < 3; week++)
+                    for (int c = 0; c < 4; c++)
+                        weeks[c].items.Add(new[] { "spin_week1", "2999-01-01", "clothing;bottom;skirt;pink", "skirt_icon" }[c]);
+                GoTo(GamePlayer.Program.k_FirstScene, 30 * 20);
+                NewAppRun();
+                Assert.Equal("blouse_icon ", Wheel(OpenDailySpin())[0]);
+            }
+            finally
+            {
+                foreach (SList column in weeks)
+                    column.items.RemoveRange(1, column.numItems - 1);
+            }
         }
 
         [Fact]
