@@ -121,6 +121,9 @@ public class StarProjectLoadScene : MonoBehaviour
 	
 	void OnDestroy()
 	{
+		// A copy destroyed in Awake leaves the live loader and its loading screen as they are.
+		if( s_PLInstance != null && s_PLInstance != this )
+			return;
 		s_PLInstance = null;
 		// Restores normal back-key handling once the loading screen is gone.
 		BackKeyManager.Instance.IsLoadingScreenActive = false;

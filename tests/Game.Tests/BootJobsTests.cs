@@ -73,6 +73,10 @@ namespace Game.Tests
             StartProgram();
             PlayerPrefs.SetString("prizeType", "cash");
             PlayerPrefs.SetString("prizeInfo", "250");
+            // A second load screen made while loading destroys itself; the loading goes on.
+            UnityHost.RunFrames(2);
+            new GameObject("LoadScreenCopy").AddComponent<StarProjectLoadScene>();
+            Assert.True(BackKeyManager.Instance.IsLoadingScreenActive);
 
             Assert.True(Program.RunUntilScene(k_MaxFrames));
 
