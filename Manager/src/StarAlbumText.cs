@@ -83,14 +83,14 @@ public partial class StarAlbumText : StarAlbumDecoration
 		inputField.onEndEdit.AddListener(OnInputSubmit);
 	}
 
-	private void Start()
+	protected override void Start()
 	{
-		
+		base.Start();
 	}
 
-	private void Update()
+	protected override void Update()
 	{
-		
+		base.Update();
 	}
 
 	public void StartKeyboardInput()
