@@ -612,7 +612,7 @@ namespace Game.Tests
 
             // A reshare shares the album with the others and likes it; then nothing is left.
             feed.OnPromoteButtonClicked();
-            Run(() => feed.message.activeSelf, 60);
+            Run(() => feed.message.activeSelf && !StarNoticeProcess.InProgress, 60);
             NotificationUserAlbumBroadcast reshared = Post<SyncRequest, SyncResponse>(new SyncRequest(), "/api/sync", zoe).notificationUserAlbumBroadcasts.Single(b => b.senderId == Me);
             Assert.Equal(new[] { second.id }, reshared.albumIds);
             Assert.Empty(NetworkManager.Instance.userInfo.albumMsgs);
