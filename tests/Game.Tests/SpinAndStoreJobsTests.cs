@@ -213,11 +213,12 @@ namespace Game.Tests
             // The week's prize owned, and the pick of another week lands on weeks still to come: week 0's wheel.
             player.GiveCustomization(StarSpineInfo.ConvertCustomizationNameToPlayerInfo("girl", "top", "blouse", "white"));
             SList[] weeks = new[] { "templates", "dates", "items", "thumbnails" }.Select(c => gtVariableTable.ListManager.GetList(gtHelpers.Hash("female_daily_login:" + c))).ToArray();
+            string[] futureWeek = { "spin_week1", "2999-01-01", "clothing;bottom;skirt;pink", "skirt_icon" };
             try
             {
                 for (int week = 0; week < 3; week++)
                     for (int c = 0; c < 4; c++)
-                        weeks[c].items.Add(new[] { "spin_week1", "2999-01-01", "clothing;bottom;skirt;pink", "skirt_icon" }[c]);
+                        weeks[c].items.Add(futureWeek[c]);
                 GoTo(GamePlayer.Program.k_FirstScene, 30 * 20);
                 NewAppRun();
                 Assert.Equal("blouse_icon ", Wheel(OpenDailySpin())[0]);
